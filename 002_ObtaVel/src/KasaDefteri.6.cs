@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+
+namespace ObtaVel
+{
+    public partial class KasaDefteri : Form
+    {
+    }
+}
