@@ -121,20 +121,20 @@ namespace ObtaVel.Helpers
                 // Hangi isimle açılırsa açılsın önce onu At
                 foreach (string dbName in dbNames)
                 {
-                    // Doubling ] keeps the name valid inside the bracketed identifier, while
-                    // sp_detach_db gets the raw name as a parameter.
-                    string escaped = dbName.Replace("]", "]]");
+                    // Doubling the closing bracket keeps the name valid inside [..]; doubling the
+                    // quote does the same inside N'..'.
+                    string bracketName = dbName.Replace("]", "]]");
+                    string literalName = dbName.Replace("'", "''");
 
-                    // ROLLBACK IMMEDIATE drops other sessions and rolls back their transactions,
-                    // so open connections do not block the detach.
-                    string sql =
-                        "ALTER DATABASE [" + escaped + "] SET SINGLE_USER WITH ROLLBACK IMMEDIATE;" +
-                        "EXEC sp_detach_db @dbName;";
-
-                    using (SqlCommand cmd2 = new SqlCommand(sql, conn))
+                    // ROLLBACK IMMEDIATE drops other sessions so the detach can run; the empty
+                    // CATCH means a failure for one database neither stops the loop nor raises.
+                    using (var fix = new SqlCommand($@"
+                        BEGIN TRY
+                            ALTER DATABASE [{bracketName}] SET SINGLE_USER WITH ROLLBACK IMMEDIATE;
+                            EXEC sp_detach_db N'{literalName}';
+                        END TRY BEGIN CATCH END CATCH;", conn))
                     {
-                        cmd2.Parameters.AddWithValue("@dbName", dbName);
-                        cmd2.ExecuteNonQuery();
+                        fix.ExecuteNonQuery();
                     }
                 }
             }

@@ -1,9 +1,0 @@
-namespace ObtaVel
-{
-    /// <summary>
-    /// This class has no members. gridOzel is a separate class, not part of this one.
-    /// </summary>
-    class Nesnelerim
-    {
-    }
-}

@@ -1,0 +1,44 @@
+using System;
+using Lisans;
+using Xunit;
+
+namespace ObtaVel.Tests
+{
+    public class LisansTests
+    {
+        private readonly Lic lic = new Lic();
+
+        [Fact]
+        public void NonNumericKeyIsRefused()
+        {
+            Assert.Equal(0, lic.GirilenLisansiKontrolEt("abc-123"));
+            Assert.Equal(0, lic.GirilenLisansiKontrolEt(""));
+        }
+
+        [Fact]
+        public void EncodedDateDecodesToTheSameDay()
+        {
+            var tarih = new DateTime(2031, 2, 28);
+            string kod = lic.TarihSifrele(tarih);
+            Assert.Equal("20310228", kod);
+            Assert.Equal(tarih, lic.TarihCoz(kod));
+        }
+
+        [Fact]
+        public void DateCheckHoldsOnlyInsideTheRange()
+        {
+            DateTime bugun = DateTime.Today;
+            Assert.True(lic.TarihKontrol(bugun.AddDays(-1), bugun.AddDays(1)));
+            Assert.True(lic.TarihKontrol(bugun, bugun));
+            Assert.False(lic.TarihKontrol(bugun.AddDays(1), bugun.AddDays(5)));
+            Assert.False(lic.TarihKontrol(bugun.AddDays(-5), bugun.AddDays(-1)));
+        }
+
+        [Fact]
+        public void DemoEndsInTenDaysAndLongLicenceInTenYears()
+        {
+            Assert.Equal(DateTime.Today.AddDays(10), lic.DemoTarihiOlustur());
+            Assert.Equal(DateTime.Today.AddYears(10), lic.OnYillikTarihiOlustur());
+        }
+    }
+}
