@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Runtime.InteropServices;
+using ObtaVel.Database;
 
 namespace ObtaVel
 {
