@@ -40,5 +40,22 @@ namespace ObtaVel.Tests
             Assert.Equal(DateTime.Today.AddDays(10), lic.DemoTarihiOlustur());
             Assert.Equal(DateTime.Today.AddYears(10), lic.OnYillikTarihiOlustur());
         }
+
+        [Fact]
+        public void KeyThatDoesNotMatchTheReferenceIsRefused()
+        {
+            long referans = lic.EkrandaGoster();
+            Assert.True(referans > 0);
+            Assert.Equal(0, lic.GirilenLisansiKontrolEt(referans.ToString()));
+            Assert.Equal(0, lic.GirilenLisansiKontrolEt((referans + 1).ToString()));
+        }
+
+        [Fact]
+        public void ReferenceIsTheCpuSumTimesTheDateFactor()
+        {
+            DateTime bugun = DateTime.Today;
+            Assert.Equal((bugun.Day + bugun.Month) * bugun.Year, lic.TarihFonksiyon());
+            Assert.Equal(lic.CpuKarakreToplam() * lic.TarihFonksiyon(), lic.EkrandaGoster());
+        }
     }
 }
