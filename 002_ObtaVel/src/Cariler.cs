@@ -9,6 +9,7 @@ namespace ObtaVel
     public string CariGrubu { get; set; }
     public string Adres { get; set; }
     public string Telefon { get; set; }
+    public string EPosta { get; set; }
     public string Ilgili { get; set; }
     public string Bilgi { get; set; }
     public string Bilgi2 { get; set; }
