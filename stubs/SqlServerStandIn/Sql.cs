@@ -1,0 +1,710 @@
+// Stands in for SQL Server's T-SQL parser: splits batches into statements (IF/ELSE, BEGIN/END,
+// statements without semicolons), translates T-SQL expressions and queries to SQLite, and infers
+// the T-SQL type of each result column.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+
+namespace SqlServerStandIn
+{
+    public enum K { Word, Name, Str, Num, Var, Op }
+
+    public class Tok
+    {
+        public K Kind; public string Text;
+        public string Up => Kind == K.Word ? Text.ToUpperInvariant() : null;
+        public bool Is(string up) => Kind == K.Word && string.Equals(Text, up, StringComparison.OrdinalIgnoreCase);
+        public bool IsOp(string op) => Kind == K.Op && Text == op;
+        public bool IsName => Kind == K.Word || Kind == K.Name;
+        public override string ToString() => Kind == K.Str ? "'" + Text.Replace("'", "''") + "'" : Kind == K.Name ? "[" + Text.Replace("]", "]]") + "]" : Text;
+    }
+
+    public static class Lexer
+    {
+        public static List<Tok> Tokens(string s)
+        {
+            var r = new List<Tok>();
+            int i = 0;
+            while (i < s.Length)
+            {
+                char c = s[i];
+                if (char.IsWhiteSpace(c)) { i++; continue; }
+                if (c == '-' && i + 1 < s.Length && s[i + 1] == '-') { while (i < s.Length && s[i] != '\n') i++; continue; }
+                if (c == '/' && i + 1 < s.Length && s[i + 1] == '*')
+                {
+                    int depth = 0;
+                    do
+                    {
+                        if (i + 1 < s.Length && s[i] == '/' && s[i + 1] == '*') { depth++; i += 2; }
+                        else if (i + 1 < s.Length && s[i] == '*' && s[i + 1] == '/') { depth--; i += 2; }
+                        else i++;
+                    } while (depth > 0 && i < s.Length);
+                    continue;
+                }
+                if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < s.Length && s[i + 1] == '\''))
+                {
+                    if (c != '\'') i++;
+                    var sb = new StringBuilder(); i++;
+                    while (i < s.Length)
+                    {
+                        if (s[i] == '\'') { if (i + 1 < s.Length && s[i + 1] == '\'') { sb.Append('\''); i += 2; continue; } i++; break; }
+                        sb.Append(s[i++]);
+                    }
+                    r.Add(new Tok { Kind = K.Str, Text = sb.ToString() });
+                    continue;
+                }
+                if (c == '[' || c == '"')
+                {
+                    char close = c == '[' ? ']' : '"';
+                    var sb = new StringBuilder(); i++;
+                    while (i < s.Length)
+                    {
+                        if (s[i] == close) { if (i + 1 < s.Length && s[i + 1] == close) { sb.Append(close); i += 2; continue; } i++; break; }
+                        sb.Append(s[i++]);
+                    }
+                    r.Add(new Tok { Kind = K.Name, Text = sb.ToString() });
+                    continue;
+                }
+                if (char.IsDigit(c) || (c == '.' && i + 1 < s.Length && char.IsDigit(s[i + 1])))
+                {
+                    int st = i;
+                    if (c == '0' && i + 1 < s.Length && (s[i + 1] == 'x' || s[i + 1] == 'X')) { i += 2; while (i < s.Length && Uri.IsHexDigit(s[i])) i++; }
+                    else
+                    {
+                        while (i < s.Length && (char.IsDigit(s[i]) || s[i] == '.')) i++;
+                        if (i < s.Length && (s[i] == 'e' || s[i] == 'E') && i + 1 < s.Length && (char.IsDigit(s[i + 1]) || s[i + 1] == '-' || s[i + 1] == '+')) { i += 2; while (i < s.Length && char.IsDigit(s[i])) i++; }
+                    }
+                    r.Add(new Tok { Kind = K.Num, Text = s.Substring(st, i - st) });
+                    continue;
+                }
+                if (c == '@' || char.IsLetter(c) || c == '_' || c == '#')
+                {
+                    int st = i; i++;
+                    while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@' || s[i] == '#' || s[i] == '$')) i++;
+                    string w = s.Substring(st, i - st);
+                    r.Add(new Tok { Kind = c == '@' ? K.Var : (c == '#' ? K.Name : K.Word), Text = w });
+                    continue;
+                }
+                string two = i + 1 < s.Length ? s.Substring(i, 2) : "";
+                if (two == "<=" || two == ">=" || two == "<>" || two == "!=" || two == "+=" || two == "-=" || two == "||")
+                { r.Add(new Tok { Kind = K.Op, Text = two }); i += 2; continue; }
+                r.Add(new Tok { Kind = K.Op, Text = c.ToString() });
+                i++;
+            }
+            return r;
+        }
+
+        /// <summary>Splits a script on lines holding only GO.</summary>
+        public static List<string> SplitGo(string script)
+        {
+            var batches = new List<string>();
+            var sb = new StringBuilder();
+            foreach (var line in script.Replace("\r\n", "\n").Split('\n'))
+            {
+                if (line.Trim().Equals("GO", StringComparison.OrdinalIgnoreCase)) { batches.Add(sb.ToString()); sb.Clear(); }
+                else sb.Append(line).Append('\n');
+            }
+            batches.Add(sb.ToString());
+            return batches.Where(b => b.Trim().Length > 0).ToList();
+        }
+    }
+
+    public abstract class Stmt { }
+    public class SimpleStmt : Stmt { public List<Tok> T; public string Head => T[0].Kind == K.Word ? T[0].Up : ""; }
+    public class BlockStmt : Stmt { public List<Stmt> Body = new List<Stmt>(); }
+    public class IfStmt : Stmt { public List<Tok> Cond; public Stmt Then, Else; }
+    public class WhileStmt : Stmt { public List<Tok> Cond; public Stmt Body; }
+    public class TryStmt : Stmt { public BlockStmt Try, Catch; }
+
+    public class Parser
+    {
+        static readonly HashSet<string> Starters = new HashSet<string> {
+            "SELECT","INSERT","UPDATE","DELETE","DECLARE","SET","IF","ELSE","BEGIN","END","EXEC","EXECUTE","USE","THROW","CREATE","ALTER",
+            "DROP","BACKUP","RESTORE","GRANT","DENY","REVOKE","PRINT","RETURN","WHILE","TRUNCATE","RAISERROR","COMMIT","ROLLBACK","SAVE","MERGE","BREAK","CONTINUE" };
+
+        readonly List<Tok> t; int p;
+        public Parser(List<Tok> toks) { t = toks; }
+
+        public static List<Stmt> Parse(string sql)
+        {
+            var ps = new Parser(Lexer.Tokens(sql));
+            var list = new List<Stmt>();
+            while (true) { ps.SkipSemis(); if (ps.p >= ps.t.Count) break; list.Add(ps.One()); }
+            return list;
+        }
+
+        void SkipSemis() { while (p < t.Count && t[p].IsOp(";")) p++; }
+        bool At(string w) => p < t.Count && t[p].Is(w);
+        bool At(int off, string w) => p + off < t.Count && t[p + off].Is(w);
+
+        Stmt One()
+        {
+            SkipSemis();
+            if (p >= t.Count) throw new SqlError(102, "Incorrect syntax near the end of the batch.");
+            if (At("IF"))
+            {
+                p++;
+                var s = new IfStmt { Cond = Until() };
+                s.Then = One();
+                int save = p; SkipSemis();
+                if (At("ELSE")) { p++; s.Else = One(); } else p = save;
+                return s;
+            }
+            if (At("WHILE")) { p++; return new WhileStmt { Cond = Until(), Body = One() }; }
+            if (At("BEGIN") && (At(1, "TRY")))
+            {
+                p += 2;
+                var tr = new TryStmt { Try = Block("TRY") };
+                SkipSemis();
+                if (At("BEGIN") && At(1, "CATCH")) { p += 2; tr.Catch = Block("CATCH"); }
+                return tr;
+            }
+            if (At("BEGIN") && !At(1, "TRAN") && !At(1, "TRANSACTION") && !At(1, "DISTRIBUTED")) { p++; return Block(null); }
+            var first = t[p];
+            var toks = new List<Tok> { first };
+            p++;
+            toks.AddRange(Until(first.Up, p < t.Count ? t[p].Up : null));
+            return new SimpleStmt { T = toks };
+        }
+
+        BlockStmt Block(string kind)
+        {
+            var b = new BlockStmt();
+            while (true)
+            {
+                SkipSemis();
+                if (p >= t.Count) throw new SqlError(102, "Incorrect syntax: missing END.");
+                if (At("END")) { p++; if (kind != null && At(kind)) p++; return b; }
+                b.Body.Add(One());
+            }
+        }
+
+        /// <summary>Tokens up to the next statement start at depth 0.</summary>
+        List<Tok> Until(string head = null, string second = null)
+        {
+            var r = new List<Tok>();
+            int depth = 0, cases = 0;
+            bool setOwned = head == "UPDATE" || (head == "ALTER" && second == "DATABASE"), selectOwned = head == "INSERT" || head == "WITH";
+            while (p < t.Count)
+            {
+                var k = t[p];
+                if (k.IsOp("(")) depth++;
+                else if (k.IsOp(")")) depth--;
+                else if (depth == 0 && k.IsOp(";")) break;
+                else if (depth == 0 && k.Kind == K.Word)
+                {
+                    string u = k.Up;
+                    Tok prev = r.Count > 0 ? r[r.Count - 1] : null;
+                    if (u == "VALUES" && head == "INSERT") selectOwned = false;
+                    if (u == "CASE") cases++;
+                    else if (u == "END" && cases > 0) cases--;
+                    else if (u == "ELSE" && cases > 0) { }
+                    else if (Starters.Contains(u))
+                    {
+                        bool owned =
+                            (u == "SELECT" && (selectOwned || (prev != null && (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS"))))) ||
+                            (u == "SET" && setOwned) ||
+                            ((u == "DELETE" || u == "UPDATE") && prev != null && prev.Is("ON")) ||
+                            (u == "ROLLBACK" && prev != null && prev.Is("WITH")) ||
+                            ((u == "DROP" || u == "ADD") && head == "ALTER") ||
+                            (u == "EXEC" || u == "EXECUTE") && head == "INSERT" ||
+                            (head == "GRANT" || head == "DENY" || head == "REVOKE") && (u == "CREATE" || u == "ALTER" || u == "DELETE" || u == "INSERT" || u == "UPDATE" || u == "SELECT" || u == "EXECUTE" || u == "BACKUP");
+                        if (!owned) break;
+                        if (u == "SET") setOwned = false;
+                        if (u == "SELECT" && head == "INSERT") selectOwned = false;
+                    }
+                }
+                r.Add(k); p++;
+            }
+            return r;
+        }
+    }
+
+    /// <summary>A FROM-clause source: a table or a derived table, with its alias.</summary>
+    public class Source { public string Alias, Table; public List<Tok> Sub; }
+
+    /// <summary>Translates T-SQL tokens into SQLite text.</summary>
+    public class Translator
+    {
+        public readonly HashSet<string> SysViews = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        public Func<string, object> Global = g => null;     // @@ROWCOUNT and friends
+        public Func<string, bool> VarIsText = v => false;
+        public Func<string, string, SqlType> ColumnType = (table, col) => null;
+
+        static readonly Dictionary<string, string> Rename = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) {
+            {"ISNULL","ifnull"},{"LEN","ts_len"},{"CHARINDEX","ts_charindex"},{"LEFT","ts_left"},{"RIGHT","ts_right"},{"QUOTENAME","ts_quotename"},
+            {"NEWID","ts_newid"},{"SUBSTRING","substr"},{"STR","ts_str"},{"CEILING","ceil"},{"COUNT_BIG","count"},{"GETDATE","ts_now"},{"SYSDATETIME","ts_now"},
+            {"GETUTCDATE","ts_utcnow"},{"SYSUTCDATETIME","ts_utcnow"},{"SCOPE_IDENTITY","last_insert_rowid"},{"IDENT_CURRENT","last_insert_rowid"},{"POWER","pow"},
+            {"ATN2","atan2"},{"LOG","ln"} };
+        static readonly HashSet<string> ServerFns = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
+            "DB_ID","DB_NAME","HAS_DBACCESS","IS_SRVROLEMEMBER","IS_MEMBER","SERVERPROPERTY","SUSER_SID","SUSER_NAME","SUSER_SNAME","USER_NAME","USER_ID",
+            "IS_ROLEMEMBER","DATABASEPROPERTYEX","OBJECT_ID","HOST_NAME","APP_NAME","DATABASE_PRINCIPAL_ID","SUSER_ID","ORIGINAL_LOGIN","COL_LENGTH","ERROR_MESSAGE","ERROR_NUMBER" };
+        public static readonly HashSet<string> TextFns = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
+            "QUOTENAME","REPLACE","LTRIM","RTRIM","TRIM","UPPER","LOWER","SUBSTRING","LEFT","RIGHT","DB_NAME","SUSER_NAME","SUSER_SNAME","USER_NAME","CONCAT","STR","SPACE","REPLICATE","FORMAT","HOST_NAME","APP_NAME","ERROR_MESSAGE","NEWID" };
+        static readonly HashSet<string> Clause = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
+            "FROM","WHERE","GROUP","ORDER","HAVING","UNION","EXCEPT","INTERSECT","INTO","JOIN","INNER","LEFT","RIGHT","OUTER","CROSS","FULL","ON","AS","OPTION","FOR","WITH","SET","VALUES","SELECT","AND","OR","NOT","OFFSET" };
+
+        public string Translate(List<Tok> toks)
+        {
+            var sb = new StringBuilder();
+            Emit(toks, 0, toks.Count, sb);
+            return sb.ToString();
+        }
+
+        static int Match(List<Tok> t, int open)
+        {
+            int d = 0;
+            for (int i = open; i < t.Count; i++)
+            {
+                if (t[i].IsOp("(")) d++;
+                else if (t[i].IsOp(")")) { d--; if (d == 0) return i; }
+            }
+            throw new SqlError(102, "Incorrect syntax: unbalanced parentheses.");
+        }
+
+        public static List<List<Tok>> SplitTop(List<Tok> t, int a, int b, string sep = ",")
+        {
+            var r = new List<List<Tok>>(); var cur = new List<Tok>(); int d = 0;
+            for (int i = a; i < b; i++)
+            {
+                if (t[i].IsOp("(")) d++; else if (t[i].IsOp(")")) d--;
+                if (d == 0 && (sep == "," ? t[i].IsOp(",") : t[i].Is(sep))) { r.Add(cur); cur = new List<Tok>(); continue; }
+                cur.Add(t[i]);
+            }
+            r.Add(cur);
+            return r;
+        }
+
+        string Sub(List<Tok> t) { var sb = new StringBuilder(); Emit(t, 0, t.Count, sb); return sb.ToString(); }
+
+        static string TypeText(List<Tok> t) => string.Join("", t.Select(x => x.Kind == K.Name ? x.Text : x.Text)).Replace(" ", "");
+
+        void Emit(List<Tok> t, int a, int b, StringBuilder sb)
+        {
+            string limit = null;
+            var concatOps = ConcatPluses(t, a, b);
+            for (int i = a; i < b; i++)
+            {
+                var k = t[i];
+                Tok next = i + 1 < b ? t[i + 1] : null;
+                switch (k.Kind)
+                {
+                    case K.Str: sb.Append(" '").Append(k.Text.Replace("'", "''")).Append('\''); continue;
+                    case K.Num:
+                        if (k.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) sb.Append(" X'").Append(k.Text.Substring(2)).Append('\'');
+                        else sb.Append(' ').Append(k.Text);
+                        continue;
+                    case K.Var:
+                        if (k.Text.StartsWith("@@"))
+                        {
+                            var g = Global(k.Text.ToUpperInvariant());
+                            sb.Append(' ').Append(g == null ? "NULL" : g is string gs ? "'" + gs.Replace("'", "''") + "'" : Convert.ToString(g, CultureInfo.InvariantCulture));
+                        }
+                        else sb.Append(' ').Append(k.Text.ToLowerInvariant());
+                        continue;
+                    case K.Op:
+                        if (k.Text == "+" && concatOps.Contains(i)) { sb.Append(" ||"); continue; }
+                        if (k.Text == "(")
+                        {
+                            int close = Match(t, i);
+                            if (close > b) close = b;
+                            // derived table / subquery: translate separately so TOP becomes LIMIT inside
+                            sb.Append(" (");
+                            Emit(t, i + 1, close, sb);
+                            sb.Append(" )");
+                            i = close;
+                            continue;
+                        }
+                        sb.Append(' ').Append(k.Text);
+                        continue;
+                    case K.Name:
+                        if (next != null && next.IsOp(".") && k.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase)) { i++; continue; }
+                        if (next != null && next.IsOp(".") && i + 3 < b && t[i + 3].IsOp(".")) { i++; continue; } // db.schema.table
+                        sb.Append(" \"").Append(k.Text.Replace("\"", "\"\"")).Append('"');
+                        continue;
+                }
+                // words
+                string u = k.Up;
+                if (next != null && next.IsOp("."))
+                {
+                    if (u == "DBO") { i++; continue; }
+                    if ((u == "SYS" || u == "INFORMATION_SCHEMA") && i + 2 < b)
+                    {
+                        string view = (u == "SYS" ? "" : "is_") + t[i + 2].Text.ToLowerInvariant();
+                        if (view == "fn_listextendedproperty") { i += 2; goto fnList; }
+                        SysViews.Add(view);
+                        sb.Append(" \"sys_").Append(view).Append('"');
+                        i += 2;
+                        continue;
+                    }
+                    if (i + 3 < b && t[i + 3].IsOp(".")) { i++; continue; } // db.schema.table
+                }
+                if (u == "FN_LISTEXTENDEDPROPERTY") goto fnList;
+                if (u == "TOP" && i > a && (t[i - 1].Is("SELECT") || t[i - 1].Is("DISTINCT") || t[i - 1].Is("ALL")))
+                {
+                    if (next != null && next.IsOp("(")) { int c = Match(t, i + 1); limit = Sub(t.GetRange(i + 2, c - i - 2)); i = c; }
+                    else { limit = next.Text; i++; }
+                    if (i + 1 < b && t[i + 1].Is("PERCENT")) i++;
+                    if (i + 2 < b && t[i + 1].Is("WITH") && t[i + 2].Is("TIES")) i += 2;
+                    continue;
+                }
+                if (u == "OFFSET" && i + 2 < b && (t[i + 2].Is("ROWS") || t[i + 2].Is("ROW")))
+                {
+                    string off = t[i + 1].Kind == K.Var ? t[i + 1].Text : t[i + 1].Text;
+                    i += 2;
+                    string lim = "-1";
+                    if (i + 4 < b && t[i + 1].Is("FETCH")) { lim = t[i + 3].Text; i += 5; }
+                    sb.Append(" LIMIT ").Append(lim).Append(" OFFSET ").Append(off);
+                    continue;
+                }
+                if ((u == "INSERT" || u == "DELETE") && next != null && !next.Is("INTO") && !next.Is("FROM") && (next.IsName))
+                {
+                    sb.Append(' ').Append(u).Append(u == "INSERT" ? " INTO" : " FROM");
+                    continue;
+                }
+                if (u == "WITH" && next != null && next.IsOp("(") && i + 2 < b && t[i + 2].Kind == K.Word && IsHint(t[i + 2].Up)) { i = Match(t, i + 1); continue; }
+                if (u == "COLLATE" && next != null) { i++; continue; }
+                if (u == "CURRENT_TIMESTAMP") { sb.Append(" ts_now()"); continue; }
+                if (u == "SYSTEM_USER") { sb.Append(" ts_server('SUSER_SNAME')"); continue; }
+                if ((u == "APPLY") && i > a) throw new SqlError(40000, "CROSS/OUTER APPLY is not supported by the SQL Server stand-in.");
+                if (next != null && next.IsOp("("))
+                {
+                    int close = Match(t, i + 1);
+                    var args = SplitTop(t, i + 2, close);
+                    if (args.Count == 1 && args[0].Count == 0) args.Clear();
+                    string fn = FunctionCall(u, args);
+                    if (fn != null) { sb.Append(' ').Append(fn); i = close; continue; }
+                }
+                sb.Append(' ').Append(k.Text);
+                continue;
+            fnList:
+                {
+                    int open = i + 1, close = Match(t, open);
+                    var args = SplitTop(t, open + 1, close);
+                    SysViews.Add("extended_properties");
+                    string filter = args.Count > 0 && args[0].Count == 1 && args[0][0].Kind == K.Str ? " WHERE name = '" + args[0][0].Text.Replace("'", "''") + "'" : "";
+                    sb.Append(" (SELECT 'DATABASE' AS objtype, NULL AS objname, name, value FROM \"sys_extended_properties\"").Append(filter).Append(")");
+                    i = close;
+                }
+            }
+            if (limit != null) sb.Append(" LIMIT ").Append(limit);
+        }
+
+        static bool IsHint(string u) => u == "NOLOCK" || u == "READUNCOMMITTED" || u == "ROWLOCK" || u == "UPDLOCK" || u == "HOLDLOCK" || u == "TABLOCK" || u == "TABLOCKX" || u == "READPAST" || u == "INDEX" || u == "NOWAIT" || u == "XLOCK" || u == "PAGLOCK" || u == "SERIALIZABLE" || u == "READCOMMITTED" || u == "REPEATABLEREAD";
+
+        string FunctionCall(string u, List<List<Tok>> args)
+        {
+            string A(int n) => n < args.Count ? Sub(args[n]) : "NULL";
+            string PartName(int n) => "'" + Values.Part(args[n].Count > 0 ? args[n][0].Text : "day") + "'";
+            switch (u)
+            {
+                case "CAST":
+                case "TRY_CAST":
+                    {
+                        var inner = args[0];
+                        int asAt = -1, d = 0;
+                        for (int j = 0; j < inner.Count; j++) { if (inner[j].IsOp("(")) d++; else if (inner[j].IsOp(")")) d--; else if (d == 0 && inner[j].Is("AS")) asAt = j; }
+                        return "ts_convert('" + TypeText(inner.GetRange(asAt + 1, inner.Count - asAt - 1)) + "'," + Sub(inner.GetRange(0, asAt)) + ",NULL)";
+                    }
+                case "CONVERT":
+                case "TRY_CONVERT":
+                    return "ts_convert('" + TypeText(args[0]) + "'," + A(1) + "," + (args.Count > 2 ? A(2) : "NULL") + ")";
+                case "DATEADD": return "ts_dateadd(" + PartName(0) + "," + A(1) + "," + A(2) + ")";
+                case "DATEDIFF": return "ts_datediff(" + PartName(0) + "," + A(1) + "," + A(2) + ")";
+                case "DATEPART": return "ts_datepart(" + PartName(0) + "," + A(1) + ")";
+                case "YEAR": case "MONTH": case "DAY": return "ts_datepart('" + u.ToLowerInvariant() + "'," + A(0) + ")";
+                case "EOMONTH": return "ts_dateadd('day',-1,ts_dateadd('month',1,date(" + A(0) + ",'start of month')))";
+                case "DATEFROMPARTS": return "ts_convert('date', printf('%04d-%02d-%02d'," + A(0) + "," + A(1) + "," + A(2) + "),NULL)";
+                case "CONCAT": return "(" + string.Join(" || ", args.Select(x => "ifnull(ts_convert('nvarchar(max)'," + Sub(x) + ",NULL),'')")) + ")";
+                case "IIF": return "(CASE WHEN " + A(0) + " THEN " + A(1) + " ELSE " + A(2) + " END)";
+                case "ROUND": return "round(" + A(0) + "," + A(1) + ")";
+                case "SPACE": return "substr('" + new string(' ', 200) + "',1," + A(0) + ")";
+                case "REPLICATE": return "replace(hex(zeroblob(" + A(1) + ")),'00'," + A(0) + ")";
+                case "OBJECT_ID": return "ts_server('OBJECT_ID'," + A(0) + ")";
+            }
+            if (ServerFns.Contains(u)) return "ts_server('" + u + "'" + string.Concat(args.Select(x => "," + Sub(x))) + ")";
+            string r;
+            if (Rename.TryGetValue(u, out r)) return r + "(" + string.Join(",", args.Select(Sub)) + ")";
+            return null;
+        }
+
+        /// <summary>Positions of '+' that join strings: in an additive chain at one level where some operand is text.</summary>
+        HashSet<int> ConcatPluses(List<Tok> t, int a, int b)
+        {
+            var res = new HashSet<int>();
+            var chain = new List<int>(); bool text = false; int d = 0; int opStart = a;
+            Action flush = () => { if (text) foreach (var x in chain) res.Add(x); chain.Clear(); text = false; };
+            for (int i = a; i < b; i++)
+            {
+                var k = t[i];
+                if (k.IsOp("(")) { if (d == 0 && i > a && t[i - 1].Kind == K.Word && (TextFns.Contains(t[i - 1].Text) || IsTextCast(t, i))) text = true; d++; continue; }
+                if (k.IsOp(")")) { d--; continue; }
+                if (d > 0) continue;
+                if (k.IsOp("+")) { chain.Add(i); continue; }
+                if (k.Kind == K.Str) text = true;
+                else if (k.Kind == K.Var && !k.Text.StartsWith("@@") && VarIsText(k.Text)) text = true;
+                else if (k.Kind == K.Name && (i + 1 >= b || !t[i + 1].IsOp(".")) && ColumnType(null, k.Text)?.IsText == true) text = true;
+                else if (k.Kind == K.Op && (k.Text == "," || k.Text == "=" || k.Text == "<" || k.Text == ">" || k.Text == "<=" || k.Text == ">=" || k.Text == "<>" || k.Text == "!=")) flush();
+                else if (k.Kind == K.Word && (Clause.Contains(k.Text) || k.Is("WHEN") || k.Is("THEN") || k.Is("ELSE") || k.Is("END") || k.Is("IS") || k.Is("LIKE") || k.Is("IN") || k.Is("BETWEEN"))) flush();
+            }
+            flush();
+            return res;
+        }
+
+        static bool IsTextCast(List<Tok> t, int open)
+        {
+            if (!t[open - 1].Is("CAST") && !t[open - 1].Is("CONVERT")) return false;
+            int close = Match(t, open);
+            for (int j = open + 1; j < close; j++)
+                if (t[j].Kind == K.Word && (t[j].Is("NVARCHAR") || t[j].Is("VARCHAR") || t[j].Is("NCHAR") || t[j].Is("CHAR"))) return true;
+            return false;
+        }
+
+        // ---- result types ----
+
+        /// <summary>The T-SQL types of a SELECT's result columns (null where not known).</summary>
+        public List<SqlType> SelectTypes(List<Tok> t, Func<string, SqlType> varType)
+        {
+            int sel = -1;
+            for (int i = 0, d = 0; i < t.Count; i++)
+            {
+                if (t[i].IsOp("(")) d++; else if (t[i].IsOp(")")) d--;
+                else if (d == 0 && t[i].Is("SELECT")) { sel = i; break; }
+            }
+            if (sel < 0) return new List<SqlType>();
+            int s = sel + 1;
+            if (s < t.Count && (t[s].Is("DISTINCT") || t[s].Is("ALL"))) s++;
+            if (s < t.Count && t[s].Is("TOP")) { s++; if (t[s].IsOp("(")) s = Match(t, s) + 1; else s++; if (s < t.Count && t[s].Is("PERCENT")) s++; }
+            int e = s, dd = 0;
+            for (; e < t.Count; e++)
+            {
+                if (t[e].IsOp("(")) dd++; else if (t[e].IsOp(")")) dd--;
+                else if (dd == 0 && t[e].Kind == K.Word && (t[e].Is("FROM") || t[e].Is("WHERE") || t[e].Is("ORDER") || t[e].Is("GROUP") || t[e].Is("UNION") || t[e].Is("INTO") || t[e].Is("HAVING") || t[e].Is("EXCEPT") || t[e].Is("OPTION"))) break;
+            }
+            var sources = Sources(t, e);
+            var res = new List<SqlType>();
+            foreach (var item in SplitTop(t, s, e))
+            {
+                if (item.Count >= 1 && item[item.Count - 1].IsOp("*"))
+                {
+                    string alias = item.Count >= 3 ? item[item.Count - 3].Text : null;
+                    foreach (var src in sources.Where(x => alias == null || string.Equals(x.Alias, alias, StringComparison.OrdinalIgnoreCase)))
+                        res.AddRange(SourceColumns(src, varType).Select(c => c.Item2));
+                    continue;
+                }
+                var ex = item;
+                if (ex.Count >= 2 && (ex[ex.Count - 2].Is("AS"))) ex = ex.GetRange(0, ex.Count - 2);
+                else if (ex.Count >= 2 && ex[ex.Count - 1].IsName && !ex[ex.Count - 2].IsOp(".") && !ex[ex.Count - 1].Is("END") && ex[ex.Count - 2].Kind != K.Op) ex = ex.GetRange(0, ex.Count - 1);
+                res.Add(TypeOf(ex, sources, varType));
+            }
+            return res;
+        }
+
+        List<Source> Sources(List<Tok> t, int from)
+        {
+            var r = new List<Source>();
+            if (from >= t.Count || !t[from].Is("FROM")) return r;
+            bool expect = true; int d = 0;
+            for (int i = from + 1; i < t.Count; i++)
+            {
+                var k = t[i];
+                if (d == 0 && k.Kind == K.Word && (k.Is("WHERE") || k.Is("GROUP") || k.Is("ORDER") || k.Is("UNION") || k.Is("HAVING") || k.Is("EXCEPT") || k.Is("OPTION"))) break;
+                if (k.IsOp("(") && expect)
+                {
+                    int c = Match(t, i);
+                    var src = new Source { Sub = t.GetRange(i + 1, c - i - 1) };
+                    i = c;
+                    if (i + 1 < t.Count && t[i + 1].Is("AS")) i++;
+                    if (i + 1 < t.Count && t[i + 1].IsName && !Clause.Contains(t[i + 1].Text)) src.Alias = t[++i].Text;
+                    r.Add(src); expect = false; continue;
+                }
+                if (k.IsOp("(")) { i = Match(t, i); continue; }
+                if (k.IsOp(",") || k.Is("JOIN") || k.Is("APPLY")) { expect = true; continue; }
+                if (expect && k.IsName)
+                {
+                    string name = k.Text;
+                    while (i + 2 < t.Count && t[i + 1].IsOp(".")) { i += 2; name = t[i].Text; }
+                    if (string.Equals(k.Text, "sys", StringComparison.OrdinalIgnoreCase)) name = "sys_" + name;
+                    var src = new Source { Table = name, Alias = name };
+                    if (i + 1 < t.Count && t[i + 1].Is("AS")) i++;
+                    if (i + 1 < t.Count && t[i + 1].IsName && !Clause.Contains(t[i + 1].Text) && !t[i + 1].Is("WITH")) src.Alias = t[++i].Text;
+                    r.Add(src); expect = false;
+                }
+            }
+            return r;
+        }
+
+        List<Tuple<string, SqlType>> SourceColumns(Source s, Func<string, SqlType> varType)
+        {
+            var r = new List<Tuple<string, SqlType>>();
+            if (s.Sub != null)
+            {
+                var names = SelectNames(s.Sub);
+                var types = SelectTypes(s.Sub, varType);
+                for (int i = 0; i < names.Count && i < types.Count; i++) r.Add(Tuple.Create(names[i], types[i]));
+                return r;
+            }
+            var cols = TableColumns?.Invoke(s.Table);
+            if (cols != null) r.AddRange(cols);
+            return r;
+        }
+
+        public Func<string, List<Tuple<string, SqlType>>> TableColumns;
+
+        /// <summary>Output names of a SELECT's items (alias, else column name).</summary>
+        public List<string> SelectNames(List<Tok> t)
+        {
+            int sel = -1;
+            for (int i = 0, d = 0; i < t.Count; i++)
+            {
+                if (t[i].IsOp("(")) d++; else if (t[i].IsOp(")")) d--;
+                else if (d == 0 && t[i].Is("SELECT")) { sel = i; break; }
+            }
+            var res = new List<string>();
+            if (sel < 0) return res;
+            int s = sel + 1;
+            if (s < t.Count && (t[s].Is("DISTINCT") || t[s].Is("ALL"))) s++;
+            if (s < t.Count && t[s].Is("TOP")) { s++; if (t[s].IsOp("(")) s = Match(t, s) + 1; else s++; }
+            int e = s, dd = 0;
+            for (; e < t.Count; e++)
+            {
+                if (t[e].IsOp("(")) dd++; else if (t[e].IsOp(")")) dd--;
+                else if (dd == 0 && (t[e].Is("FROM") || t[e].Is("WHERE") || t[e].Is("ORDER") || t[e].Is("GROUP") || t[e].Is("UNION"))) break;
+            }
+            foreach (var item in SplitTop(t, s, e))
+            {
+                if (item.Count == 0) { res.Add(""); continue; }
+                var last = item[item.Count - 1];
+                res.Add(last.IsName ? last.Text : "");
+            }
+            return res;
+        }
+
+        SqlType TypeOf(List<Tok> e, List<Source> sources, Func<string, SqlType> varType)
+        {
+            while (e.Count >= 2 && e[0].IsOp("(") && Match(e, 0) == e.Count - 1)
+            {
+                if (e.Count > 2 && e[1].Is("SELECT")) return SelectTypes(e.GetRange(1, e.Count - 2), varType).FirstOrDefault();
+                e = e.GetRange(1, e.Count - 2);
+            }
+            if (e.Count == 0) return null;
+            // arithmetic at depth 0
+            var parts = new List<List<Tok>>(); var cur = new List<Tok>(); int d = 0, cases = 0;
+            for (int i = 0; i < e.Count; i++)
+            {
+                var k = e[i];
+                if (k.IsOp("(")) d++; else if (k.IsOp(")")) d--;
+                else if (k.Is("CASE")) cases++; else if (k.Is("END")) cases--;
+                if (d == 0 && cases == 0 && k.Kind == K.Op && (k.Text == "+" || k.Text == "-" || k.Text == "*" || k.Text == "/" || k.Text == "%") && cur.Count > 0)
+                { parts.Add(cur); cur = new List<Tok>(); continue; }
+                cur.Add(k);
+            }
+            parts.Add(cur);
+            if (parts.Count > 1)
+            {
+                SqlType acc = null;
+                foreach (var p in parts) { var pt = TypeOf(p, sources, varType); if (pt != null && pt.IsText) return pt; acc = SqlType.Wider(acc, pt); }
+                return acc;
+            }
+            var f = e[0];
+            if (e.Count == 1)
+            {
+                if (f.Kind == K.Str) return SqlType.Parse("nvarchar(" + Math.Max(1, f.Text.Length) + ")");
+                if (f.Kind == K.Num)
+                {
+                    if (f.Text.Contains(".")) { int sc = f.Text.Length - f.Text.IndexOf('.') - 1; return SqlType.Parse("decimal(" + Math.Max(f.Text.Length - 1, sc) + "," + sc + ")"); }
+                    if (f.Text.Contains("e") || f.Text.Contains("E")) return SqlType.Parse("float");
+                    long v; return SqlType.Parse(long.TryParse(f.Text, out v) && (v > int.MaxValue) ? "bigint" : "int");
+                }
+                if (f.Kind == K.Var) return f.Text.StartsWith("@@") ? SqlType.Parse("int") : varType(f.Text);
+                if (f.Is("NULL")) return null;
+                if (f.Is("CURRENT_TIMESTAMP")) return SqlType.Parse("datetime");
+                if (f.IsName) return Column(null, f.Text, sources, varType);
+            }
+            if (e.Count == 3 && f.IsName && e[1].IsOp(".") && e[2].IsName) return Column(f.Text, e[2].Text, sources, varType);
+            if (e.Count == 2 && f.IsOp("-")) return TypeOf(e.GetRange(1, 1), sources, varType);
+            if (f.Is("CASE"))
+            {
+                int then = e.FindIndex(x => x.Is("THEN"));
+                if (then > 0)
+                {
+                    var rest = new List<Tok>(); int cd = 0;
+                    for (int i = then + 1; i < e.Count; i++)
+                    {
+                        if (e[i].Is("CASE")) cd++;
+                        if (cd == 0 && (e[i].Is("WHEN") || e[i].Is("ELSE") || e[i].Is("END"))) break;
+                        if (e[i].Is("END")) cd--;
+                        rest.Add(e[i]);
+                    }
+                    var rt = TypeOf(rest, sources, varType);
+                    if (rt != null) return rt;
+                    int els = e.FindLastIndex(x => x.Is("ELSE"));
+                    if (els > 0) return TypeOf(e.GetRange(els + 1, e.Count - els - 2), sources, varType);
+                }
+                return null;
+            }
+            if (f.Kind == K.Word && e.Count >= 3 && e[1].IsOp("(") && Match(e, 1) == e.Count - 1)
+            {
+                var args = SplitTop(e, 2, e.Count - 1);
+                string u = f.Up;
+                switch (u)
+                {
+                    case "COUNT": return SqlType.Parse("int");
+                    case "COUNT_BIG": return SqlType.Parse("bigint");
+                    case "SUM": case "AVG":
+                        {
+                            var at = TypeOf(args[0].Where(x => !x.Is("DISTINCT")).ToList(), sources, varType);
+                            if (at == null) return null;
+                            if (at.Kind == "decimal") return SqlType.Parse("decimal(38," + at.Scale + ")");
+                            if (at.Kind == "tinyint" || at.Kind == "smallint" || at.Kind == "bit") return SqlType.Parse("int");
+                            if (at.Kind == "real") return SqlType.Parse("float");
+                            return at;
+                        }
+                    case "MAX": case "MIN": case "ABS": case "ROUND": case "FLOOR": case "CEILING":
+                        return TypeOf(args[0].Where(x => !x.Is("DISTINCT")).ToList(), sources, varType);
+                    case "ISNULL": case "COALESCE": case "NULLIF":
+                        foreach (var a in args) { var at = TypeOf(a, sources, varType); if (at != null) return at; }
+                        return null;
+                    case "IIF": return TypeOf(args[1], sources, varType) ?? TypeOf(args[2], sources, varType);
+                    case "CAST": case "TRY_CAST":
+                        {
+                            var inner = args[0]; int asAt = inner.FindLastIndex(x => x.Is("AS"));
+                            return SqlType.Parse(TypeText(inner.GetRange(asAt + 1, inner.Count - asAt - 1)));
+                        }
+                    case "CONVERT": case "TRY_CONVERT": return SqlType.Parse(TypeText(args[0]));
+                    case "GETDATE": case "GETUTCDATE": case "DATEADD": case "EOMONTH": return SqlType.Parse(u == "EOMONTH" ? "date" : u == "DATEADD" ? (TypeOf(args[2], sources, varType) ?? SqlType.Parse("datetime")).Kind : "datetime");
+                    case "SYSDATETIME": case "SYSUTCDATETIME": return SqlType.Parse("datetime2");
+                    case "DATEFROMPARTS": return SqlType.Parse("date");
+                    case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "LEN": case "CHARINDEX": case "DB_ID": case "HAS_DBACCESS":
+                    case "IS_SRVROLEMEMBER": case "IS_ROLEMEMBER": case "IS_MEMBER": case "USER_ID": case "OBJECT_ID": case "SUSER_ID": case "ERROR_NUMBER": case "DATABASE_PRINCIPAL_ID":
+                        return SqlType.Parse("int");
+                    case "SCOPE_IDENTITY": case "IDENT_CURRENT": return SqlType.Parse("decimal(38,0)");
+                    case "SUSER_SID": return SqlType.Parse("varbinary(85)");
+                    case "SERVERPROPERTY": case "DATABASEPROPERTYEX": return SqlType.Parse("nvarchar(4000)");
+                    case "NEWID": return SqlType.Parse("uniqueidentifier");
+                    case "LOG": case "EXP": case "SQRT": case "POWER": case "RAND": case "PI": case "SIN": case "COS": return SqlType.Parse("float");
+                }
+                if (TextFns.Contains(u))
+                {
+                    var at = args.Count > 0 ? TypeOf(args[0], sources, varType) : null;
+                    return at != null && at.IsText ? at : SqlType.Parse("nvarchar(4000)");
+                }
+            }
+            if (f.Is("EXISTS") || f.Is("NOT")) return SqlType.Parse("bit");
+            return null;
+        }
+
+        SqlType Column(string alias, string col, List<Source> sources, Func<string, SqlType> varType)
+        {
+            foreach (var s in sources)
+            {
+                if (alias != null && !string.Equals(s.Alias, alias, StringComparison.OrdinalIgnoreCase)) continue;
+                foreach (var c in SourceColumns(s, varType))
+                    if (string.Equals(c.Item1, col, StringComparison.OrdinalIgnoreCase)) return c.Item2;
+            }
+            return null;
+        }
+    }
+}
