@@ -95,7 +95,9 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
         {
             if (Server.IsSysadmin(Login)) return "dbo";
             var r = Query(Conn(db), "SELECT name FROM __principals WHERE login = @l AND type = 'S'", "@l", Login);
-            return r.Count > 0 ? (string)r[0][0] : null;
+            if (r.Count > 0) return (string)r[0][0];
+            // master, tempdb and msdb let every login in as guest.
+            return new[] { "master", "tempdb", "msdb" }.Contains(db.ToLowerInvariant()) ? "guest" : null;
         }
 
         public string UseDatabase(string db, TokenWriter tw)
