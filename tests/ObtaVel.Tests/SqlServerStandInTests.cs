@@ -1,0 +1,295 @@
+extern alias obtavel;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Data.Entity;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Xunit;
+
+namespace ObtaVel.Tests
+{
+    using SqlFirmaYonetimi = obtavel::ObtaVel.SqlFirmaYonetimi;
+    using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
+
+    /// <summary>Starts bin/SqlServerStandIn.exe on a free port with a temporary data folder and a small template script.</summary>
+    public sealed class StandInFixture : IDisposable
+    {
+        public const string SaPassword = "Test.Sa.123";
+        public readonly int Port;
+        public readonly string DataDir;
+        readonly Process process;
+
+        public StandInFixture()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (dir != null && !File.Exists(Path.Combine(dir, "bin", "SqlServerStandIn.exe"))) dir = Path.GetDirectoryName(dir);
+            if (dir == null) throw new FileNotFoundException("bin/SqlServerStandIn.exe not found; build the solution first.");
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start(); Port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            DataDir = Path.Combine(Path.GetTempPath(), "standin-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(DataDir);
+            string script = Path.Combine(DataDir, "model.sql");
+            File.WriteAllText(script,
+                "CREATE TABLE [dbo].[Kasa] (\n [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,\n [Ad] nvarchar(max) NULL,\n [Bakiye] decimal(18,2) NOT NULL,\n [Tarih] datetime NULL\n)\nGO\n" +
+                "INSERT INTO [dbo].[Kasa] ([Ad], [Bakiye], [Tarih]) VALUES (N'Ana Kasa', 10.5, '2024-01-02')\nGO\n");
+            process = Process.Start(new ProcessStartInfo("mono",
+                "\"" + Path.Combine(dir, "bin", "SqlServerStandIn.exe") + "\" --port " + Port + " --data \"" + DataDir + "\" --sa-password " + SaPassword + " --template \"" + script + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            process.OutputDataReceived += (s, e) => { };
+            process.ErrorDataReceived += (s, e) => { if (e.Data != null) Console.Error.WriteLine("stand-in: " + e.Data); };
+            process.BeginOutputReadLine(); process.BeginErrorReadLine();
+            var until = DateTime.Now.AddSeconds(30);
+            while (true)
+            {
+                try { using (var c = new TcpClient()) { c.Connect(IPAddress.Loopback, Port); break; } }
+                catch (SocketException) { if (DateTime.Now > until || process.HasExited) throw new Exception("The SQL Server stand-in did not start."); System.Threading.Thread.Sleep(200); }
+            }
+        }
+
+        public string ConnectionString(string db = "master", string user = "sa", string password = SaPassword) =>
+            "Data Source=127.0.0.1," + Port + ";Initial Catalog=" + db + ";User ID=" + user + ";Password=" + password + ";MultipleActiveResultSets=true;Connect Timeout=10;Pooling=false";
+
+        public SqlConnection Open(string db = "master", string user = "sa", string password = SaPassword)
+        {
+            var c = new SqlConnection(ConnectionString(db, user, password));
+            c.Open();
+            return c;
+        }
+
+        public void Dispose()
+        {
+            try { if (!process.HasExited) process.Kill(); process.WaitForExit(5000); } catch { }
+            try { Directory.Delete(DataDir, true); } catch { }
+        }
+    }
+
+    [Table("Kisi")]
+    public class Kisi
+    {
+        public int Id { get; set; }
+        public string Ad { get; set; }
+        public decimal Tutar { get; set; }
+        public double Oran { get; set; }
+        public bool Aktif { get; set; }
+        public DateTime Tarih { get; set; }
+        public TimeSpan? Saat { get; set; }
+    }
+
+    public class KisiContext : DbContext
+    {
+        static KisiContext() { Database.SetInitializer<KisiContext>(null); }
+        public KisiContext(string cs) : base(new SqlConnection(cs), true) { }
+        public DbSet<Kisi> Kisiler { get; set; }
+    }
+
+    public class SqlServerStandInTests : IClassFixture<StandInFixture>
+    {
+        readonly StandInFixture f;
+        public SqlServerStandInTests(StandInFixture fixture) { f = fixture; }
+
+        const string KisiTable = "CREATE TABLE [dbo].[Kisi] ([Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [Ad] nvarchar(max) NULL, [Tutar] decimal(18,2) NOT NULL, " +
+            "[Oran] float NOT NULL, [Aktif] bit NOT NULL, [Tarih] datetime NOT NULL, [Saat] time(7) NULL)";
+
+        string NewDatabase(string table = KisiTable)
+        {
+            string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var c = f.Open())
+            {
+                new SqlCommand("CREATE DATABASE [" + name + "]", c).ExecuteNonQuery();
+                new SqlCommand("USE [" + name + "]; " + table, c).ExecuteNonQuery();
+            }
+            return name;
+        }
+
+        static object Scalar(SqlConnection c, string sql, params object[] kv)
+        {
+            using (var cmd = new SqlCommand(sql, c))
+            {
+                for (int i = 0; i < kv.Length; i += 2) cmd.Parameters.AddWithValue((string)kv[i], kv[i + 1]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void Insert_with_scope_identity_then_select_gives_declared_types()
+        {
+            string db = NewDatabase();
+            using (var c = f.Open(db))
+            {
+                object id = Scalar(c, "INSERT [dbo].[Kisi]([Ad], [Tutar], [Oran], [Aktif], [Tarih], [Saat])\r\nVALUES (@0, @1, @2, @3, @4, @5)\r\nSELECT [Id]\r\nFROM [dbo].[Kisi]\r\nWHERE @@ROWCOUNT > 0 AND [Id] = scope_identity()",
+                    "@0", "Çiçek", "@1", 12.5m, "@2", 0.25, "@3", true, "@4", new DateTime(2024, 5, 6, 7, 8, 9), "@5", new TimeSpan(10, 30, 0));
+                Assert.Equal(1, id);
+                using (var r = new SqlCommand("SELECT TOP (1) [Id], [Ad], [Tutar], [Oran], [Aktif], [Tarih], [Saat], (SELECT COUNT(*) FROM [Kisi]) AS [N], " +
+                    "CAST([Tutar] AS int) AS [Yuvarlak], DATEPART(year, [Tarih]) AS [Yil] FROM [dbo].[Kisi] WHERE [Ad] LIKE N'%çiç%' ORDER BY [Id] DESC", c).ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal(1, r.GetInt32(0));
+                    Assert.Equal("Çiçek", r.GetString(1));
+                    Assert.Equal(12.50m, r.GetDecimal(2));
+                    Assert.Equal(0.25, r.GetDouble(3));
+                    Assert.True(r.GetBoolean(4));
+                    Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), r.GetDateTime(5));
+                    Assert.Equal(new TimeSpan(10, 30, 0), r.GetTimeSpan(6));
+                    Assert.Equal(1, r.GetInt32(7));
+                    Assert.Equal(12, r.GetInt32(8));
+                    Assert.Equal(2024, r.GetInt32(9));
+                }
+                Assert.Equal(1, new SqlCommand("UPDATE [dbo].[Kisi] SET [Oran] = [Oran] * 2 WHERE ([Id] = 1)", c).ExecuteNonQuery());
+                Assert.Equal(0.5, Scalar(c, "SELECT SUM([Oran]) FROM [Kisi]"));
+            }
+        }
+
+        [Fact]
+        public void Transaction_commit_keeps_and_rollback_undoes()
+        {
+            string db = NewDatabase();
+            using (var c = f.Open(db))
+            {
+                string ins = "INSERT INTO Kisi (Ad, Tutar, Oran, Aktif, Tarih) VALUES (@a, 1, 1, 0, GETDATE())";
+                using (var tx = c.BeginTransaction())
+                {
+                    var cmd = new SqlCommand(ins, c, tx); cmd.Parameters.AddWithValue("@a", "kalir"); cmd.ExecuteNonQuery();
+                    tx.Commit();
+                }
+                using (var tx = c.BeginTransaction())
+                {
+                    var cmd = new SqlCommand(ins, c, tx); cmd.Parameters.AddWithValue("@a", "gider"); cmd.ExecuteNonQuery();
+                    Assert.Equal(2, new SqlCommand("SELECT COUNT(*) FROM Kisi", c, tx).ExecuteScalar());
+                    tx.Rollback();
+                }
+                Assert.Equal("kalir", Scalar(c, "SELECT MIN(Ad) FROM Kisi"));
+                Assert.Equal(1, Scalar(c, "SELECT COUNT(*) FROM Kisi"));
+            }
+        }
+
+        [Fact]
+        public void Mars_runs_a_second_command_while_a_reader_is_open()
+        {
+            string db = NewDatabase();
+            using (var c = f.Open(db))
+            {
+                for (int i = 0; i < 3; i++) Scalar(c, "INSERT INTO Kisi (Ad, Tutar, Oran, Aktif, Tarih) VALUES (@a, 1, 1, 1, '2024-01-01')", "@a", "k" + i);
+                var seen = new List<string>();
+                using (var r = new SqlCommand("SELECT Id, Ad FROM Kisi ORDER BY Id", c).ExecuteReader())
+                    while (r.Read())
+                        seen.Add((string)Scalar(c, "SELECT Ad + N'!' FROM Kisi WHERE Id = @id", "@id", r.GetInt32(0)));
+                Assert.Equal(new[] { "k0!", "k1!", "k2!" }, seen);
+            }
+        }
+
+        [Fact]
+        public void Logins_check_passwords_and_refuse_windows_login()
+        {
+            using (var c = f.Open())
+                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.sql_logins WHERE name = N'kasiyer') CREATE LOGIN [kasiyer] WITH PASSWORD = N'Kasa.1', CHECK_POLICY = OFF", c).ExecuteNonQuery();
+            using (var c = f.Open("master", "kasiyer", "Kasa.1"))
+                Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT IS_SRVROLEMEMBER('sysadmin')")));
+            var wrong = Assert.Throws<SqlException>(() => f.Open("master", "sa", "yanlis"));
+            Assert.Equal(18456, wrong.Number);
+            Assert.ThrowsAny<Exception>(() => new SqlConnection("Data Source=127.0.0.1," + f.Port + ";Integrated Security=true;Connect Timeout=5;Pooling=false").Open());
+        }
+
+        [Fact]
+        public void Entity_Framework_6_saves_queries_updates_and_deletes()
+        {
+            string db = NewDatabase();
+            string cs = f.ConnectionString(db);
+            using (var ctx = new KisiContext(cs))
+            {
+                ctx.Kisiler.Add(new Kisi { Ad = "Ahmet", Tutar = 10.25m, Oran = 1.5, Aktif = true, Tarih = new DateTime(2024, 3, 1) });
+                ctx.Kisiler.Add(new Kisi { Ad = "Ayşe", Tutar = 5m, Oran = 2, Aktif = false, Tarih = new DateTime(2024, 3, 2), Saat = TimeSpan.FromHours(9) });
+                ctx.SaveChanges();
+            }
+            using (var ctx = new KisiContext(cs))
+            {
+                var list = ctx.Kisiler.Where(k => k.Ad.StartsWith("A")).OrderBy(k => k.Tarih).ToList();
+                Assert.Equal(new[] { "Ahmet", "Ayşe" }, list.Select(k => k.Ad));
+                Assert.Equal(15.25m, ctx.Kisiler.Sum(k => k.Tutar));
+                Assert.Equal(1, ctx.Kisiler.Count(k => k.Aktif && k.Tarih < new DateTime(2024, 3, 2)));
+                var first = ctx.Kisiler.First(k => k.Ad.Contains("yş"));
+                first.Tutar = 7m;
+                ctx.SaveChanges();
+                ctx.Kisiler.Remove(ctx.Kisiler.Single(k => k.Ad == "Ahmet"));
+                ctx.SaveChanges();
+            }
+            using (var ctx = new KisiContext(cs))
+                Assert.Equal(7m, ctx.Kisiler.Select(k => k.Tutar).Single());
+        }
+
+        [Fact]
+        public void Company_made_from_the_template_is_listed_with_its_display_name_by_the_program()
+        {
+            // The program creates companies with Windows login, which this server refuses as one without it.
+            VeritabaniAyarlari.Sunucu = "127.0.0.1," + f.Port;
+            Assert.False(SqlFirmaYonetimi.FirmaOlusturmaYetkisiVarMi());
+
+            // The same statements YeniFirmaOlustur sends, run as sa.
+            using (var c = f.Open())
+            {
+                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.sql_logins WHERE name = N'finaxmatik') CREATE LOGIN [finaxmatik] WITH PASSWORD = N'Fx.12345', CHECK_POLICY = OFF", c).ExecuteNonQuery();
+                string data = (string)Scalar(c, "SELECT CAST(SERVERPROPERTY('InstanceDefaultDataPath') AS nvarchar(4000))");
+                var restore = new SqlCommand("IF DB_ID(@firma) IS NOT NULL THROW 50001, 'Bu firma zaten mevcut.', 1;\nDECLARE @komut nvarchar(max);\n" +
+                    "SET @komut = N'RESTORE DATABASE ' + QUOTENAME(@firma) + N' FROM DISK = N''C:\\SQLYedek\\FinaxMatik_Sablon.bak'' WITH MOVE N''BarkodDb'' TO N''' + REPLACE(@mdf, '''', '''''') + N''', " +
+                    "MOVE N''BarkodDb_log'' TO N''' + REPLACE(@ldf, '''', '''''') + N''', RECOVERY, CHECKSUM';\nEXEC (@komut);", c);
+                restore.Parameters.AddWithValue("@firma", "FinaxFirma_CicekMarket");
+                restore.Parameters.AddWithValue("@mdf", Path.Combine(data, "FinaxFirma_CicekMarket.mdf"));
+                restore.Parameters.AddWithValue("@ldf", Path.Combine(data, "FinaxFirma_CicekMarket_log.ldf"));
+                restore.ExecuteNonQuery();
+                var again = Assert.Throws<SqlException>(() => restore.ExecuteNonQuery());
+                Assert.Equal(50001, again.Number);
+                var users = new SqlCommand("DECLARE @komut nvarchar(max);\nSET @komut = N'\nUSE ' + QUOTENAME(@firma) + N';\nIF NOT EXISTS (SELECT 1 FROM sys.database_principals WHERE name = N''finaxmatik'')\n" +
+                    "    CREATE USER [finaxmatik] FOR LOGIN [finaxmatik];\nELSE\n    ALTER USER [finaxmatik] WITH LOGIN = [finaxmatik];\n" +
+                    "IF IS_ROLEMEMBER(''db_datareader'', ''finaxmatik'') <> 1\n    ALTER ROLE [db_datareader] ADD MEMBER [finaxmatik];\n" +
+                    "IF ISNULL(IS_ROLEMEMBER(''db_backupoperator'', ''finaxmatik''), 0) <> 1\n    ALTER ROLE [db_backupoperator] ADD MEMBER [finaxmatik];\n';\nEXEC (@komut);", c);
+                users.Parameters.AddWithValue("@firma", "FinaxFirma_CicekMarket");
+                users.ExecuteNonQuery();
+                var name = new SqlCommand("DECLARE @sql nvarchar(max);\nSET @sql = N'USE ' + QUOTENAME(@firma) + N';\nIF EXISTS (SELECT 1 FROM sys.extended_properties WHERE class = 0 AND name = N''FinaxGorunenAd'')\n" +
+                    "    EXEC sys.sp_updateextendedproperty @name = N''FinaxGorunenAd'', @value = @gorunen;\nELSE\n    EXEC sys.sp_addextendedproperty @name = N''FinaxGorunenAd'', @value = @gorunen;\n';\n" +
+                    "EXEC sys.sp_executesql @sql, N'@gorunen nvarchar(255)', @gorunen = @gorunenAd;", c);
+                name.Parameters.AddWithValue("@firma", "FinaxFirma_CicekMarket");
+                name.Parameters.AddWithValue("@gorunenAd", "Çiçek Market");
+                name.ExecuteNonQuery();
+                Assert.Equal("master", c.Database);
+            }
+
+            VeritabaniAyarlari.KullaniciAdi = "finaxmatik";
+            VeritabaniAyarlari.Parola = "Fx.12345";
+            Assert.Contains("FinaxFirma_CicekMarket", SqlFirmaYonetimi.FirmaVeritabanlariniGetir());
+            Assert.Equal("Çiçek Market", SqlFirmaYonetimi.FirmaGorunenAdiniGetir("FinaxFirma_CicekMarket"));
+            using (var c = f.Open("FinaxFirma_CicekMarket", "finaxmatik", "Fx.12345"))
+                Assert.Equal(10.5m, Scalar(c, "SELECT [Bakiye] FROM [dbo].[Kasa] WHERE [Ad] = N'Ana Kasa'"));
+        }
+
+        [Fact]
+        public void Backup_verify_drop_and_restore_bring_the_data_back()
+        {
+            string db = NewDatabase();
+            using (var c = f.Open(db)) Scalar(c, "INSERT INTO Kisi (Ad, Tutar, Oran, Aktif, Tarih) VALUES (N'yedek', 3, 1, 1, '2024-01-01')");
+            using (var c = f.Open())
+            {
+                string bak = @"C:\SQLYedek\" + db + "_test.bak";
+                var backup = new SqlCommand("BACKUP DATABASE [" + db + "] TO DISK = @dosya WITH INIT, COPY_ONLY, CHECKSUM", c);
+                backup.Parameters.AddWithValue("@dosya", bak);
+                backup.ExecuteNonQuery();
+                var verify = new SqlCommand("RESTORE VERIFYONLY FROM DISK = @dosya WITH CHECKSUM", c);
+                verify.Parameters.AddWithValue("@dosya", bak);
+                verify.ExecuteNonQuery();
+                using (var r = new SqlCommand("RESTORE FILELISTONLY FROM DISK = N'" + bak + "'", c).ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal(db, r["LogicalName"]);
+                }
+                new SqlCommand("DECLARE @komut nvarchar(max) = N'ALTER DATABASE ' + QUOTENAME(N'" + db + "') + N' SET SINGLE_USER WITH ROLLBACK IMMEDIATE;' + N'DROP DATABASE ' + QUOTENAME(N'" + db + "') + N';'; EXEC (@komut);", c).ExecuteNonQuery();
+                Assert.Equal(DBNull.Value, Scalar(c, "SELECT DB_ID(@n)", "@n", db));
+                new SqlCommand("RESTORE DATABASE [" + db + "] FROM DISK = N'" + bak + "' WITH REPLACE", c).ExecuteNonQuery();
+            }
+            using (var c = f.Open(db)) Assert.Equal("yedek", Scalar(c, "SELECT Ad FROM Kisi"));
+        }
+    }
+}
