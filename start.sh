@@ -1,9 +1,12 @@
 #!/usr/bin/env bash
 # Starts one of the programs on Mono: ./start.sh ObtaVel | ./start.sh ProgramRestore [firma]
-# Builds first when the program is not built yet; uses xvfb-run when there is no display.
+# Builds first when the program is not built yet; starts the SQL Server stand-in when it is not
+# running; uses xvfb-run when there is no display.
 set -e
 cd "$(dirname "$0")"
 prog="${1:-ObtaVel}"; shift || true
 [ -f "bin/$prog.exe" ] || dotnet build ObtaVel.slnx -v q
+# Both programs reach their databases through the SQL Server stand-in; start it when it is not running.
+stubs/SqlServerStandIn/start-standin.sh
 export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then exec mono "bin/$prog.exe" "$@"; else exec xvfb-run -a mono "bin/$prog.exe" "$@"; fi
