@@ -187,7 +187,7 @@ CREATE TABLE IF NOT EXISTS __databases(database_id INTEGER PRIMARY KEY, name TEX
 
         public static bool InUse(string db, Session except)
         {
-            lock (Sessions) return Sessions.Any(s => s != except && string.Equals(s.Database, db, StringComparison.OrdinalIgnoreCase));
+            lock (Sessions) return Sessions.Any(s => s != except && !s.Killed && string.Equals(s.Database, db, StringComparison.OrdinalIgnoreCase));
         }
 
         // ---- backup files: a text header, a blank line, then the SQLite file ----

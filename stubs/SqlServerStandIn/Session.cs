@@ -17,6 +17,8 @@ namespace SqlServerStandIn
         [ThreadStatic] public static Session Current;
         public readonly string Login;
         public string Database;
+        /// <summary>Set by ROLLBACK IMMEDIATE of another session: the connection is closed at its next request.</summary>
+        public volatile bool Killed;
         string loginDb;
         readonly Dictionary<string, SqliteConnection> conns = new Dictionary<string, SqliteConnection>(StringComparer.OrdinalIgnoreCase);
         readonly HashSet<string> closed = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
@@ -394,8 +396,11 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
             return all.FirstOrDefault(x => string.Equals(x.Item1, col, StringComparison.OrdinalIgnoreCase))?.Item2;
         }
 
+        static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSTANDIN_TRACE") == "1";
+
         SqliteCommand Command(SqliteConnection c, string sql)
         {
+            if (Trace) Console.Error.WriteLine("[sqlite] " + sql);
             var cmd = c.CreateCommand();
             cmd.CommandText = sql;
             foreach (var v in vars)
@@ -527,6 +532,12 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 SqlType ty = i < declared.Count ? declared[i] : null;
                 if (ty == null) ty = SqlType.Parse(decl[i]);
                 if (ty == null) { var first = rows.Select(r => r[i]).FirstOrDefault(x => x != null); ty = first == null ? SqlType.Parse("int") : Values.TypeOfValue(first); }
+                if (ty.IsText && !ty.IsMax)
+                {
+                    // Widen when a value is longer than the inferred length (literals, concatenations).
+                    int longest = rows.Select(r => r[i] == null ? 0 : Values.ToText(r[i]).Length).DefaultIfEmpty(0).Max();
+                    if (longest > ty.Length) ty = SqlType.Parse(longest > 4000 ? "nvarchar(max)" : "nvarchar(4000)");
+                }
                 types.Add(ty);
             }
             var tnames = tr.SelectNames(t);
@@ -998,7 +1009,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                                 if (Server.InUse(name, this) && !t.Any(x => x.Is("ROLLBACK")))
                                     throw new SqlError(5070, "Database state cannot be changed while other users are using the database '" + name + "'");
                                 Server.CloseAll(name, this);
-                                lock (Server.Sessions) foreach (var s in Server.Sessions) if (s != this && string.Equals(s.Database, name, StringComparison.OrdinalIgnoreCase)) s.Database = null;
+                                lock (Server.Sessions) foreach (var s in Server.Sessions) if (s != this && string.Equals(s.Database, name, StringComparison.OrdinalIgnoreCase)) s.Killed = true;
                                 Server.SetDb(name, "user_access", opt);
                             }
                             else if (opt == "MULTI_USER") Server.SetDb(name, "user_access", "MULTI_USER");

@@ -434,14 +434,47 @@ namespace SqlServerStandIn
         HashSet<int> ConcatPluses(List<Tok> t, int a, int b)
         {
             var res = new HashSet<int>();
-            var chain = new List<int>(); bool text = false; int d = 0; int opStart = a;
-            Action flush = () => { if (text) foreach (var x in chain) res.Add(x); chain.Clear(); text = false; };
+            Scan(t, a, b, res);
+            return res;
+        }
+
+        /// <summary>Marks the string '+' of [a, b) at depth 0 (CASE branches included); says whether the range holds text.</summary>
+        bool Scan(List<Tok> t, int a, int b, HashSet<int> res)
+        {
+            var chain = new List<int>(); bool text = false, anyText = false; int d = 0;
+            Action flush = () => { if (text) foreach (var x in chain) res.Add(x); anyText |= text; chain.Clear(); text = false; };
             for (int i = a; i < b; i++)
             {
                 var k = t[i];
-                if (k.IsOp("(")) { if (d == 0 && i > a && t[i - 1].Kind == K.Word && (TextFns.Contains(t[i - 1].Text) || IsTextCast(t, i))) text = true; d++; continue; }
+                if (k.IsOp("("))
+                {
+                    if (d == 0 && i > a && t[i - 1].Kind == K.Word && (TextFns.Contains(t[i - 1].Text) || IsTextCast(t, i))) text = true;
+                    else if (d == 0 && (i == a || t[i - 1].Kind != K.Word) && Math.Min(Match(t, i), b) > i + 1 && !t[i + 1].Is("SELECT") && Scan(t, i + 1, Math.Min(Match(t, i), b), new HashSet<int>())) text = true;
+                    d++; continue;
+                }
                 if (k.IsOp(")")) { d--; continue; }
                 if (d > 0) continue;
+                if (k.Is("CASE"))
+                {
+                    int cd = 0, pd = 0, segStart = i + 1, end = b; string segKind = "CASE"; bool branchText = false;
+                    for (int j = i + 1; j < b; j++)
+                    {
+                        if (t[j].IsOp("(")) { pd++; continue; }
+                        if (t[j].IsOp(")")) { pd--; continue; }
+                        if (pd > 0) continue;
+                        if (t[j].Is("CASE")) { cd++; continue; }
+                        if (t[j].Is("END") && cd > 0) { cd--; continue; }
+                        if (cd == 0 && (t[j].Is("WHEN") || t[j].Is("THEN") || t[j].Is("ELSE") || t[j].Is("END")))
+                        {
+                            bool segText = Scan(t, segStart, j, res);
+                            if (segKind == "THEN" || segKind == "ELSE") branchText |= segText;
+                            segKind = t[j].Up; segStart = j + 1;
+                            if (t[j].Is("END")) { end = j; break; }
+                        }
+                    }
+                    if (branchText) text = true;
+                    i = end; continue;
+                }
                 if (k.IsOp("+")) { chain.Add(i); continue; }
                 if (k.Kind == K.Str) text = true;
                 else if (k.Kind == K.Var && !k.Text.StartsWith("@@") && VarIsText(k.Text)) text = true;
@@ -450,7 +483,7 @@ namespace SqlServerStandIn
                 else if (k.Kind == K.Word && (Clause.Contains(k.Text) || k.Is("WHEN") || k.Is("THEN") || k.Is("ELSE") || k.Is("END") || k.Is("IS") || k.Is("LIKE") || k.Is("IN") || k.Is("BETWEEN"))) flush();
             }
             flush();
-            return res;
+            return anyText;
         }
 
         static bool IsTextCast(List<Tok> t, int open)
@@ -590,6 +623,8 @@ namespace SqlServerStandIn
                 e = e.GetRange(1, e.Count - 2);
             }
             if (e.Count == 0) return null;
+            int over = e.FindIndex(x => x.Is("OVER"));
+            if (over > 0 && over + 1 < e.Count && e[over + 1].IsOp("(") && Match(e, over + 1) == e.Count - 1) e = e.GetRange(0, over);
             // arithmetic at depth 0
             var parts = new List<List<Tok>>(); var cur = new List<Tok>(); int d = 0, cases = 0;
             for (int i = 0; i < e.Count; i++)
@@ -652,7 +687,7 @@ namespace SqlServerStandIn
                 switch (u)
                 {
                     case "COUNT": return SqlType.Parse("int");
-                    case "COUNT_BIG": return SqlType.Parse("bigint");
+                    case "COUNT_BIG": case "ROW_NUMBER": case "RANK": case "DENSE_RANK": return SqlType.Parse("bigint");
                     case "SUM": case "AVG":
                         {
                             var at = TypeOf(args[0].Where(x => !x.Is("DISTINCT")).ToList(), sources, varType);

@@ -176,6 +176,7 @@ namespace SqlServerStandIn
                 case 0x10: return Login(msg);
                 case 0x06: { var w = new TokenWriter(); w.Done(0x0020, 0, 0); return w.ToArray(); }
             }
+            if (Session != null && Session.Killed) { sock.Close(); return null; }
             var tw = new TokenWriter();
             if (Session == null) { tw.Error(4060, 1, 16, "Not logged in."); tw.Done(0x0002, 0, 0); return tw.ToArray(); }
             if ((status & 0x08) != 0 || (status & 0x10) != 0) Session.Reset(tw);
