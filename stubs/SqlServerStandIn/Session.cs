@@ -541,8 +541,8 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 types.Add(ty);
             }
             var tnames = tr.SelectNames(t);
-            for (int i = 0; i < names.Count; i++)
-                if (i < tnames.Count && tnames[i] == "" && names[i].Contains("(")) names[i] = "";
+            if (tnames.Count == names.Count)
+                for (int i = 0; i < names.Count; i++) names[i] = tnames[i];
             SendRows(names, types, rows);
             rowCount = rows.Count;
         }
@@ -561,8 +561,12 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
 
         public void SendRows(IList<string> names, IList<SqlType> types, List<object[]> rows)
         {
-            w.ColMetadata(types, names);
-            foreach (var r in rows) w.Row(types, r);
+            // Rows are written aside first: a value that does not convert fails the statement, not the stream.
+            var tmp = new TokenWriter();
+            tmp.ColMetadata(types, names);
+            try { foreach (var r in rows) tmp.Row(types, r); }
+            catch (Exception e) when (!(e is SqlError)) { throw new SqlError(245, "Conversion failed: " + e.Message); }
+            w.Raw(tmp.ToArray());
             w.Done(0x0010 | 0x0001, 0xC1, rows.Count);
         }
 

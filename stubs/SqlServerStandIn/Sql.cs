@@ -608,9 +608,16 @@ namespace SqlServerStandIn
             }
             foreach (var item in SplitTop(t, s, e))
             {
-                if (item.Count == 0) { res.Add(""); continue; }
-                var last = item[item.Count - 1];
-                res.Add(last.IsName ? last.Text : "");
+                int n = item.Count;
+                if (n == 0) { res.Add(""); continue; }
+                if (item[n - 1].IsOp("*")) return new List<string>(); // names come from the tables
+                var last = item[n - 1];
+                if (n >= 2 && item[n - 2].Is("AS") && last.IsName) res.Add(last.Text);
+                else if (n >= 3 && item[1].IsOp("=") && item[0].IsName) res.Add(item[0].Text);
+                else if (n == 1 && last.IsName && !last.Is("NULL")) res.Add(last.Text);
+                else if (n >= 2 && last.IsName && (item[n - 2].IsName || item[n - 2].IsOp(")") || item[n - 2].Kind == K.Str || item[n - 2].Kind == K.Num || item[n - 2].Kind == K.Var) && !last.Is("END") && !item[n - 2].IsOp(".")) res.Add(last.Text);
+                else if (n >= 3 && item[n - 2].IsOp(".") && last.IsName) res.Add(last.Text);
+                else res.Add("");
             }
             return res;
         }
@@ -653,7 +660,12 @@ namespace SqlServerStandIn
                     if (f.Text.Contains("e") || f.Text.Contains("E")) return SqlType.Parse("float");
                     long v; return SqlType.Parse(long.TryParse(f.Text, out v) && (v > int.MaxValue) ? "bigint" : "int");
                 }
-                if (f.Kind == K.Var) return f.Text.StartsWith("@@") ? SqlType.Parse("int") : varType(f.Text);
+                if (f.Kind == K.Var)
+                {
+                    if (!f.Text.StartsWith("@@")) return varType(f.Text);
+                    string g = f.Text.ToUpperInvariant();
+                    return SqlType.Parse(g == "@@VERSION" || g == "@@SERVERNAME" ? "nvarchar(4000)" : g == "@@IDENTITY" ? "decimal(38,0)" : "int");
+                }
                 if (f.Is("NULL")) return null;
                 if (f.Is("CURRENT_TIMESTAMP")) return SqlType.Parse("datetime");
                 if (f.IsName) return Column(null, f.Text, sources, varType);
