@@ -36,7 +36,9 @@ namespace ObtaVel
 
         /// <summary>
         /// A number from a grid cell or a text box: numbers as they are, text in the current culture
-        /// (the way fUretimSonuc writes it); anything unreadable counts as 0.
+        /// (the way fUretimSonuc writes it). Text typed with only a decimal comma, as the quantity
+        /// box allows, is read as Turkish even where the culture's decimal mark is a point, so
+        /// "2,5" is 2.5, not 25. Anything unreadable counts as 0.
         /// </summary>
         private static double Sayi(object deger)
         {
@@ -44,8 +46,12 @@ namespace ObtaVel
                 return 0;
             if (deger is string metin)
             {
+                metin = metin.Trim();
+                var kultur = CultureInfo.CurrentCulture;
+                if (!metin.Contains(kultur.NumberFormat.NumberDecimalSeparator) && metin.Contains(","))
+                    kultur = new CultureInfo("tr-TR");
                 double sonuc;
-                return double.TryParse(metin.Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out sonuc) ? sonuc : 0;
+                return double.TryParse(metin, NumberStyles.Number, kultur, out sonuc) ? sonuc : 0;
             }
             return Convert.ToDouble(deger);
         }
