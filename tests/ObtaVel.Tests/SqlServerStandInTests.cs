@@ -83,7 +83,7 @@ namespace ObtaVel.Tests
 
     public class KisiContext : DbContext
     {
-        static KisiContext() { Database.SetInitializer<KisiContext>(null); }
+        static KisiContext() { System.Data.Entity.Database.SetInitializer<KisiContext>(null); }
         public KisiContext(string cs) : base(new SqlConnection(cs), true) { }
         public DbSet<Kisi> Kisiler { get; set; }
     }
