@@ -63,6 +63,7 @@ CREATE TABLE [dbo].[Cariler] (
     [CariGrubu] nvarchar(max) NULL,
     [Adres] nvarchar(max) NULL,
     [Telefon] nvarchar(max) NULL,
+    [EPosta] nvarchar(max) NULL,
     [Ilgili] nvarchar(max) NULL,
     [Bilgi] nvarchar(max) NULL,
     [Bilgi2] nvarchar(max) NULL,
