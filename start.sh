@@ -9,4 +9,6 @@ prog="${1:-ObtaVel}"; shift || true
 # Both programs reach their databases through the SQL Server stand-in; start it when it is not running.
 stubs/SqlServerStandIn/start-standin.sh
 export MONO_IOMAP=all
+# The program is Turkish: numbers and dates as on its users' computers.
+export LANG=tr_TR.UTF-8
 if [ -n "$DISPLAY" ]; then exec mono "bin/$prog.exe" "$@"; else exec xvfb-run -a mono "bin/$prog.exe" "$@"; fi

@@ -13,6 +13,24 @@ namespace ObtaVel
             // |DataDirectory| resolve to the executable's folder; it must run before any database
             // context opens a connection.
             AppDomain.CurrentDomain.SetData("DataDirectory", Application.StartupPath);
+            VeritabaniAyarlari.Yukle();
+
+            // fIlkKurulum relaunches the program elevated with --callenex-sql-ag for the SQL
+            // network setup; that copy does only this and reports success by exit code 0.
+            if (SqlExpressKurulumu.SqlAgKurulumModuMu())
+            {
+                try
+                {
+                    SqlExpressKurulumu.SqlAgAyarlariniYapilandir();
+                    SqlExpressKurulumu.SqlServisiniYenidenBaslat();
+                    Environment.Exit(0);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "SQL Ağ Ayarları", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Environment.Exit(1);
+                }
+            }
 
             // LocalDB'yi oluşturma (Yoksa)
             try
@@ -49,6 +67,8 @@ namespace ObtaVel
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            if (!Properties.Settings.Default.IlkKurulumTamamlandi && new fIlkKurulum().ShowDialog() != DialogResult.OK)
+                return;
             // The login form runs only after the fixed three-second wait, so every launch is
             // delayed by at least that long.
             Application.Run(new fLogin());
