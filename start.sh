@@ -8,5 +8,11 @@ prog="${1:-ObtaVel}"; shift || true
 [ -f "bin/$prog.exe" ] || dotnet build ObtaVel.slnx -v q
 # Both programs reach their databases through the SQL Server stand-in; start it when it is not running.
 stubs/SqlServerStandIn/start-standin.sh
+# Windows (integrated) login: Mono's SqlClient asks GSSAPI, whose NTLM mechanism (gss-ntlmssp) takes this
+# user from a credentials file; the stand-in checks no password.
+if [ -z "$NTLM_USER_FILE" ]; then
+  export NTLM_USER_FILE="${SQLSTANDIN_DATA:-$HOME/.obtavel-sqlserver}/ntlm-user"
+  [ -f "$NTLM_USER_FILE" ] || { mkdir -p "$(dirname "$NTLM_USER_FILE")"; echo "$(hostname):$(id -un):-" > "$NTLM_USER_FILE"; }
+fi
 export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then exec mono "bin/$prog.exe" "$@"; else exec xvfb-run -a mono "bin/$prog.exe" "$@"; fi

@@ -1,6 +1,6 @@
 // Stands in for SQL Server's instance: the start (data folder, sa password, port, template backup),
-// the server catalog (logins, databases, their files) kept in master, Windows paths mapped under
-// the data folder, and the backup file format.
+// the server catalog (logins, databases, their files) kept in master, the Windows login of the account
+// that installed it, Windows paths mapped under the data folder, and the backup file format.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -124,9 +124,12 @@ CREATE TABLE IF NOT EXISTS __databases(database_id INTEGER PRIMARY KEY, name TEX
             return null;
         }
 
+        /// <summary>The Windows account that installed SQL Server on the main computer: this machine's user, sysadmin.</summary>
+        public static readonly string WindowsLogin = Environment.MachineName + "\\" + Environment.UserName;
+
         public static bool IsSysadmin(string login)
         {
-            if (string.Equals(login, "sa", StringComparison.OrdinalIgnoreCase)) return true;
+            if (string.Equals(login, "sa", StringComparison.OrdinalIgnoreCase) || string.Equals(login, WindowsLogin, StringComparison.OrdinalIgnoreCase)) return true;
             var r = Query("SELECT sysadmin FROM __logins WHERE name = @n", "@n", login);
             return r.Count > 0 && Convert.ToInt64(r[0][0]) != 0;
         }

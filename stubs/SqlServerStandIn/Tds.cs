@@ -1,5 +1,9 @@
 // Stands in for SQL Server's network side: the TDS 7.4 protocol (PRELOGIN, LOGIN7, SQL batches,
 // RPC, transaction-manager requests) with the SMP session layer for MARS, as Mono's SqlClient speaks it.
+// Windows (integrated) login: Mono's SqlClient runs it through GSSAPI as SPNEGO around NTLM (on Linux
+// the gss-ntlmssp mechanism with an NTLM_USER_FILE); the stand-in answers the NTLM NEGOTIATE with a
+// CHALLENGE and takes the AUTHENTICATE without checking it, from loopback only, as this machine's
+// account that installed SQL Server (sysadmin).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -174,6 +178,7 @@ namespace SqlServerStandIn
             {
                 case 0x12: return PreLoginReply(msg);
                 case 0x10: return Login(msg);
+                case 0x11: return SspiLogin(msg);
                 case 0x06: { var w = new TokenWriter(); w.Done(0x0020, 0, 0); return w.ToArray(); }
             }
             if (Session != null && Session.Killed) { sock.Close(); return null; }
@@ -243,30 +248,105 @@ namespace SqlServerStandIn
 
         byte[] Login(byte[] m)
         {
-            var w = new TokenWriter();
             int packetSize = BitConverter.ToInt32(m, 8);
             bool integrated = (m[25] & 0x80) != 0 || BitConverter.ToUInt16(m, 80) > 0;
             string user = Str(m, 40), pass = Str(m, 44, true), db = Str(m, 68);
-            string err;
             if (integrated)
-                err = "Login failed. The login is from an untrusted domain and cannot be used with Integrated authentication.";
-            else
-                err = Server.CheckLogin(user, pass);
-            if (err != null)
             {
-                w.Error(err.StartsWith("Login failed. The login is from") ? 18452 : 18456, 1, 14, err);
-                w.Done(0x0002, 0, 0);
+                var sspi = new byte[BitConverter.ToUInt16(m, 80)];
+                Buffer.BlockCopy(m, BitConverter.ToUInt16(m, 78), sspi, 0, sspi.Length);
+                int at = Ntlm(sspi, 1);
+                if (!IPAddress.IsLoopback(((IPEndPoint)sock.RemoteEndPoint).Address) || at < 0) return LoginFailed(18452, "Login failed. The login is from an untrusted domain and cannot be used with Integrated authentication.");
+                pending = Tuple.Create(packetSize, db);
+                var w = new TokenWriter();
+                var challenge = NtlmChallenge(BitConverter.ToInt32(sspi, at + 12));
+                // SPNEGO wraps the NTLM message when the client's token is SPNEGO (0x60), as GSSAPI's is.
+                w.Sspi(sspi[0] != 0x60 ? challenge : Der(0xA1, Der(0x30, Der(0xA0, new byte[] { 0x0A, 1, 1 }),
+                    Der(0xA1, new byte[] { 0x06, 10, 0x2B, 6, 1, 4, 1, 0x82, 0x37, 2, 2, 10 }), Der(0xA2, Der(0x04, challenge)))));
                 return w.ToArray();
             }
+            string err = Server.CheckLogin(user, pass);
+            if (err != null) return LoginFailed(18456, err);
+            return Accept(user, packetSize, db);
+        }
+
+        Tuple<int, string> pending;
+
+        /// <summary>The client's NTLM AUTHENTICATE: no Windows account database here, so it is taken as is.</summary>
+        byte[] SspiLogin(byte[] m)
+        {
+            var p = pending;
+            pending = null;
+            if (p == null || Ntlm(m, 3) < 0) return LoginFailed(18452, "Login failed. The login is from an untrusted domain and cannot be used with Integrated authentication.");
+            return Accept(Server.WindowsLogin, p.Item1, p.Item2);
+        }
+
+        static byte[] LoginFailed(int number, string err, int cls = 14)
+        {
+            var w = new TokenWriter();
+            w.Error(number, 1, cls, err);
+            w.Done(0x0002, 0, 0);
+            return w.ToArray();
+        }
+
+        /// <summary>Where the NTLM message of the given type starts in the token, or -1.</summary>
+        static int Ntlm(byte[] b, int type)
+        {
+            var sig = Encoding.ASCII.GetBytes("NTLMSSP\0");
+            for (int i = 0; i + 12 <= b.Length; i++)
+            {
+                int k = 0;
+                while (k < 8 && b[i + k] == sig[k]) k++;
+                if (k == 8) return BitConverter.ToInt32(b, i + 8) == type ? i : -1;
+            }
+            return -1;
+        }
+
+        /// <summary>An NTLM CHALLENGE naming this machine, granting the flags the client asked for.</summary>
+        static byte[] NtlmChallenge(int clientFlags)
+        {
+            var name = Encoding.Unicode.GetBytes(Environment.MachineName.ToUpperInvariant());
+            var info = new MemoryStream();
+            foreach (int id in new[] { 2, 1, 4, 3, 0 }) // NetBIOS domain and computer, DNS domain and computer, end
+            {
+                var v = id == 0 ? new byte[0] : name;
+                info.Write(BitConverter.GetBytes((ushort)id), 0, 2); info.Write(BitConverter.GetBytes((ushort)v.Length), 0, 2); info.Write(v, 0, v.Length);
+            }
+            // Unicode only, no version field; target info, server target type.
+            int flags = (clientFlags & ~0x02000002) | 0x00820000;
+            var ms = new MemoryStream();
+            var w = new BinaryWriter(ms);
+            w.Write(Encoding.ASCII.GetBytes("NTLMSSP\0")); w.Write(2);
+            w.Write((ushort)name.Length); w.Write((ushort)name.Length); w.Write(48);
+            w.Write(flags);
+            var challenge = new byte[8]; new Random().NextBytes(challenge); w.Write(challenge);
+            w.Write(0L);
+            w.Write((ushort)info.Length); w.Write((ushort)info.Length); w.Write(48 + name.Length);
+            w.Write(name); w.Write(info.ToArray());
+            return ms.ToArray();
+        }
+
+        /// <summary>A DER element: tag, length, the parts.</summary>
+        static byte[] Der(byte tag, params byte[][] parts)
+        {
+            var body = new MemoryStream();
+            foreach (var p in parts) body.Write(p, 0, p.Length);
+            var ms = new MemoryStream();
+            ms.WriteByte(tag);
+            long n = body.Length;
+            if (n < 0x80) ms.WriteByte((byte)n);
+            else { ms.WriteByte(0x82); ms.WriteByte((byte)(n >> 8)); ms.WriteByte((byte)n); }
+            body.WriteTo(ms);
+            return ms.ToArray();
+        }
+
+        byte[] Accept(string user, int packetSize, string db)
+        {
+            var w = new TokenWriter();
             if (string.IsNullOrEmpty(db)) db = "master";
             var s = new Session(user);
             string e2 = s.UseDatabase(db, null);
-            if (e2 != null)
-            {
-                w.Error(4060, 1, 11, "Cannot open database \"" + db + "\" requested by the login. The login failed.");
-                w.Done(0x0002, 0, 0);
-                return w.ToArray();
-            }
+            if (e2 != null) return LoginFailed(4060, "Cannot open database \"" + db + "\" requested by the login. The login failed.", 11);
             Session = s;
             if (packetSize >= 512 && packetSize <= 32767) PacketSize = packetSize;
             w.EnvString(1, s.Database, "master");
@@ -440,6 +520,8 @@ namespace SqlServerStandIn
                 else { t.U8(0); t.U8(8); t.I64(descriptor); }
             });
         }
+
+        public void Sspi(byte[] b) { U8(0xED); U16(b.Length); Raw(b); }
 
         public void LoginAck() => Sized(0xAD, t =>
         {

@@ -17,7 +17,7 @@ namespace ObtaVel.Tests
     using SqlFirmaYonetimi = obtavel::ObtaVel.SqlFirmaYonetimi;
     using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
 
-    /// <summary>Starts bin/SqlServerStandIn.exe on a free port with a temporary data folder and a small template script.</summary>
+    /// <summary>Starts bin/SqlServerStandIn.exe on a free port with a temporary data folder and the program's schema script as template.</summary>
     public sealed class StandInFixture : IDisposable
     {
         public const string SaPassword = "Test.Sa.123";
@@ -34,10 +34,11 @@ namespace ObtaVel.Tests
             l.Start(); Port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
             DataDir = Path.Combine(Path.GetTempPath(), "standin-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(DataDir);
-            string script = Path.Combine(DataDir, "model.sql");
-            File.WriteAllText(script,
-                "CREATE TABLE [dbo].[Kasa] (\n [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,\n [Ad] nvarchar(max) NULL,\n [Bakiye] decimal(18,2) NOT NULL,\n [Tarih] datetime NULL\n)\nGO\n" +
-                "INSERT INTO [dbo].[Kasa] ([Ad], [Bakiye], [Tarih]) VALUES (N'Ana Kasa', 10.5, '2024-01-02')\nGO\n");
+            string script = Path.Combine(dir, "002_ObtaVel", "src", "DBModel.sql");
+            // Windows login goes through GSSAPI's NTLM (gss-ntlmssp), which takes this user from a credentials file.
+            string ntlm = Path.Combine(DataDir, "ntlm-user");
+            File.WriteAllText(ntlm, Environment.MachineName + ":" + Environment.UserName + ":-\n");
+            Environment.SetEnvironmentVariable("NTLM_USER_FILE", ntlm);
             process = Process.Start(new ProcessStartInfo("mono",
                 "\"" + Path.Combine(dir, "bin", "SqlServerStandIn.exe") + "\" --port " + Port + " --data \"" + DataDir + "\" --sa-password " + SaPassword + " --template \"" + script + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
@@ -83,7 +84,7 @@ namespace ObtaVel.Tests
 
     public class KisiContext : DbContext
     {
-        static KisiContext() { Database.SetInitializer<KisiContext>(null); }
+        static KisiContext() { System.Data.Entity.Database.SetInitializer<KisiContext>(null); }
         public KisiContext(string cs) : base(new SqlConnection(cs), true) { }
         public DbSet<Kisi> Kisiler { get; set; }
     }
@@ -184,7 +185,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Logins_check_passwords_and_refuse_windows_login()
+        public void Logins_check_passwords_and_take_windows_login_from_this_machine_as_sysadmin()
         {
             using (var c = f.Open())
                 new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.sql_logins WHERE name = N'kasiyer') CREATE LOGIN [kasiyer] WITH PASSWORD = N'Kasa.1', CHECK_POLICY = OFF", c).ExecuteNonQuery();
@@ -192,7 +193,12 @@ namespace ObtaVel.Tests
                 Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT IS_SRVROLEMEMBER('sysadmin')")));
             var wrong = Assert.Throws<SqlException>(() => f.Open("master", "sa", "yanlis"));
             Assert.Equal(18456, wrong.Number);
-            Assert.ThrowsAny<Exception>(() => new SqlConnection("Data Source=127.0.0.1," + f.Port + ";Integrated Security=true;Connect Timeout=5;Pooling=false").Open());
+            using (var c = new SqlConnection("Data Source=127.0.0.1," + f.Port + ";Integrated Security=true;Connect Timeout=5;Pooling=false"))
+            {
+                c.Open();
+                Assert.Equal(Environment.MachineName + "\\" + Environment.UserName, Scalar(c, "SELECT SYSTEM_USER"));
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT IS_SRVROLEMEMBER('sysadmin')")));
+            }
         }
 
         [Fact]
@@ -223,47 +229,26 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Company_made_from_the_template_is_listed_with_its_display_name_by_the_program()
+        public void Program_creates_a_company_from_the_template_and_lists_it_with_its_display_name()
         {
-            // The program creates companies with Windows login, which this server refuses as one without it.
-            VeritabaniAyarlari.Sunucu = "127.0.0.1," + f.Port;
-            Assert.False(SqlFirmaYonetimi.FirmaOlusturmaYetkisiVarMi());
-
-            // The same statements YeniFirmaOlustur sends, run as sa.
+            // YeniFirmaOlustur signs in with Windows login and maps the finaxmatik login into the new database.
             using (var c = f.Open())
-            {
                 new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.sql_logins WHERE name = N'finaxmatik') CREATE LOGIN [finaxmatik] WITH PASSWORD = N'Fx.12345', CHECK_POLICY = OFF", c).ExecuteNonQuery();
-                string data = (string)Scalar(c, "SELECT CAST(SERVERPROPERTY('InstanceDefaultDataPath') AS nvarchar(4000))");
-                var restore = new SqlCommand("IF DB_ID(@firma) IS NOT NULL THROW 50001, 'Bu firma zaten mevcut.', 1;\nDECLARE @komut nvarchar(max);\n" +
-                    "SET @komut = N'RESTORE DATABASE ' + QUOTENAME(@firma) + N' FROM DISK = N''C:\\SQLYedek\\FinaxMatik_Sablon.bak'' WITH MOVE N''BarkodDb'' TO N''' + REPLACE(@mdf, '''', '''''') + N''', " +
-                    "MOVE N''BarkodDb_log'' TO N''' + REPLACE(@ldf, '''', '''''') + N''', RECOVERY, CHECKSUM';\nEXEC (@komut);", c);
-                restore.Parameters.AddWithValue("@firma", "FinaxFirma_CicekMarket");
-                restore.Parameters.AddWithValue("@mdf", Path.Combine(data, "FinaxFirma_CicekMarket.mdf"));
-                restore.Parameters.AddWithValue("@ldf", Path.Combine(data, "FinaxFirma_CicekMarket_log.ldf"));
-                restore.ExecuteNonQuery();
-                var again = Assert.Throws<SqlException>(() => restore.ExecuteNonQuery());
-                Assert.Equal(50001, again.Number);
-                var users = new SqlCommand("DECLARE @komut nvarchar(max);\nSET @komut = N'\nUSE ' + QUOTENAME(@firma) + N';\nIF NOT EXISTS (SELECT 1 FROM sys.database_principals WHERE name = N''finaxmatik'')\n" +
-                    "    CREATE USER [finaxmatik] FOR LOGIN [finaxmatik];\nELSE\n    ALTER USER [finaxmatik] WITH LOGIN = [finaxmatik];\n" +
-                    "IF IS_ROLEMEMBER(''db_datareader'', ''finaxmatik'') <> 1\n    ALTER ROLE [db_datareader] ADD MEMBER [finaxmatik];\n" +
-                    "IF ISNULL(IS_ROLEMEMBER(''db_backupoperator'', ''finaxmatik''), 0) <> 1\n    ALTER ROLE [db_backupoperator] ADD MEMBER [finaxmatik];\n';\nEXEC (@komut);", c);
-                users.Parameters.AddWithValue("@firma", "FinaxFirma_CicekMarket");
-                users.ExecuteNonQuery();
-                var name = new SqlCommand("DECLARE @sql nvarchar(max);\nSET @sql = N'USE ' + QUOTENAME(@firma) + N';\nIF EXISTS (SELECT 1 FROM sys.extended_properties WHERE class = 0 AND name = N''FinaxGorunenAd'')\n" +
-                    "    EXEC sys.sp_updateextendedproperty @name = N''FinaxGorunenAd'', @value = @gorunen;\nELSE\n    EXEC sys.sp_addextendedproperty @name = N''FinaxGorunenAd'', @value = @gorunen;\n';\n" +
-                    "EXEC sys.sp_executesql @sql, N'@gorunen nvarchar(255)', @gorunen = @gorunenAd;", c);
-                name.Parameters.AddWithValue("@firma", "FinaxFirma_CicekMarket");
-                name.Parameters.AddWithValue("@gorunenAd", "Çiçek Market");
-                name.ExecuteNonQuery();
-                Assert.Equal("master", c.Database);
-            }
-
+            VeritabaniAyarlari.CokluKullanici = true;
+            VeritabaniAyarlari.Sunucu = "127.0.0.1," + f.Port;
             VeritabaniAyarlari.KullaniciAdi = "finaxmatik";
             VeritabaniAyarlari.Parola = "Fx.12345";
+            Assert.True(SqlFirmaYonetimi.FirmaOlusturmaYetkisiVarMi());
+            SqlFirmaYonetimi.YeniFirmaOlustur("Çiçek Market");
+            Assert.Throws<Exception>(() => SqlFirmaYonetimi.YeniFirmaOlustur("Çiçek Market"));
+
             Assert.Contains("FinaxFirma_CicekMarket", SqlFirmaYonetimi.FirmaVeritabanlariniGetir());
             Assert.Equal("Çiçek Market", SqlFirmaYonetimi.FirmaGorunenAdiniGetir("FinaxFirma_CicekMarket"));
             using (var c = f.Open("FinaxFirma_CicekMarket", "finaxmatik", "Fx.12345"))
-                Assert.Equal(10.5m, Scalar(c, "SELECT [Bakiye] FROM [dbo].[Kasa] WHERE [Ad] = N'Ana Kasa'"));
+            {
+                Assert.Equal("admin", Scalar(c, "SELECT KullaniciAd FROM Kullanici"));
+                Assert.Equal("Ana Kasa", Scalar(c, "SELECT KasAd FROM Kasalar WHERE Id = 1"));
+            }
         }
 
         [Fact]
