@@ -1,6 +1,7 @@
 // Stands in for SQL Server's T-SQL parser: splits batches into statements (IF/ELSE, BEGIN/END,
-// statements without semicolons), translates T-SQL expressions and queries to SQLite, and infers
-// the T-SQL type of each result column.
+// statements without semicolons), translates T-SQL expressions and queries to SQLite (CROSS/OUTER APPLY
+// through json_each, whose values keep 15 significant digits and cannot be binary), and infers the
+// T-SQL type of each result column.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -248,9 +249,35 @@ namespace SqlServerStandIn
 
         public string Translate(List<Tok> toks)
         {
+            // CROSS/OUTER APPLY sources: alias -> the subquery's column names, read back from its JSON rows.
+            applied.Clear();
+            for (int i = 0; i + 2 < toks.Count; i++)
+                if (toks[i].Is("APPLY") && toks[i + 1].IsOp("("))
+                {
+                    int close = Match(toks, i + 1), at = close + 1 < toks.Count && toks[close + 1].Is("AS") ? close + 2 : close + 1;
+                    var names = SelectNames(toks.GetRange(i + 2, close - i - 2));
+                    if (at >= toks.Count || names.Count == 0 || names.Any(n => n == "")) throw new SqlError(40000, "This CROSS/OUTER APPLY is not supported by the SQL Server stand-in.");
+                    applied[toks[at].Text] = names;
+                }
             var sb = new StringBuilder();
             Emit(toks, 0, toks.Count, sb);
             return sb.ToString();
+        }
+
+        readonly Dictionary<string, List<string>> applied = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>SQLite has no APPLY (LATERAL), but a table-valued function takes correlated arguments: the
+        /// subquery's rows become a JSON array (a scalar subquery, so it sees the outer row) read by json_each;
+        /// OUTER APPLY is a LEFT JOIN of it, CROSS APPLY a JOIN. Columns are read back by position.</summary>
+        int Apply(List<Tok> t, int i, StringBuilder sb)
+        {
+            int close = Match(t, i + 2), at = t[close + 1].Is("AS") ? close + 2 : close + 1;
+            var names = applied[t[at].Text];
+            sb.Append(t[i].Is("OUTER") ? " LEFT JOIN" : " JOIN").Append(" json_each((SELECT json_group_array(json_array(")
+                .Append(string.Join(", ", names.Select(n => "\"__apply\".\"" + n.Replace("\"", "\"\"") + "\""))).Append(")) FROM (");
+            Emit(t, i + 3, close, sb);
+            sb.Append(" ) AS \"__apply\")) AS \"").Append(t[at].Text.Replace("\"", "\"\"")).Append('"');
+            return at;
         }
 
         static int Match(List<Tok> t, int open)
@@ -289,6 +316,14 @@ namespace SqlServerStandIn
             {
                 var k = t[i];
                 Tok next = i + 1 < b ? t[i + 1] : null;
+                List<string> cols;
+                if (k.IsName && next != null && next.IsOp(".") && i + 2 < b && applied.TryGetValue(k.Text, out cols) && cols.Contains(t[i + 2].Text, StringComparer.OrdinalIgnoreCase))
+                {
+                    sb.Append(" json_extract(\"").Append(k.Text.Replace("\"", "\"\"")).Append("\".value, '$[").Append(cols.FindIndex(c => string.Equals(c, t[i + 2].Text, StringComparison.OrdinalIgnoreCase))).Append("]')");
+                    i += 2;
+                    continue;
+                }
+                if ((k.Is("CROSS") || k.Is("OUTER")) && next != null && next.Is("APPLY")) { i = Apply(t, i, sb); continue; }
                 switch (k.Kind)
                 {
                     case K.Str: sb.Append(" '").Append(k.Text.Replace("'", "''")).Append('\''); continue;
@@ -368,7 +403,6 @@ namespace SqlServerStandIn
                 if (u == "COLLATE" && next != null) { i++; continue; }
                 if (u == "CURRENT_TIMESTAMP") { sb.Append(" ts_now()"); continue; }
                 if (u == "SYSTEM_USER") { sb.Append(" ts_server('SUSER_SNAME')"); continue; }
-                if ((u == "APPLY") && i > a) throw new SqlError(40000, "CROSS/OUTER APPLY is not supported by the SQL Server stand-in.");
                 if (next != null && next.IsOp("("))
                 {
                     int close = Match(t, i + 1);

@@ -218,6 +218,10 @@ namespace ObtaVel.Tests
                 Assert.Equal(new[] { "Ahmet", "Ayşe" }, list.Select(k => k.Ad));
                 Assert.Equal(15.25m, ctx.Kisiler.Sum(k => k.Tutar));
                 Assert.Equal(1, ctx.Kisiler.Count(k => k.Aktif && k.Tarih < new DateTime(2024, 3, 2)));
+                // FirstOrDefault in a projection and a correlated Take come as OUTER and CROSS APPLY.
+                var sonraki = ctx.Kisiler.OrderBy(k => k.Id).Select(k => ctx.Kisiler.Where(x => x.Id > k.Id).OrderBy(x => x.Id).FirstOrDefault()).ToList();
+                Assert.Equal(new[] { "Ayşe", null }, sonraki.Select(x => x?.Ad));
+                Assert.Equal(new[] { "Ayşe:Ahmet" }, (from a in ctx.Kisiler from b in ctx.Kisiler.Where(x => x.Id < a.Id).Take(1) select a.Ad + ":" + b.Ad).ToList());
                 var first = ctx.Kisiler.First(k => k.Ad.Contains("yş"));
                 first.Tutar = 7m;
                 ctx.SaveChanges();
