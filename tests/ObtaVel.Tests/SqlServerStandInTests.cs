@@ -1,8 +1,6 @@
 extern alias obtavel;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
-using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -10,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using ObtaVel.Helpers;
 using Xunit;
 
 namespace ObtaVel.Tests
@@ -63,30 +62,29 @@ namespace ObtaVel.Tests
             return c;
         }
 
+        /// <summary>
+        /// Points the program's settings at this server (multi-user, the finaxmatik login) and makes
+        /// the company through the program's own YeniFirmaOlustur unless it exists; returns its database.
+        /// </summary>
+        public string Firma(string ad)
+        {
+            using (var c = Open())
+                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.sql_logins WHERE name = N'finaxmatik') CREATE LOGIN [finaxmatik] WITH PASSWORD = N'Fx.12345', CHECK_POLICY = OFF", c).ExecuteNonQuery();
+            VeritabaniAyarlari.CokluKullanici = true;
+            VeritabaniAyarlari.Sunucu = "127.0.0.1," + Port;
+            VeritabaniAyarlari.KullaniciAdi = "finaxmatik";
+            VeritabaniAyarlari.Parola = "Fx.12345";
+            string db = "FinaxFirma_" + ad;
+            if (!SqlFirmaYonetimi.FirmaVeritabanlariniGetir().Contains(db))
+                SqlFirmaYonetimi.YeniFirmaOlustur(ad);
+            return db;
+        }
+
         public void Dispose()
         {
             try { if (!process.HasExited) process.Kill(); process.WaitForExit(5000); } catch { }
             try { Directory.Delete(DataDir, true); } catch { }
         }
-    }
-
-    [Table("Kisi")]
-    public class Kisi
-    {
-        public int Id { get; set; }
-        public string Ad { get; set; }
-        public decimal Tutar { get; set; }
-        public double Oran { get; set; }
-        public bool Aktif { get; set; }
-        public DateTime Tarih { get; set; }
-        public TimeSpan? Saat { get; set; }
-    }
-
-    public class KisiContext : DbContext
-    {
-        static KisiContext() { System.Data.Entity.Database.SetInitializer<KisiContext>(null); }
-        public KisiContext(string cs) : base(new SqlConnection(cs), true) { }
-        public DbSet<Kisi> Kisiler { get; set; }
     }
 
     public class SqlServerStandInTests : IClassFixture<StandInFixture>
@@ -202,34 +200,31 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Entity_Framework_6_saves_queries_updates_and_deletes()
+        public void DbFactory_context_writes_reads_back_updates_and_deletes_in_multi_user_mode()
         {
-            string db = NewDatabase();
-            string cs = f.ConnectionString(db);
-            using (var ctx = new KisiContext(cs))
+            string firma = f.Firma("EfDeneme");
+            using (var db = DbFactory.Create(firma))
             {
-                ctx.Kisiler.Add(new Kisi { Ad = "Ahmet", Tutar = 10.25m, Oran = 1.5, Aktif = true, Tarih = new DateTime(2024, 3, 1) });
-                ctx.Kisiler.Add(new Kisi { Ad = "Ayşe", Tutar = 5m, Oran = 2, Aktif = false, Tarih = new DateTime(2024, 3, 2), Saat = TimeSpan.FromHours(9) });
-                ctx.SaveChanges();
+                db.KasaIslem.Add(new KasaIslem { KasaNo = "1", KasaAd = "Ana Kasa", Giren = 10.25, Cikan = 0, Tarih = new DateTime(2024, 3, 1), Arsiv = false });
+                db.KasaIslem.Add(new KasaIslem { KasaNo = "1", KasaAd = "Ana Kasa", Giren = 0, Cikan = 4, Tarih = new DateTime(2024, 3, 2) });
+                db.SaveChanges();
             }
-            using (var ctx = new KisiContext(cs))
+            using (var db = DbFactory.Create(firma))
             {
-                var list = ctx.Kisiler.Where(k => k.Ad.StartsWith("A")).OrderBy(k => k.Tarih).ToList();
-                Assert.Equal(new[] { "Ahmet", "Ayşe" }, list.Select(k => k.Ad));
-                Assert.Equal(15.25m, ctx.Kisiler.Sum(k => k.Tutar));
-                Assert.Equal(1, ctx.Kisiler.Count(k => k.Aktif && k.Tarih < new DateTime(2024, 3, 2)));
+                var list = db.KasaIslem.Where(k => k.KasaAd.StartsWith("Ana")).OrderBy(k => k.Tarih).ToList();
+                Assert.Equal(new DateTime?[] { new DateTime(2024, 3, 1), new DateTime(2024, 3, 2) }, list.Select(k => k.Tarih));
+                Assert.Equal(6.25, db.KasaIslem.Sum(k => k.Giren - k.Cikan));
                 // FirstOrDefault in a projection and a correlated Take come as OUTER and CROSS APPLY.
-                var sonraki = ctx.Kisiler.OrderBy(k => k.Id).Select(k => ctx.Kisiler.Where(x => x.Id > k.Id).OrderBy(x => x.Id).FirstOrDefault()).ToList();
-                Assert.Equal(new[] { "Ayşe", null }, sonraki.Select(x => x?.Ad));
-                Assert.Equal(new[] { "Ayşe:Ahmet" }, (from a in ctx.Kisiler from b in ctx.Kisiler.Where(x => x.Id < a.Id).Take(1) select a.Ad + ":" + b.Ad).ToList());
-                var first = ctx.Kisiler.First(k => k.Ad.Contains("yş"));
-                first.Tutar = 7m;
-                ctx.SaveChanges();
-                ctx.Kisiler.Remove(ctx.Kisiler.Single(k => k.Ad == "Ahmet"));
-                ctx.SaveChanges();
+                var sonraki = db.KasaIslem.OrderBy(k => k.Id).Select(k => db.KasaIslem.Where(x => x.Id > k.Id).OrderBy(x => x.Id).FirstOrDefault()).ToList();
+                Assert.Equal(new double?[] { 0, null }, sonraki.Select(x => x?.Giren));
+                Assert.Equal(new[] { "Ana Kasa" }, (from k in db.Kasalar from i in db.KasaIslem.Where(x => x.KasaNo == k.KasaNo).Take(1) select k.KasAd).ToList());
+                var ilk = db.KasaIslem.First(k => k.Giren > 0);
+                ilk.Aciklama = "düzeltildi";
+                db.KasaIslem.Remove(db.KasaIslem.Single(k => k.Cikan > 0));
+                db.SaveChanges();
             }
-            using (var ctx = new KisiContext(cs))
-                Assert.Equal(7m, ctx.Kisiler.Select(k => k.Tutar).Single());
+            using (var db = DbFactory.Create(firma))
+                Assert.Equal("düzeltildi", db.KasaIslem.Select(k => k.Aciklama).Single());
         }
 
         [Fact]
