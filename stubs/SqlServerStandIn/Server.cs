@@ -30,6 +30,7 @@ namespace SqlServerStandIn
             int port = 1433;
             string data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".sqlstandin");
             string sa = "StandIn.123", template = null;
+            bool browser = false;
             var copies = new List<string>();
             for (int i = 0; i < args.Length; i++)
             {
@@ -41,8 +42,9 @@ namespace SqlServerStandIn
                     case "--sa-password": sa = v; i++; break;
                     case "--template": template = v; i++; break;
                     case "--template-copy": copies.Add(v); i++; break;
+                    case "--browser": browser = true; break;
                     default:
-                        Console.Error.WriteLine("usage: SqlServerStandIn.exe [--port 1433] [--data DIR] [--sa-password PW] [--template DBModel.sql] [--template-copy FILE.bak]");
+                        Console.Error.WriteLine("usage: SqlServerStandIn.exe [--port 1433] [--data DIR] [--sa-password PW] [--template DBModel.sql] [--template-copy FILE.bak] [--browser]");
                         return 2;
                 }
             }
@@ -52,6 +54,7 @@ namespace SqlServerStandIn
                 if (File.Exists(template)) BuildTemplate(template, copies);
                 else Console.Error.WriteLine("Template script not found: " + template);
             }
+            if (browser) Browser.Start(port);
             TdsServer.Listen(port);
             return 0;
         }
@@ -104,7 +107,8 @@ CREATE TABLE IF NOT EXISTS __databases(database_id INTEGER PRIMARY KEY, name TEX
         /// <summary>C:\SQLYedek\x.bak and the like become files under the data folder (DATA/C/SQLYedek/x.bak).</summary>
         public static string MapPath(string win)
         {
-            if (win.StartsWith(DataDir + "/")) return win;
+            // A path of this machine (the program runs beside the stand-in) is used as it is.
+            if (win.StartsWith("/")) return win;
             var parts = win.Replace('\\', '/').Split('/').Where(x => x.Length > 0 && x != ".").Select(x => x.EndsWith(":") ? x.TrimEnd(':') : x);
             return Path.Combine(new[] { DataDir }.Concat(parts).ToArray());
         }
