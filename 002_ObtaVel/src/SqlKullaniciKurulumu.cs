@@ -1396,6 +1396,10 @@ WHERE name IN (
             try
             {
                 Directory.CreateDirectory(klasor);
+                // Folder ACLs and the SQL service account are Windows-only; elsewhere (Mono) the
+                // folder stays as created.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                    return klasor;
 
                 var yetkiKurallari =
                     Directory.GetAccessControl(klasor);

@@ -66,8 +66,8 @@ namespace ObtaVel
         {
             tVeritabani.Text = veritabaniAdi;
             tParola.Text = parola ?? "";
-            if (tKullaniciAdi.Text.Trim() == "")
-                tKullaniciAdi.Text = "finaxmatik";
+            // The login SqlKullaniciKurulumu creates.
+            tKullaniciAdi.Text = "talnevel";
         }
 
         public void TekKullaniciKurulumunuAyarla()
