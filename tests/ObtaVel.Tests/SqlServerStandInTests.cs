@@ -17,14 +17,17 @@ namespace ObtaVel.Tests
     using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
 
     /// <summary>Starts bin/SqlServerStandIn.exe on a free port with a temporary data folder and the program's schema script as template.</summary>
-    public sealed class StandInFixture : IDisposable
+    public class StandInFixture : IDisposable
     {
         public const string SaPassword = "Test.Sa.123";
         public readonly int Port;
         public readonly string DataDir;
         readonly Process process;
 
-        public StandInFixture()
+        public StandInFixture() : this("") { }
+
+        /// <summary>extraArgs: further start options, e.g. --browser.</summary>
+        protected StandInFixture(string extraArgs)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (dir != null && !File.Exists(Path.Combine(dir, "bin", "SqlServerStandIn.exe"))) dir = Path.GetDirectoryName(dir);
@@ -39,7 +42,7 @@ namespace ObtaVel.Tests
             File.WriteAllText(ntlm, Environment.MachineName + ":" + Environment.UserName + ":-\n");
             Environment.SetEnvironmentVariable("NTLM_USER_FILE", ntlm);
             process = Process.Start(new ProcessStartInfo("mono",
-                "\"" + Path.Combine(dir, "bin", "SqlServerStandIn.exe") + "\" --port " + Port + " --data \"" + DataDir + "\" --sa-password " + SaPassword + " --template \"" + script + "\"")
+                "\"" + Path.Combine(dir, "bin", "SqlServerStandIn.exe") + "\" --port " + Port + " --data \"" + DataDir + "\" --sa-password " + SaPassword + " --template \"" + script + "\" " + extraArgs)
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             process.OutputDataReceived += (s, e) => { };
             process.ErrorDataReceived += (s, e) => { if (e.Data != null) Console.Error.WriteLine("stand-in: " + e.Data); };
