@@ -3,7 +3,7 @@
 # unless something already listens on 127.0.0.1:$SQLSTANDIN_PORT, and waits until it accepts connections.
 # Settings (environment): SQLSTANDIN_PORT (1433), SQLSTANDIN_DATA (~/.obtavel-sqlserver),
 # SQLSTANDIN_SA_PASSWORD (ObtaVel.Sa.2024), SQLSTANDIN_BROWSER (1: also answer as the SQL Server Browser on
-# UDP 1434, so ".\SQLEXPRESS" reaches this stand-in; default 1 on port 1433).
+# UDP 1434, so ".\SQLEXPRESS" reaches this stand-in; off by default: the tests' stand-in takes that port).
 set -e
 root="$(cd "$(dirname "$0")/../.." && pwd)"
 port="${SQLSTANDIN_PORT:-1433}"
@@ -14,7 +14,7 @@ listening && exit 0
 [ -f "$root/bin/SqlServerStandIn.exe" ] || dotnet build "$root/ObtaVel.slnx" -v q
 mkdir -p "$data"
 args=(--port "$port" --data "$data" --sa-password "$pw")
-if [ "${SQLSTANDIN_BROWSER:-$([ "$port" = 1433 ] && echo 1)}" = 1 ]; then args+=(--browser); fi
+if [ "${SQLSTANDIN_BROWSER:-}" = 1 ]; then args+=(--browser); fi
 # The template backup is made from the schema script when it is there.
 if [ -f "$root/002_ObtaVel/src/DBModel.sql" ]; then
   args+=(--template "$root/002_ObtaVel/src/DBModel.sql" --template-copy "$root/bin/VeritabaniSablonu/TalneVel_Sablon.bak")

@@ -26,7 +26,8 @@ namespace ObtaVel.Tests
         static string Secenekler()
         {
             // One browser port per machine: a stand-in already holding it would answer for its own server.
-            using (new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434))) { }
+            try { using (new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434))) { } }
+            catch (SocketException e) { throw new InvalidOperationException("UDP 127.0.0.1:1434 is taken (a stand-in started with --browser?): " + e.Message, e); }
             return "--browser --template-copy \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VeritabaniSablonu", "TalneVel_Sablon.bak") + "\"";
         }
     }
