@@ -135,7 +135,10 @@ namespace ObtaVel
                 if (pd.ShowDialog(this) == DialogResult.OK)
                 {
                     // Raises PrintPage again, this time for the printer and settings chosen in the
-                    // dialog.
+                    // dialog. The preview control may leave its own preview controller on the
+                    // document (Mono's does), which would only redraw the preview and drop its
+                    // pages, so the standard controller sends the page to the printer.
+                    _doc.PrintController = new StandardPrintController();
                     _doc.Print();
                 }
             }
