@@ -1,0 +1,301 @@
+extern alias obtavel;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+
+namespace ObtaVel.Tests
+{
+    using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
+
+    /// <summary>The stand-in with one company database restored from the template, as sa.</summary>
+    public sealed class FirmaFixture : IDisposable
+    {
+        public const string Firma = "FinaxFirma_Uretim";
+        public readonly StandInFixture StandIn = new StandInFixture();
+
+        public FirmaFixture()
+        {
+            using (var c = StandIn.Open())
+                new SqlCommand(@"RESTORE DATABASE [" + Firma + @"] FROM DISK = N'C:\SQLYedek\FinaxMatik_Sablon.bak' WITH MOVE N'BarkodDb' TO N'C:\SQLData\" + Firma +
+                    @".mdf', MOVE N'BarkodDb_log' TO N'C:\SQLData\" + Firma + "_log.ldf'", c).ExecuteNonQuery();
+        }
+
+        public void Dispose() => StandIn.Dispose();
+    }
+
+    /// <summary>The program's settings and signed-in user are static, so these tests run alone.</summary>
+    [CollectionDefinition("UretimProjeRapor", DisableParallelization = true)]
+    public class UretimProjeRaporKoleksiyonu { }
+
+    [Collection("UretimProjeRapor")]
+    public class UretimProjeRaporTests : IClassFixture<FirmaFixture>
+    {
+        public UretimProjeRaporTests(FirmaFixture f)
+        {
+            VeritabaniAyarlari.CokluKullanici = true;
+            VeritabaniAyarlari.Sunucu = "127.0.0.1," + f.StandIn.Port;
+            VeritabaniAyarlari.KullaniciAdi = "sa";
+            VeritabaniAyarlari.Parola = StandInFixture.SaPassword;
+            AppCtx.Firma = FirmaFixture.Firma;
+            Oturum.Set(1, "admin");
+        }
+
+        static T Alan<T>(object nesne, string ad) =>
+            (T)nesne.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(nesne);
+
+        static void Cagir(object nesne, string ad, params object[] args) =>
+            nesne.GetType().GetMethod(ad, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(nesne, args);
+
+        /// <summary>Runs the action, answering each message box it shows (a form on Mono) with OK / Yes; returns their texts.</summary>
+        static List<string> Yanitla(Action islem)
+        {
+            var metinler = new List<string>();
+            var yanitlanan = new HashSet<Form>();
+            var zamanlayici = new Timer { Interval = 50 };
+            zamanlayici.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible && yanitlanan.Add(f))
+                    {
+                        metinler.Add(Alan<string>(f, "msgbox_text"));
+                        f.AcceptButton.PerformClick();
+                    }
+            };
+            zamanlayici.Start();
+            try { islem(); }
+            finally { zamanlayici.Dispose(); }
+            return metinler;
+        }
+
+        static Urun UrunEkle(string ad, string birim, double alis)
+        {
+            var urun = new Urun { Barkod = "B" + Guid.NewGuid().ToString("N").Substring(0, 10), UrunAd = ad, UrunGrup = "Test", Birim = birim, AlisFiyat = alis };
+            using (var db = AppCtx.NewDb()) { db.Urun.Add(urun); db.SaveChanges(); }
+            return urun;
+        }
+
+        [Fact]
+        public void Talep_urun_secilip_kaydedilir_ve_uretim_ekraninda_listelenir()
+        {
+            var urun = UrunEkle("Talep Masası", "Adet", 100);
+            using (var ana = new fUretimAna())
+            {
+                ana.Show();
+                var talep = new fUretimTalep();
+                talep.lKullanici.Text = "admin";
+                talep.Show(ana);
+
+                var secici = new fHizliButonUrunEkle();
+                secici.brenkli.Text = "9";
+                secici.Show();
+                Alan<TextBox>(secici, "tUrunAra").Text = urun.UrunAd;
+                Cagir(secici, "UrunSec");
+                Assert.Equal(urun.Barkod, talep.tBarkod.Text);
+                Assert.Equal("Adet", talep.cmbBirim.Text);
+
+                talep.tMiktar3.Text = "4";
+                string evrakNo = talep.tEvrakNo.Text;
+                Assert.Equal(new[] { "Üretim Talebi Eklendi..." }, Yanitla(() => talep.bKaydet.PerformClick()));
+
+                var satir = Alan<DataGridView>(ana, "gridListe").Rows.Cast<DataGridViewRow>()
+                    .Single(r => (string)r.Cells["ReceteNo"].Value == evrakNo);
+                Assert.Equal("Talep Masası", satir.Cells["UrunAd"].Value);
+                Assert.Equal(4.0, satir.Cells["Miktari"].Value);
+                Assert.Equal("admin", satir.Cells["Kullanici"].Value);
+                using (var db = AppCtx.NewDb())
+                    Assert.Equal("Hayır", db.Recete.Single(r => r.ReceteNo == evrakNo).Arsiv);
+            }
+        }
+
+        [Fact]
+        public void Talep_uretim_formunda_karsilanir_ve_arsive_alinir()
+        {
+            var hammadde = UrunEkle("Kontrplak", "Adet", 30);
+            string talepNo = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            using (var db = AppCtx.NewDb())
+            {
+                db.Recete.Add(new Recete { ReceteNo = talepNo, Miktar = "Üretim Talep", Barkod = "DOLAP1", UrunAd = "Dolap", Birim = "Adet",
+                    Depo = "Ana", Grup = "Mobilya", Miktari = 2, Maliyet = 0, Tarih = "01.02.2025", Kullanici = "ayse", Arsiv = "Hayır" });
+                db.SaveChanges();
+            }
+            using (var ana = new fUretimAna())
+            {
+                ana.Show();
+                var sonuc = new fUretimSonuc();
+                sonuc.lReceteNo.Text = talepNo;
+                sonuc.Show(ana);
+                sonuc.LoadFromRecete(talepNo);
+                Assert.Equal("Talebi Üret", sonuc.bUretimTekrarla.Text);
+
+                // An open production form is the one the request is fulfilled into.
+                var uretim = new fUretim();
+                uretim.Show();
+                sonuc.bUretimTekrarla.PerformClick();
+                Assert.Equal("Dolap", uretim.tUrunAdi.Text);
+                Assert.Equal("ayse", uretim.lKullanici.Text);
+                uretim.UrunEkle(hammadde);
+                uretim.UrunEkle(hammadde);
+                uretim.tMiktar3.Text = "2";
+                Assert.Equal(new[] { "Üretim Kaydedildi..." }, Yanitla(() => uretim.bUret.PerformClick()));
+
+                using (var db = AppCtx.NewDb())
+                {
+                    var yeni = db.Recete.Single(r => r.Miktar == "Yeni Ürün" && r.Barkod == "DOLAP1");
+                    var kullanilan = db.Recete.Single(r => r.ReceteNo == yeni.ReceteNo && r.Miktar == "Hammadde");
+                    Assert.Equal(2.0, yeni.Miktari);
+                    Assert.Equal(60.0, yeni.Maliyet);
+                    Assert.Equal(("Kontrplak", 2.0, 60.0), (kullanilan.UrunAd, kullanilan.Miktari, kullanilan.Maliyet));
+                }
+
+                Assert.Equal(new[] { "Güncelleme İşlemi Tamamlandı." }, Yanitla(() => Alan<CheckBox>(sonuc, "chArsivGoster").Checked = true));
+                using (var db = AppCtx.NewDb())
+                    Assert.Equal("Evet", db.Recete.Single(r => r.ReceteNo == talepNo).Arsiv);
+                Assert.DoesNotContain(Alan<DataGridView>(ana, "gridListe").Rows.Cast<DataGridViewRow>(),
+                    r => (string)r.Cells["ReceteNo"].Value == talepNo);
+                sonuc.Close();
+            }
+        }
+
+        [Fact]
+        public void Proje_gelir_kalemi_yeniden_adlandirilir_kullanilani_silinmez()
+        {
+            string projeNo = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var db = AppCtx.NewDb())
+            {
+                db.ProjeGelir.Add(new ProjeGelir { ProjeNo = projeNo, ProjeGelirNo = "041", ProjeGelirAd = "Daire Satışı" });
+                db.ProjeGelir.Add(new ProjeGelir { ProjeNo = projeNo, ProjeGelirNo = "42", ProjeGelirAd = "Kira" });
+                db.ProjeGelirBakiye.Add(new ProjeGelirBakiye { ProjeNo = projeNo, ProjeGelirNo = 41, ProjeGelirAd = "Daire Satışı", Alacaklar = 1000 });
+                db.SaveChanges();
+            }
+            var form = new fProjeGelirKalemiDuzenle();
+            form.lProjeNo.Text = projeNo;
+            form.Show();
+            var liste = Alan<ListBox>(form, "listGelir");
+            Assert.Equal(new[] { "Daire Satışı", "Kira" }, liste.Items.Cast<ProjeGelir>().Select(g => g.ProjeGelirAd));
+
+            liste.SelectedIndex = 1;
+            liste.SelectedIndex = 0;
+            Assert.Equal(new[] { "Daire Satışı gelirini silmek istiyor musunuz?", "Bu gelir kalemi hareketlerde kullanılmış. Silme işlemi yapılamaz." },
+                Yanitla(() => Alan<Button>(form, "bSil").PerformClick()));
+
+            liste.SelectedIndex = 1;
+            Alan<TextBox>(form, "tProjeGelirAdi").Text = "Dükkan Kirası";
+            Yanitla(() => Alan<Button>(form, "bGuncelle").PerformClick());
+            Assert.True(form.IsDisposed);
+            using (var db = AppCtx.NewDb())
+                Assert.Equal(new[] { "Daire Satışı", "Dükkan Kirası" },
+                    db.ProjeGelir.Where(g => g.ProjeNo == projeNo).OrderBy(g => g.ProjeGelirNo).Select(g => g.ProjeGelirAd).ToArray());
+        }
+
+        static ReportViewer Gosterici(fTaksitRapor rapor) => Alan<ReportViewer>(rapor, "reportViewer1");
+
+        [Fact]
+        public void Ana_menu_taksit_raporunu_taksit_satirlariyla_acar()
+        {
+            using (var db = AppCtx.NewDb())
+            {
+                db.TaksitBakiye.Add(new TaksitBakiye { CariAd = "Ali Veli", Aciklama = "2. taksit", TaksitNo = 2, Tutar = 250.75m, Tarih = new DateTime(2025, 4, 1) });
+                db.TaksitBakiye.Add(new TaksitBakiye { CariAd = "Ali Veli", Aciklama = "1. taksit", TaksitNo = 1, Tutar = 250.75m, Tarih = new DateTime(2025, 3, 1) });
+                db.SaveChanges();
+            }
+            using (var menu = new fAnaMenu())
+            {
+                // The report file is looked up beside the running program, which here is the test host:
+                // the message that it is missing is answered, the report keeps what it was given.
+                Yanitla(() => Cagir(menu, "TaksitRaporuAc"));
+                var rapor = Application.OpenForms.OfType<fTaksitRapor>().Single();
+                Assert.Equal(("rpTaksit.rdlc", "dsTaksit"), (rapor.RaporYolu, rapor.DataSetAdi));
+                var satirlar = rapor.DataTablosu.Rows.Cast<DataRow>().Select(r => ((DateTime)r["Tarih"], (string)r["Aciklama"], (int)r["TaksitNo"], (decimal)r["Tutar"]));
+                Assert.Equal(new[] { (new DateTime(2025, 3, 1), "Ali Veli 1. taksit", 1, 250.75m), (new DateTime(2025, 4, 1), "Ali Veli 2. taksit", 2, 250.75m) }, satirlar);
+                rapor.Close();
+            }
+        }
+
+        static DataTable TaksitTablosu(Type taksitNoTuru)
+        {
+            var tablo = new DataTable();
+            tablo.Columns.Add("Tarih", typeof(DateTime));
+            tablo.Columns.Add("Aciklama", typeof(string));
+            tablo.Columns.Add("TaksitNo", taksitNoTuru);
+            tablo.Columns.Add("Tutar", typeof(decimal));
+            tablo.Rows.Add(new DateTime(2025, 1, 5), "Peşinat sonrası", 1, 99.5m);
+            return tablo;
+        }
+
+        [Fact]
+        public void Rapor_verilen_satirlari_ve_parametreleri_alir_tipi_uymayan_tabloyu_reddeder()
+        {
+            var tablo = TaksitTablosu(typeof(int));
+            // The report definition the build ships beside the program (and copies beside the tests).
+            string rdlc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "rpTaksit.rdlc");
+            using (var rapor = new fTaksitRapor { RaporYolu = rdlc, DataTablosu = tablo, Parametreler = new Dictionary<string, string> { { "Firma", "Deneme" }, { "Not", null } } })
+            {
+                Assert.Empty(Yanitla(rapor.Show));
+                var yerel = Gosterici(rapor).LocalReport;
+                Assert.Same(tablo, yerel.DataSources.Single(d => d.Name == "dsTaksit").Value);
+                Assert.Equal(new[] { "Firma=Deneme", "Not=" }, yerel.Parameters.Select(p => p.Name + "=" + p.Values.Single()));
+            }
+
+            using (var rapor = new fTaksitRapor { RaporYolu = rdlc, DataTablosu = TaksitTablosu(typeof(long)) })
+            {
+                var mesajlar = Yanitla(rapor.Show);
+                Assert.Contains("Tip uyuşmazlığı: TaksitNo -> Int64 (beklenen Int32)", Assert.Single(mesajlar));
+                Assert.Empty(Gosterici(rapor).LocalReport.DataSources);
+            }
+        }
+
+        [Fact]
+        public void A4_onizleme_resmi_oranini_koruyarak_sayfaya_sigdirip_ortalar_yatayda_da()
+        {
+            string dosya = Path.Combine(Path.GetTempPath(), "a4-" + Guid.NewGuid().ToString("N") + ".png");
+            using (var resim = new Bitmap(2000, 1000))
+            {
+                using (var g = Graphics.FromImage(resim)) g.Clear(Color.Red);
+                resim.Save(dosya);
+            }
+            using (var onizleme = new fA4Onizleme(dosya))
+            {
+                Cagir(onizleme, "OnLoad", onizleme, EventArgs.Empty);
+                var doc = Alan<PrintDocument>(onizleme, "_doc");
+                var yatayMi = Alan<CheckBox>(onizleme, "cbLandscape");
+
+                // The page the way a print controller lays it out: A4 (827 x 1169), turned with the
+                // toggle, less the margins. The page settings are not read back: without a printer
+                // they throw.
+                Func<Bitmap> sayfa = () =>
+                {
+                    var kagit = yatayMi.Checked ? new Size(1169, 827) : new Size(827, 1169);
+                    var bmp = new Bitmap(kagit.Width, kagit.Height);
+                    using (var g = Graphics.FromImage(bmp))
+                    {
+                        g.Clear(Color.White);
+                        var kenar = new Rectangle(20, 20, kagit.Width - 40, kagit.Height - 40);
+                        Cagir(onizleme, "Doc_PrintPage", doc, new PrintPageEventArgs(g, kenar, new Rectangle(Point.Empty, kagit), doc.DefaultPageSettings));
+                    }
+                    return bmp;
+                };
+                bool kirmizi(Bitmap b, int x, int y) => b.GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
+
+                // Portrait: 787 wide, so 394 high, from y = 387.
+                using (var dikey = sayfa())
+                    Assert.Equal((false, true, true, false, false), (kirmizi(dikey, 410, 382), kirmizi(dikey, 25, 392), kirmizi(dikey, 801, 775), kirmizi(dikey, 410, 786), kirmizi(dikey, 812, 500)));
+
+                yatayMi.Checked = true;
+                // Landscape: 1129 wide, so 564 high, from y = 131.
+                using (var yatay = sayfa())
+                    Assert.Equal((false, true, true, false), (kirmizi(yatay, 600, 126), kirmizi(yatay, 25, 136), kirmizi(yatay, 1143, 689), kirmizi(yatay, 600, 700)));
+                onizleme.Close();
+            }
+            File.Delete(dosya);
+        }
+    }
+}
