@@ -153,12 +153,12 @@ namespace ObtaVel
             if (lDD.Text == "1")
             {
                 fUrunGiris frm = (fUrunGiris)Application.OpenForms["fUrunGiris"];
-                frm.DepoDoldur();
+                frm?.DepoDoldur();
             }
             else
             {
                 fAyarlar frm2 = (fAyarlar)Application.OpenForms["fAyarlar"];
-                frm2.DepoDoldur();
+                frm2?.DepoDoldur();
             }
         }
 
@@ -287,12 +287,12 @@ namespace ObtaVel
             if (lDD.Text == "1")
             {
                 fUrunGiris frm = (fUrunGiris)Application.OpenForms["fUrunGiris"];
-                frm.DepoDoldur();
+                frm?.DepoDoldur();
             }
             else
             {
                 fAyarlar frm2 = (fAyarlar)Application.OpenForms["fAyarlar"];
-                frm2.DepoDoldur();
+                frm2?.DepoDoldur();
             }
         }
 
