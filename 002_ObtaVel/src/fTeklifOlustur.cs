@@ -777,7 +777,9 @@ namespace ObtaVel
                 var selectedRows2 = gridsatislistesi.SelectedRows;
                 foreach (DataGridViewRow row in selectedRows2)
                 {
-                    object[] newrow = new object[row.Cells.Count];
+                    // One value a column of gridsatislistesi1: .NET drops the values past its
+                    // last column, Mono throws on them.
+                    object[] newrow = new object[gridsatislistesi1.ColumnCount];
                     for (int j = 0; j < newrow.Length; j++)
                     {
                         newrow[j] = row.Cells[j].Value;
