@@ -98,12 +98,15 @@ namespace ObtaVel
         private void UrunSec()
         {
             var urun = gridUrunListe.CurrentRow?.DataBoundItem as Urun;
-            if (urun == null)
+            // The quote also takes a searched barcode that lists no product: it opens the product
+            // entry (fUrunGiris) for a barcode it does not know.
+            string aranan = tUrunAra.Text.Trim();
+            if (urun == null && !(brenkli.Text == "5" && aranan.Length > 2))
                 return;
 
             if (brenkli.Text == "5")
             {
-                string barkod = (urun.Barkod ?? "").Trim();
+                string barkod = urun != null ? (urun.Barkod ?? "").Trim() : aranan;
                 // The quote's barcode box reads one or two characters as a quantity, not a product.
                 if (barkod.Length <= 2)
                 {
