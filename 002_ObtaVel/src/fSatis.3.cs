@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -10,15 +11,69 @@ namespace ObtaVel
     /// </summary>
     public partial class fSatis : Form
     {
+        // The customer display: closing it only hides it, so one instance serves every sale screen.
+        private static fMusteriEkrani musteriEkrani;
+
         public fSatis()
         {
             InitializeComponent();
             cmbIskonto.SelectedIndex = 0;
+            // fMusteriEkrani has the detailed view and the simple overlay; it has no grid for GridDetay.
+            cmbMusteriEkrani.Items.AddRange(new object[] { MusteriEkranTipi.Klasik, MusteriEkranTipi.Sade });
+            cmbMusteriEkrani.SelectedIndex = 0;
+            Shown += (s, e) => MusteriEkraniAc();
+            FormClosed += (s, e) => { musteriEkrani?.Temizle(); musteriEkrani?.Hide(); };
+        }
+
+        /// <summary>
+        /// Shows the customer display, on the second screen when there is one, else in the lower
+        /// right corner; the sale screen keeps the focus.
+        /// </summary>
+        private void MusteriEkraniAc()
+        {
+            if (musteriEkrani == null || musteriEkrani.IsDisposed)
+                musteriEkrani = new fMusteriEkrani();
+            Screen ikinci = Screen.AllScreens.FirstOrDefault(s => !s.Primary);
+            if (ikinci != null)
+                musteriEkrani.Bounds = ikinci.Bounds;
+            else
+            {
+                Rectangle alan = Screen.PrimaryScreen.WorkingArea;
+                musteriEkrani.Location = new Point(alan.Right - musteriEkrani.Width, alan.Bottom - musteriEkrani.Height);
+            }
+            musteriEkrani.Show();
+            cmbMusteriEkrani_SelectedIndexChanged(this, EventArgs.Empty);
+            Activate();
+        }
+
+        /// <summary>Puts the display in the chosen mode and shows the sale on it.</summary>
+        private void cmbMusteriEkrani_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (musteriEkrani == null || musteriEkrani.IsDisposed) return;
+            musteriEkrani.SetModeSade((MusteriEkranTipi)cmbMusteriEkrani.SelectedItem == MusteriEkranTipi.Sade);
+            GenelToplam();
+        }
+
+        /// <summary>
+        /// Shows the last line and the total on the customer display; with no lines it clears it.
+        /// </summary>
+        private void MusteriEkraninaYaz(double genelToplam)
+        {
+            if (musteriEkrani == null || musteriEkrani.IsDisposed) return;
+            DataGridViewRow son = gridsatislistesi.Rows.Cast<DataGridViewRow>().LastOrDefault(r => !r.IsNewRow);
+            if (son == null)
+            {
+                musteriEkrani.Temizle();
+                return;
+            }
+            musteriEkrani.GosterSonKalem(Convert.ToString(son.Cells["UrunAdi"].Value), Sayi(son.Cells["Miktar"].Value),
+                Sayi(son.Cells["Fiyat"].Value), Sayi(son.Cells["Toplam"].Value), genelToplam);
         }
 
         /// <summary>
         /// Writes the sum of the lines' Toplam into tgeneltoplam, in the same "N2" text
-        /// bIskontoUygula_Click writes there. The grid's empty add-row is not a line.
+        /// bIskontoUygula_Click writes there, and shows it on the customer display. The grid's
+        /// empty add-row is not a line.
         /// </summary>
         private void GenelToplam()
         {
@@ -29,6 +84,7 @@ namespace ObtaVel
                 toplam += Sayi(row.Cells["Toplam"].Value);
             }
             tgeneltoplam.Text = toplam.ToString("N2");
+            MusteriEkraninaYaz(toplam);
         }
 
         // A cleared cell holds DBNull, a new one null: both count as 0.
