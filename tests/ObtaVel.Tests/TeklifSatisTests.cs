@@ -1,0 +1,331 @@
+extern alias obtavel;
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ObtaVel.Tests
+{
+    using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
+    using Timer = System.Windows.Forms.Timer;
+
+    /// <summary>The stand-in with one company restored from the template as sa.</summary>
+    public sealed class TeklifSatisFixture : IDisposable
+    {
+        public const string Firma = "FinaxFirma_Teklif";
+        public readonly StandInFixture StandIn = new StandInFixture();
+
+        public TeklifSatisFixture()
+        {
+            using (var c = StandIn.Open())
+                new SqlCommand(@"RESTORE DATABASE [" + Firma + @"] FROM DISK = N'C:\SQLYedek\FinaxMatik_Sablon.bak' WITH MOVE N'BarkodDb' TO N'C:\SQLData\" + Firma +
+                    @".mdf', MOVE N'BarkodDb_log' TO N'C:\SQLData\" + Firma + "_log.ldf'", c).ExecuteNonQuery();
+        }
+
+        public void Dispose() => StandIn.Dispose();
+    }
+
+    /// <summary>The program's settings and the customer display are static, so these tests run alone.</summary>
+    [CollectionDefinition("TeklifSatis", DisableParallelization = true)]
+    public class TeklifSatisKoleksiyonu { }
+
+    /// <summary>Jobs 12-15: quote, warehouses, sale discount, customer display.</summary>
+    [Collection("TeklifSatis")]
+    public class TeklifSatisTests : IClassFixture<TeklifSatisFixture>
+    {
+        public TeklifSatisTests(TeklifSatisFixture f)
+        {
+            VeritabaniAyarlari.CokluKullanici = true;
+            VeritabaniAyarlari.Sunucu = "127.0.0.1," + f.StandIn.Port;
+            VeritabaniAyarlari.KullaniciAdi = "sa";
+            VeritabaniAyarlari.Parola = StandInFixture.SaPassword;
+            AppCtx.Firma = TeklifSatisFixture.Firma;
+            // The program runs with LANG=tr_TR.UTF-8: numbers are written and read the Turkish way.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+        }
+
+        static T Alan<T>(object nesne, string ad) =>
+            (T)nesne.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(nesne);
+
+        static void Cagir(object nesne, string ad, params object[] args) =>
+            nesne.GetType().GetMethod(ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nesne, args);
+
+        /// <summary>
+        /// Runs the action; each message box it shows (a form on Mono) is answered with OK / Yes and
+        /// its text returned, each other dialog is handed to doldur once.
+        /// </summary>
+        static List<string> Yurut(Action islem, Action<Form> doldur = null)
+        {
+            var metinler = new List<string>();
+            var gorulen = new HashSet<Form>();
+            var zamanlayici = new Timer { Interval = 50 };
+            zamanlayici.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible || !f.Modal || !gorulen.Add(f)) continue;
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        metinler.Add(Alan<string>(f, "msgbox_text"));
+                        f.BeginInvoke((Action)(() => f.AcceptButton.PerformClick()));
+                    }
+                    else if (doldur != null)
+                        f.BeginInvoke((Action)(() => doldur(f)));
+                }
+            };
+            zamanlayici.Start();
+            try { islem(); }
+            finally { zamanlayici.Dispose(); }
+            return metinler;
+        }
+
+        /// <summary>The quote's product picker in mode "5", searching for the text and taking what it finds.</summary>
+        static void UrunSec(string aranan, Action<Form> doldur = null)
+        {
+            var secici = new fHizliButonUrunEkle();
+            secici.brenkli.Text = "5";
+            secici.lKullanici.Text = "admin";
+            secici.Show();
+            Alan<TextBox>(secici, "tUrunAra").Text = aranan;
+            // The picker hands the barcode to the quote after it has closed (BeginInvoke).
+            Yurut(() => { Cagir(secici, "UrunSec"); Application.DoEvents(); }, doldur);
+        }
+
+        [Fact]
+        public void Teklif_of_two_products_one_entered_through_fUrunGiris_saves_its_lines_and_header_and_moves_the_counter()
+        {
+            int sayac;
+            using (var db = AppCtx.NewDb())
+            {
+                db.Cariler.Add(new Cariler { CariNo = "C7", CariAd = "Deniz Ltd", Telefon = "0212 555 00 07", EPosta = "deniz@ornek.com" });
+                db.Urun.Add(new Urun { Barkod = "8690000000011", UrunAd = "Çay 1 kg", UrunGrup = "Gıda", Birim = "Adet", AlisFiyat = 100, SatisFiyat = 150, KdvOrani = 20, KdvTutari = 30 });
+                db.SaveChanges();
+                sayac = db.Islem.First().IslemNo.Value;
+            }
+
+            using (var teklif = new fTeklifOlustur { lkullanici = { Text = "admin" } })
+            {
+                teklif.Show();
+                Alan<CheckBox>(teklif, "checkBox1").Checked = true;
+
+                var cariSec = new fCariSec();
+                cariSec.KartBankaSec.Text = "5";
+                cariSec.Show();
+                var cariler = Alan<DataGridView>(cariSec, "gridSecListe");
+                cariler.CurrentCell = cariler.Rows[0].Cells["CariAd"];
+                Cagir(cariSec, "gridSecListe_CellDoubleClick", cariler, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(new[] { "Deniz Ltd", "C7", "0212 555 00 07", "deniz@ornek.com" },
+                    new[] { teklif.tCari.Text, teklif.tCariKod.Text, teklif.tTelefon.Text, teklif.tEposta.Text });
+
+                // A barcode the picker does not find goes to the quote, which opens the product entry.
+                UrunSec("8690000000028", f =>
+                {
+                    var giris = Assert.IsType<fUrunGiris>(f);
+                    Assert.Equal("8690000000028", giris.lUrunYok.Text);
+                    Alan<TextBox>(giris, "tUrunAd").Text = "Şeker 5 kg";
+                    Alan<TextBox>(giris, "tAlisFiyat").Text = "80";
+                    Alan<TextBox>(giris, "tSatisFiyat").Text = "120,50";
+                    Alan<Button>(giris, "bKaydet").PerformClick();
+                });
+                var satirlar = Alan<DataGridView>(teklif, "gridsatislistesi");
+                Assert.Equal(0, satirlar.Rows.Count);
+                UrunSec("8690000000028");
+                UrunSec("Çay");
+                Assert.Equal(2, satirlar.Rows.Count);
+
+                // Each line's "Satır Ekle" button (column 12) moves it to the quote's list.
+                while (satirlar.Rows.Count > 0)
+                {
+                    satirlar.CurrentCell = satirlar.Rows[0].Cells["UrunAdi"];
+                    satirlar.Rows[0].Selected = true;
+                    Cagir(teklif, "gridsatislistesi_CellContentClick", satirlar, new DataGridViewCellEventArgs(12, 0));
+                }
+                Assert.Equal("180", teklif.tgeneltoplam.Text);
+
+                Alan<CheckBox>(teklif, "chEvrakNo").Checked = true;
+                Assert.Equal("C7" + (sayac + 1), teklif.tEvrakNo.Text);
+                var mesajlar = Yurut(() => Alan<Button>(teklif, "bbSatisf").PerformClick());
+                Assert.Equal(new[] { "Teklif Oluşturuldu" }, mesajlar);
+            }
+
+            using (var db = AppCtx.NewDb())
+            {
+                var satis = db.Satis.Where(s => s.IslemNo == sayac).OrderBy(s => s.SatisId).ToList();
+                Assert.Equal(new[] { "Şeker 5 kg", "Çay 1 kg" }, satis.Select(s => s.UrunAd));
+                Assert.Equal(new double?[] { 80, 100 }, satis.Select(s => s.Toplam));
+                string islemNo = sayac.ToString();
+                var baslik = db.Teklifler.Single(t => t.IslemNo == islemNo);
+                Assert.Equal(("C7", "Deniz Ltd", "Verilen Teklif", "C7" + (sayac + 1)), (baslik.CariNo, baslik.CariAd, baslik.TeklifTuru, baslik.EvrakNo));
+                Assert.Equal((144d, 36d, 180d), (baslik.AraToplam.Value, baslik.Kdv.Value, baslik.GenelToplam.Value));
+                Assert.Equal(sayac + 1, db.Islem.First().IslemNo);
+                Assert.Equal(120.5, db.Urun.Single(u => u.Barkod == "8690000000028").SatisFiyat);
+            }
+        }
+
+        [Fact]
+        public void Depo_is_created_from_the_counter_renamed_and_deleted_when_opened_from_the_main_window()
+        {
+            int numara;
+            using (var db = AppCtx.NewDb())
+                numara = db.DepoNo.First().Deponumara.Value;
+
+            using (var depo = new UrunDepo())
+            {
+                depo.Show();
+                Alan<Button>(depo, "bStandart1").PerformClick();
+                Alan<TextBox>(depo, "tUrunGrupAd").Text = "Yan Depo";
+                Assert.Equal(new[] { "Depo Eklenmiştir" }, Yurut(() => Alan<Button>(depo, "bEkle").PerformClick()));
+                string depoNo = numara.ToString("00");
+                using (var db = AppCtx.NewDb())
+                {
+                    Assert.Equal("Yan Depo", db.DepoGrup.Single(d => d.UrunDepoNo == depoNo).UrunDepoAd);
+                    Assert.Equal(numara + 1, db.DepoNo.First().Deponumara);
+                }
+
+                // Neither fUrunGiris nor fAyarlar is open to be refreshed.
+                Alan<TextBox>(depo, "tUrunGrupAd").Text = "Arka Depo";
+                Yurut(() => Alan<Button>(depo, "bGuncelle").PerformClick());
+                using (var db = AppCtx.NewDb())
+                    Assert.Equal("Arka Depo", db.DepoGrup.Single(d => d.UrunDepoNo == depoNo).UrunDepoAd);
+
+                Assert.Equal(new[] { "Arka Depo deposunu silmek istiyor musunuz?", "Arka Depo deposu silindi." },
+                    Yurut(() => Alan<Button>(depo, "bSil").PerformClick()));
+                using (var db = AppCtx.NewDb())
+                    Assert.False(db.DepoGrup.Any(d => d.UrunDepoNo == depoNo));
+            }
+        }
+
+        [Fact]
+        public void Depo_delete_is_refused_while_a_user_uses_it()
+        {
+            using (var db = AppCtx.NewDb())
+            {
+                db.DepoGrup.Add(new DepoGrup { UrunDepoNo = "77", UrunDepoAd = "Kasiyer Deposu" });
+                db.Kullanici.Add(new Kullanici { KullaniciAd = "kasiyer", Sifre = "1", DepoAd = "Kasiyer Deposu", DepoNo = "77" });
+                db.SaveChanges();
+            }
+            using (var depo = new UrunDepo())
+            {
+                depo.Show();
+                var liste = Alan<ListBox>(depo, "listUrunGrup");
+                liste.SelectedIndex = liste.FindStringExact("Kasiyer Deposu");
+                var mesajlar = Yurut(() => Alan<Button>(depo, "bSil").PerformClick());
+                Assert.Equal("Bu depo bazı kullanıcı kayıtlarında kullanılıyor, silinemez!", mesajlar.Last());
+            }
+            using (var db = AppCtx.NewDb())
+                Assert.True(db.DepoGrup.Any(d => d.UrunDepoNo == "77"));
+        }
+
+        /// <summary>A sale screen with its lines typed into the grid: 2 × 50 and 1 × 150.</summary>
+        static fSatis SatisEkrani()
+        {
+            var satis = new fSatis();
+            satis.Show();
+            Application.DoEvents();
+            var grid = Alan<DataGridView>(satis, "gridsatislistesi");
+            foreach (var (ad, miktar, fiyat) in new[] { ("Defter", 2d, 50d), ("Kalem Kutusu", 1d, 150d) })
+            {
+                int i = grid.Rows.Add();
+                grid.Rows[i].Cells["UrunAdi"].Value = ad;
+                grid.Rows[i].Cells["Miktar"].Value = miktar;
+                grid.Rows[i].Cells["Fiyat"].Value = fiyat;
+                Cagir(satis, "gridsatislistesi_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["Fiyat"].Index, i));
+            }
+            return satis;
+        }
+
+        static void Iskonto(fSatis satis, string tur, string indirim)
+        {
+            Alan<Button>(satis, "bIskonto").PerformClick();
+            Alan<ComboBox>(satis, "cmbIskonto").SelectedItem = tur;
+            Alan<TextBox>(satis, "tIskonto").Text = indirim;
+            Alan<Button>(satis, "bHesapla").PerformClick();
+            Alan<Button>(satis, "bIskontoUygula").PerformClick();
+        }
+
+        static string[] SonSatir(fSatis satis)
+        {
+            var grid = Alan<DataGridView>(satis, "gridsatislistesi");
+            var son = grid.Rows.Cast<DataGridViewRow>().Last(r => !r.IsNewRow);
+            return new[] { "UrunAdi", "Fiyat", "Toplam" }.Select(k => Convert.ToString(son.Cells[k].Value)).ToArray();
+        }
+
+        [Fact]
+        public void Satis_discount_in_percent_then_cash_adds_negative_lines_and_totals_them()
+        {
+            using (var satis = SatisEkrani())
+            {
+                var toplam = Alan<TextBox>(satis, "tgeneltoplam");
+                Assert.Equal("250,00", toplam.Text);
+
+                Iskonto(satis, "%", "10");
+                Assert.Equal(new[] { "Toplam İndirim Tutarı", "-25", "-25" }, SonSatir(satis));
+                Assert.Equal("225,00", toplam.Text);
+
+                Iskonto(satis, "Nakit", "25");
+                Assert.Equal(new[] { "Toplam İndirim Tutarı", "-25", "-25" }, SonSatir(satis));
+                Assert.Equal("200,00", toplam.Text);
+                Assert.False(Alan<GroupBox>(satis, "grIskonto").Visible);
+            }
+        }
+
+        [Fact]
+        public void Satis_discount_empty_is_zero_and_adds_no_line_and_non_numeric_keys_are_refused()
+        {
+            using (var satis = SatisEkrani())
+            {
+                Iskonto(satis, "%", "");
+                Assert.Equal("0", Alan<TextBox>(satis, "tIskonto").Text);
+                Assert.Equal("250,00", Alan<TextBox>(satis, "tIskontorakamSon").Text);
+                Assert.Equal("Kalem Kutusu", SonSatir(satis)[0]);
+                Assert.True(Alan<GroupBox>(satis, "grIskonto").Visible);
+
+                foreach (var (tus, reddedilir) in new[] { ('a', true), ('.', true), ('5', false), (',', false) })
+                {
+                    var e = new KeyPressEventArgs(tus);
+                    Cagir(satis, "tIskonto_KeyPress", null, e);
+                    Assert.Equal(reddedilir, e.Handled);
+                }
+            }
+        }
+
+        [Fact]
+        public void Musteri_ekrani_follows_the_sale_lines_the_discount_and_the_clearing()
+        {
+            using (var satis = SatisEkrani())
+            {
+                var ekran = Assert.IsType<fMusteriEkrani>(Application.OpenForms["fMusteriEkrani"]);
+                Assert.True(ekran.Visible);
+                Assert.Equal("Kalem Kutusu", Alan<Label>(ekran, "lUrunAdi").Text);
+                Assert.Equal("TOPLAM: 250,00", Alan<Label>(ekran, "lGenelToplam").Text);
+
+                Iskonto(satis, "%", "10");
+                Assert.Equal("Toplam İndirim Tutarı", Alan<Label>(ekran, "lUrunAdi").Text);
+                Assert.Equal("Satır Toplamı: -25,00", Alan<Label>(ekran, "lSatirToplam").Text);
+                Assert.Equal("TOPLAM: 225,00", Alan<Label>(ekran, "lGenelToplam").Text);
+
+                Alan<ComboBox>(satis, "cmbMusteriEkrani").SelectedIndex = 1;
+                Assert.True(ekran.IsSade());
+                Assert.Equal("TOPLAM: 225,00", Alan<Label>(ekran, "lSadeToplam").Text);
+
+                var grid = Alan<DataGridView>(satis, "gridsatislistesi");
+                while (grid.Rows.Count > 1)
+                {
+                    var satir = grid.Rows[0];
+                    grid.Rows.Remove(satir);
+                    Cagir(satis, "gridsatislistesi_UserDeletedRow", grid, new DataGridViewRowEventArgs(satir));
+                }
+                Assert.Equal("", Alan<Label>(ekran, "lUrunAdi").Text);
+                Assert.Equal("TOPLAM: 0,00", Alan<Label>(ekran, "lSadeToplam").Text);
+
+                satis.Close();
+                Assert.False(ekran.Visible);
+            }
+        }
+    }
+}
