@@ -1901,7 +1901,7 @@ namespace ObtaVel
             this.Urunadi.DefaultCellStyle = dataGridViewCellStyle4;
             this.Urunadi.HeaderText = "Ürün Adi";
             this.Urunadi.MinimumWidth = 6;
-            this.Urunadi.Name = "Urunadi";
+            this.Urunadi.Name = "UrunAdi";
             // 
             // Birim
             // 
