@@ -96,6 +96,18 @@ namespace ObtaVel.Tests
             Yurut(() => { Cagir(secici, "UrunSec"); Application.DoEvents(); }, doldur);
         }
 
+        /// <summary>Each picked line's "Satır Ekle" button (column 12) moves it to the quote's list.</summary>
+        static void SatirlariEkle(fTeklifOlustur teklif)
+        {
+            var satirlar = Alan<DataGridView>(teklif, "gridsatislistesi");
+            while (satirlar.Rows.Count > 0)
+            {
+                satirlar.CurrentCell = satirlar.Rows[0].Cells["UrunAdi"];
+                satirlar.Rows[0].Selected = true;
+                Cagir(teklif, "gridsatislistesi_CellContentClick", satirlar, new DataGridViewCellEventArgs(12, 0));
+            }
+        }
+
         [Fact]
         public void Teklif_of_two_products_one_entered_through_fUrunGiris_saves_its_lines_and_header_and_moves_the_counter()
         {
@@ -138,13 +150,7 @@ namespace ObtaVel.Tests
                 UrunSec("Çay");
                 Assert.Equal(2, satirlar.Rows.Count);
 
-                // Each line's "Satır Ekle" button (column 12) moves it to the quote's list.
-                while (satirlar.Rows.Count > 0)
-                {
-                    satirlar.CurrentCell = satirlar.Rows[0].Cells["UrunAdi"];
-                    satirlar.Rows[0].Selected = true;
-                    Cagir(teklif, "gridsatislistesi_CellContentClick", satirlar, new DataGridViewCellEventArgs(12, 0));
-                }
+                SatirlariEkle(teklif);
                 Assert.Equal("180", teklif.tgeneltoplam.Text);
 
                 Alan<CheckBox>(teklif, "chEvrakNo").Checked = true;
@@ -164,6 +170,40 @@ namespace ObtaVel.Tests
                 Assert.Equal((144d, 36d, 180d), (baslik.AraToplam.Value, baslik.Kdv.Value, baslik.GenelToplam.Value));
                 Assert.Equal(sayac + 1, db.Islem.First().IslemNo);
                 Assert.Equal(120.5, db.Urun.Single(u => u.Barkod == "8690000000028").SatisFiyat);
+            }
+        }
+
+        [Fact]
+        public void Siparis_hides_the_prices_and_saves_an_order_header_with_zero_totals()
+        {
+            int sayac;
+            using (var db = AppCtx.NewDb())
+            {
+                db.Urun.Add(new Urun { Barkod = "8690000000035", UrunAd = "Un 10 kg", Birim = "Adet", AlisFiyat = 150, SatisFiyat = 200, KdvOrani = 10, KdvTutari = 20 });
+                db.SaveChanges();
+                sayac = db.Islem.First().IslemNo.Value;
+            }
+
+            using (var teklif = new fTeklifOlustur { lkullanici = { Text = "admin" } })
+            {
+                teklif.Show();
+                Alan<CheckBox>(teklif, "chsatisiadeislemi").Checked = true;
+                Assert.False(Alan<DataGridView>(teklif, "gridsatislistesi").Columns["AlisFiyati"].Visible);
+                teklif.tCari.Text = "Perakende";
+                teklif.tEvrakNo.Text = "S-1";
+                teklif.tbarkod.Text = "8690000000035";
+                teklif.bpAra.PerformClick();
+                SatirlariEkle(teklif);
+                Assert.Equal(new[] { "Sipariş Oluşturuldu" }, Yurut(() => Alan<Button>(teklif, "bbSatisf").PerformClick()));
+            }
+
+            using (var db = AppCtx.NewDb())
+            {
+                string islemNo = sayac.ToString();
+                var baslik = db.Teklifler.Single(t => t.IslemNo == islemNo);
+                Assert.Equal(("Verilen Sipariş", "S-1", 0d), (baslik.TeklifTuru, baslik.EvrakNo, baslik.GenelToplam.Value));
+                Assert.True(db.Satis.Single(s => s.IslemNo == sayac).Iade);
+                Assert.Equal(sayac + 1, db.Islem.First().IslemNo);
             }
         }
 
