@@ -96,6 +96,9 @@ namespace ObtaVel
         private void gridsatislistesi_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             var row = gridsatislistesi.Rows[e.RowIndex];
+            // Mono does not raise DefaultValuesNeeded: a typed line starts at 1 there too.
+            if (row.Cells["Miktar"].Value == null)
+                row.Cells["Miktar"].Value = 1d;
             string kolon = gridsatislistesi.Columns[e.ColumnIndex].Name;
             if (kolon == "Miktar" || kolon == "Fiyat")
                 row.Cells["Toplam"].Value = Math.Round(Sayi(row.Cells["Miktar"].Value) * Sayi(row.Cells["Fiyat"].Value), 2);
