@@ -261,18 +261,18 @@ namespace ObtaVel.Tests
                 Assert.True(db.DepoGrup.Any(d => d.UrunDepoNo == "77"));
         }
 
-        /// <summary>A sale screen with its lines typed into the grid: 2 × 50 and 1 × 150.</summary>
+        /// <summary>A sale screen with its lines typed into the grid: 2 × 50, and 150 with the quantity left as it starts (1).</summary>
         static fSatis SatisEkrani()
         {
             var satis = new fSatis();
             satis.Show();
             Application.DoEvents();
             var grid = Alan<DataGridView>(satis, "gridsatislistesi");
-            foreach (var (ad, miktar, fiyat) in new[] { ("Defter", 2d, 50d), ("Kalem Kutusu", 1d, 150d) })
+            foreach (var (ad, miktar, fiyat) in new[] { ("Defter", (double?)2, 50d), ("Kalem Kutusu", null, 150d) })
             {
                 int i = grid.Rows.Add();
                 grid.Rows[i].Cells["UrunAdi"].Value = ad;
-                grid.Rows[i].Cells["Miktar"].Value = miktar;
+                if (miktar != null) grid.Rows[i].Cells["Miktar"].Value = miktar;
                 grid.Rows[i].Cells["Fiyat"].Value = fiyat;
                 Cagir(satis, "gridsatislistesi_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["Fiyat"].Index, i));
             }
