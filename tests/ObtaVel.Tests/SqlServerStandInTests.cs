@@ -89,6 +89,7 @@ namespace ObtaVel.Tests
         public DbSet<Kisi> Kisiler { get; set; }
     }
 
+    [Collection("VeritabaniAyarlari")]
     public class SqlServerStandInTests : IClassFixture<StandInFixture>
     {
         readonly StandInFixture f;
