@@ -26,8 +26,8 @@ namespace ObtaVel
             string s = (Sunucu ?? "").Trim();
             if (string.IsNullOrWhiteSpace(s)) return false; // Sunucu girilmemiş
 
-            // "BILGISAYAR_ADI\SQLEXPRESS" → host kısmını al
-            string host = s.Split('\\')[0].Trim();
+            // "BILGISAYAR_ADI\SQLEXPRESS" veya "BILGISAYAR_ADI,1433" → host kısmını al
+            string host = s.Split('\\')[0].Split(',')[0].Trim();
 
             // Makine adıyla, ".", "localhost" veya "(local)" ise aynı bilgisayar
             return host.Equals(Environment.MachineName, StringComparison.OrdinalIgnoreCase) ||
