@@ -1096,11 +1096,11 @@ RESTORE VERIFYONLY FROM DISK = @bak;", conn))
             // prefix too.
             if (string.IsNullOrWhiteSpace(hedefDb) ||
                 !hedefDb.StartsWith(
-                    "CallenexFirma_",
+                    "FinaxFirma_",
                     StringComparison.OrdinalIgnoreCase))
             {
                 MessageBox.Show(
-                    "Aktarım yalnızca CallenexFirma_ ile başlayan hedef veritabanlarında kullanılabilir.\n" +
+                    "Aktarım yalnızca FinaxFirma_ ile başlayan hedef veritabanlarında kullanılabilir.\n" +
                     "Gerçek veritabanlarına yanlışlıkla aktarım yapılmasını önlemek için işlem durduruldu.",
                     "CallenexMatik - Aktarım Güvenliği",
                     MessageBoxButtons.OK,
