@@ -14,6 +14,16 @@ if [ -z "$NTLM_USER_FILE" ]; then
   export NTLM_USER_FILE="${SQLSTANDIN_DATA:-$HOME/.obtavel-sqlserver}/ntlm-user"
   [ -f "$NTLM_USER_FILE" ] || { mkdir -p "$(dirname "$NTLM_USER_FILE")"; echo "$(hostname):$(id -un):-" > "$NTLM_USER_FILE"; }
 fi
+# Mono reads a Windows path like C:\SQLYedek\Otomatik as one folder of that name in the working folder: link
+# the Windows folders the programs use to the stand-in's drive C: (C/ in its data folder), so that a backup the
+# server writes there is the file the program then looks for.
+data="${SQLSTANDIN_DATA:-$HOME/.obtavel-sqlserver}"
+for d in 'SQLYedek' 'SQLYedek\Otomatik' 'SQLYedek\Otomatik\Loglar' 'SQLYedek\GeriYuklemeOncesi' 'Firmalar'; do
+  c="$data/C/${d//\\//}"; mkdir -p "$c"
+  # A folder the program made here before takes its files along.
+  if [ -d "C:\\$d" ] && [ ! -L "C:\\$d" ]; then cp -an "C:\\$d/." "$c/"; rm -r "C:\\$d"; fi
+  ln -sfn "$c" "C:\\$d"
+done
 export MONO_IOMAP=all
 # The program is Turkish: numbers and dates as on its users' computers.
 export LANG=tr_TR.UTF-8
