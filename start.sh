@@ -8,14 +8,6 @@ prog="${1:-ObtaVel}"; shift || true
 [ -f "bin/$prog.exe" ] || dotnet build ObtaVel.slnx -v q
 # Both programs reach their databases through the SQL Server stand-in; start it when it is not running.
 stubs/SqlServerStandIn/start-standin.sh
-# On the main computer the program and SQL Server share the C: drive. Mono takes C:\... paths as names in
-# the working folder: folders as they are ("C:\SQLYedek\Otomatik"), files with MONO_IOMAP as "C:/SQLYedek/...";
-# both lead to the stand-in's C: folder, so the program finds the backups the stand-in writes.
-data="${SQLSTANDIN_DATA:-$HOME/.obtavel-sqlserver}"
-mkdir -p "$data/C/SQLYedek/Otomatik/Loglar"
-ln -sfn "$data/C" 'C:'
-ln -sfn "$data/C/SQLYedek/Otomatik" 'C:\SQLYedek\Otomatik'
-ln -sfn "$data/C/SQLYedek/Otomatik/Loglar" 'C:\SQLYedek\Otomatik\Loglar'
 # Mail goes to the SMTP stand-in; the program's settings point at it and at the exchange rate files in stubs/Kurlar.
 stubs/SmtpStandIn/start-smtp.sh
 csharp -r:System.Xml.Linq stubs/point-settings.csx
@@ -25,6 +17,17 @@ if [ -z "$NTLM_USER_FILE" ]; then
   export NTLM_USER_FILE="${SQLSTANDIN_DATA:-$HOME/.obtavel-sqlserver}/ntlm-user"
   [ -f "$NTLM_USER_FILE" ] || { mkdir -p "$(dirname "$NTLM_USER_FILE")"; echo "$(hostname):$(id -un):-" > "$NTLM_USER_FILE"; }
 fi
+# Mono reads a Windows path like C:\SQLYedek\Otomatik as one folder of that name in the working folder: link
+# the Windows folders the programs use to the stand-in's drive C: (C/ in its data folder), so that a backup the
+# server writes there is the file the program then looks for.
+data="${SQLSTANDIN_DATA:-$HOME/.obtavel-sqlserver}"
+mkdir -p "$data/C"; ln -sfn "$data/C" 'C:'
+for d in 'SQLYedek' 'SQLYedek\Otomatik' 'SQLYedek\Otomatik\Loglar' 'SQLYedek\GeriYuklemeOncesi' 'Firmalar'; do
+  c="$data/C/${d//\\//}"; mkdir -p "$c"
+  # A folder the program made here before takes its files along.
+  if [ -d "C:\\$d" ] && [ ! -L "C:\\$d" ]; then cp -an "C:\\$d/." "$c/"; rm -r "C:\\$d"; fi
+  ln -sfn "$c" "C:\\$d"
+done
 export MONO_IOMAP=all
 # The program is Turkish: numbers and dates as on its users' computers.
 export LANG=tr_TR.UTF-8
