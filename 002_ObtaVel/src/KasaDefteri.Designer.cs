@@ -335,6 +335,7 @@ namespace ObtaVel
             this.gridBankaListe.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.gridBankaListe.ColumnHeadersHeight = 29;
             this.gridBankaListe.ContextMenuStrip = this.contextMenuStrip1;
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             dataGridViewCellStyle2.Padding = new System.Windows.Forms.Padding(3);
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.Silver;
@@ -386,6 +387,7 @@ namespace ObtaVel
             this.gridBankaListe2.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.gridBankaListe2.ColumnHeadersHeight = 29;
             this.gridBankaListe2.ContextMenuStrip = this.contextMenuStrip2;
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             dataGridViewCellStyle3.Padding = new System.Windows.Forms.Padding(3);
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.Silver;
