@@ -21,6 +21,12 @@ CREATE TABLE [dbo].[Bankalar] (
     [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [BankaNo] nvarchar(max) NULL,
     [BankaAd] nvarchar(max) NULL,
+    [SubeAd] nvarchar(max) NULL,
+    [Telefon] nvarchar(max) NULL,
+    [EPosta] nvarchar(max) NULL,
+    [Yetkili] nvarchar(max) NULL,
+    [Bilgi] nvarchar(max) NULL,
+    [Arsiv] nvarchar(max) NULL,
     [Bakiye] float NULL
 );
 GO
