@@ -105,9 +105,9 @@ namespace ObtaVel
                 }
 
             }
-            // The form is hidden, not closed, for every mode, including modes with no matching
-            // branch.
-            this.Hide();
+            // The form closes for every mode, including modes with no matching branch. Hiding alone
+            // ends the dialog too, but Mono then leaves the calling form disabled.
+            Close();
 
 
         }

@@ -284,7 +284,7 @@ namespace ObtaVel
             gridSecListe.Size                    = new Size(434, 415);
             gridSecListe.TabIndex                = 9;
             gridSecListe.CellContentClick       += gridSecListe_CellContentClick;
-            gridSecListe.CellContentDoubleClick += gridSecListe_CellContentDoubleClick;
+            gridSecListe.CellDoubleClick        += gridSecListe_CellContentDoubleClick;
             gridSecListe.RowPrePaint            += gridSecListe_RowPrePaint;
 
             AutoScaleDimensions = new SizeF(6F, 13F);

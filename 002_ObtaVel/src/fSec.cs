@@ -295,9 +295,9 @@ namespace ObtaVel
         }
 
         /// <summary>
-        /// CellContentDoubleClick fires only when a cell's content is double-clicked, not its empty
-        /// area. The row is read from CurrentRow rather than e.RowIndex; the clicks have already
-        /// made the clicked row current.
+        /// Wired to CellDoubleClick, a double-click anywhere in a cell (Mono never raises
+        /// CellContentDoubleClick). The row is read from CurrentRow rather than e.RowIndex; the
+        /// clicks have already made the clicked row current.
         /// </summary>
         private void gridSecListe_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -703,7 +703,7 @@ namespace ObtaVel
             this.gridSecListe.TabIndex = 3;
             this.gridSecListe.TabStop = false;
             this.gridSecListe.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSecListe_CellContentClick);
-            this.gridSecListe.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSecListe_CellContentDoubleClick);
+            this.gridSecListe.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSecListe_CellContentDoubleClick);
             this.gridSecListe.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.gridSecListe_RowPrePaint);
             // 
             // fSec
