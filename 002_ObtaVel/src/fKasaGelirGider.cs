@@ -165,9 +165,15 @@ public class fKasaGelirGider : Form
 		SizeGripStyle = SizeGripStyle.Hide;
 
 		_db = AppCtx.NewDb();
-		// The context lives exactly as long as the form is open and is released when the form
-		// closes, not in Dispose.
-		FormClosed += (s, e) => _db?.Dispose();
+		// The context lives as long as the form is open and is released once it has closed, not in
+		// Dispose. bEkle_Click still writes the project row after its Close(), and Mono raises
+		// FormClosed inside Close() even for a dialog, so the release waits until the program is idle.
+		FormClosed += (s, e) =>
+		{
+			EventHandler bosta = null;
+			bosta = (s2, e2) => { Application.Idle -= bosta; _db?.Dispose(); };
+			Application.Idle += bosta;
+		};
 		Shown += focus_Shown;
 	}
 
@@ -2073,7 +2079,7 @@ public class fKasaGelirGider : Form
 	}
 
 	/// <summary>
-	/// Designer layout. cmbOdemeTuru is a DropDownList, so its Text only takes one of the six
+	/// Designer layout. cmbOdemeTuru is a DropDownList, so its Text only takes one of the seven
 	/// listed types. comOdemeAlaniKod and comOdemeAlani start as "11"/"Muhtelif", which are the
 	/// same defaults Load falls back to.
 	/// </summary>
@@ -2143,7 +2149,7 @@ public class fKasaGelirGider : Form
 		cmbOdemeTuru.DropDownStyle = ComboBoxStyle.DropDownList;
 		cmbOdemeTuru.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 162);
 		cmbOdemeTuru.FormattingEnabled = true;
-		cmbOdemeTuru.Items.AddRange(new object[6] { "Muhtelif İşlemler", "Kasa-Banka İşlemi", "Kasa-Cari İşlemi", "Kasa-Kart İşlemi", "Kasa-Personel İşlemi", "Kasalar Arası İşlem" });
+		cmbOdemeTuru.Items.AddRange(new object[7] { "Muhtelif İşlemler", "Kasa-Banka İşlemi", "Kasa-Cari İşlemi", "Kasa-Kart İşlemi", "Kasa-Personel İşlemi", "Kasalar Arası İşlem", "Kasa-Anakasa İşlemi" });
 		cmbOdemeTuru.Location = new System.Drawing.Point(107, 14);
 		cmbOdemeTuru.Name = "cmbOdemeTuru";
 		cmbOdemeTuru.Size = new System.Drawing.Size(384, 28);
@@ -2178,6 +2184,9 @@ public class fKasaGelirGider : Form
 		gridSil.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 		gridSil.Location = new System.Drawing.Point(464, 37);
 		gridSil.Name = "gridSil";
+		// Without the row header nothing overflows the 20-pixel grid while it has no columns, which
+		// Mono's DataGridView cannot paint (it reads column 0 for the horizontal scroll bar).
+		gridSil.RowHeadersVisible = false;
 		gridSil.Size = new System.Drawing.Size(20, 17);
 		gridSil.TabIndex = 174;
 		bTemizle.BackColor = System.Drawing.Color.DimGray;
