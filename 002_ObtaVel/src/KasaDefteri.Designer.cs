@@ -36,10 +36,12 @@ namespace ObtaVel
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.işlemDetayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.detayGösterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.düzenleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gridBankaListe2 = new System.Windows.Forms.DataGridView();
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.işlemDetayToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.silToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.düzenleToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.pAlt = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -359,9 +361,10 @@ namespace ObtaVel
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.işlemDetayToolStripMenuItem,
+            this.düzenleToolStripMenuItem,
             this.detayGösterToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(137, 48);
+            this.contextMenuStrip1.Size = new System.Drawing.Size(137, 70);
             this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
             // 
             // işlemDetayToolStripMenuItem
@@ -370,6 +373,13 @@ namespace ObtaVel
             this.işlemDetayToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
             this.işlemDetayToolStripMenuItem.Text = "İşlem Detay";
             this.işlemDetayToolStripMenuItem.Click += new System.EventHandler(this.işlemDetayToolStripMenuItem_Click);
+            // 
+            // düzenleToolStripMenuItem
+            // 
+            this.düzenleToolStripMenuItem.Name = "düzenleToolStripMenuItem";
+            this.düzenleToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.düzenleToolStripMenuItem.Text = "Düzenle";
+            this.düzenleToolStripMenuItem.Click += new System.EventHandler(this.düzenleToolStripMenuItem_Click);
             // 
             // detayGösterToolStripMenuItem
             // 
@@ -410,9 +420,10 @@ namespace ObtaVel
             // 
             this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.işlemDetayToolStripMenuItem1,
+            this.düzenleToolStripMenuItem1,
             this.silToolStripMenuItem});
             this.contextMenuStrip2.Name = "contextMenuStrip2";
-            this.contextMenuStrip2.Size = new System.Drawing.Size(137, 48);
+            this.contextMenuStrip2.Size = new System.Drawing.Size(137, 70);
             // 
             // işlemDetayToolStripMenuItem1
             // 
@@ -420,6 +431,13 @@ namespace ObtaVel
             this.işlemDetayToolStripMenuItem1.Size = new System.Drawing.Size(136, 22);
             this.işlemDetayToolStripMenuItem1.Text = "İşlem Detay";
             this.işlemDetayToolStripMenuItem1.Click += new System.EventHandler(this.işlemDetayToolStripMenuItem1_Click);
+            // 
+            // düzenleToolStripMenuItem1
+            // 
+            this.düzenleToolStripMenuItem1.Name = "düzenleToolStripMenuItem1";
+            this.düzenleToolStripMenuItem1.Size = new System.Drawing.Size(136, 22);
+            this.düzenleToolStripMenuItem1.Text = "Düzenle";
+            this.düzenleToolStripMenuItem1.Click += new System.EventHandler(this.düzenleToolStripMenuItem_Click);
             // 
             // silToolStripMenuItem
             // 
@@ -633,6 +651,8 @@ namespace ObtaVel
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
         private System.Windows.Forms.ToolStripMenuItem işlemDetayToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem silToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem düzenleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem düzenleToolStripMenuItem1;
         private System.Windows.Forms.Panel pAlt;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
