@@ -1750,8 +1750,11 @@ public class fKasaGelirGider : Form
 		else
 		{
 			// Outside transfers only the single register row whose key is in lBankaid is removed,
-			// not every row with the IslemNo.
+			// not every row with the IslemNo. Its amount is undone on its register first, as the
+			// transfer branch does, since the save adds the new amount again.
 			KasaIslem kasaIslem = _db.KasaIslem.Find(id);
+			Kasalar kasa = _db.Kasalar.FirstOrDefault((Kasalar a) => a.KasaNo == kasaIslem.KasaNo);
+			if (kasa != null) kasa.Bakiye = kasa.Bakiye - kasaIslem.Giren.GetValueOrDefault() + kasaIslem.Cikan.GetValueOrDefault();
 			_db.KasaIslem.Remove(kasaIslem);
 			_db.SaveChanges();
 			_db.KKBakiye.FirstOrDefault((KKBakiye x) => x.IslemNo.ToString() == islmno);
@@ -2185,8 +2188,10 @@ public class fKasaGelirGider : Form
 		gridSil.Location = new System.Drawing.Point(464, 37);
 		gridSil.Name = "gridSil";
 		// Without the row header nothing overflows the 20-pixel grid while it has no columns, which
-		// Mono's DataGridView cannot paint (it reads column 0 for the horizontal scroll bar).
+		// Mono's DataGridView cannot paint (it reads column 0 for the horizontal scroll bar). Without
+		// the new-row line Mono takes the rows a save adds to the bound list (islemsil binds it).
 		gridSil.RowHeadersVisible = false;
+		gridSil.AllowUserToAddRows = false;
 		gridSil.Size = new System.Drawing.Size(20, 17);
 		gridSil.TabIndex = 174;
 		bTemizle.BackColor = System.Drawing.Color.DimGray;
