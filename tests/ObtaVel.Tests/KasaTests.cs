@@ -1,0 +1,432 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ObtaVel.Tests
+{
+    /// <summary>
+    /// The cash book (KasaDefteri) and its entry form (fKasaGelirGider) driven through their own
+    /// handlers, each test on a company of its own made by the program.
+    /// </summary>
+    public class KasaTests : IClassFixture<StandInFixture>
+    {
+        readonly StandInFixture f;
+        public KasaTests(StandInFixture fixture) { f = fixture; }
+
+        const BindingFlags Gizli = BindingFlags.NonPublic | BindingFlags.Instance;
+        static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad, Gizli).GetValue(o);
+        static void Cagir(object o, string ad, params object[] a) => o.GetType().GetMethod(ad, Gizli).Invoke(o, a);
+        static void Tikla(Form form, string dugme) => Alan<Button>(form, dugme).PerformClick();
+
+        /// <summary>
+        /// Runs islem while a timer answers what it opens: a message box is answered Yes when it
+        /// asks to confirm a delete and closed otherwise; each other newly shown form gets the next
+        /// action of ekranlar and is closed afterwards if still open. Returns the boxes' captions.
+        /// </summary>
+        static List<string> Yap(Action islem, params Action<Form>[] ekranlar)
+        {
+            var kutular = new List<string>();
+            var gorulen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            int sira = 0;
+            Exception hata = null;
+            using (var zamanlayici = new Timer { Interval = 50 })
+            {
+                zamanlayici.Tick += (s, e) =>
+                {
+                    foreach (Form k in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (gorulen.Contains(k) || !k.Visible) continue;
+                        gorulen.Add(k);
+                        if (k.GetType().Name.Contains("MessageBox"))
+                        {
+                            kutular.Add(k.Text);
+                            if (k.Text.Contains("Silme Onayı")) k.DialogResult = DialogResult.Yes; else k.Close();
+                        }
+                        else if (sira < ekranlar.Length)
+                        {
+                            // Run from the message loop, not inside Tick: Mono does not raise a
+                            // timer's Tick again while its handler runs, and the action may open
+                            // further forms and boxes.
+                            var ekran = ekranlar[sira++];
+                            k.BeginInvoke(new Action(() =>
+                            {
+                                try { ekran(k); }
+                                catch (Exception ex) { hata = hata ?? ex; }
+                                if (!k.IsDisposed && k.Visible) k.Close();
+                            }));
+                        }
+                    }
+                };
+                zamanlayici.Start();
+                islem();
+            }
+            if (hata != null) throw new Exception("In a form the step opened: " + hata.Message, hata);
+            return kutular;
+        }
+
+        string Firma(string ad)
+        {
+            string firma = f.Firma(ad);
+            AppCtx.Firma = firma;
+            Oturum.Set(1, "admin");
+            using (var db = AppCtx.NewDb())
+            {
+                db.Kasalar.Add(new Kasalar { KasaNo = "2", KasAd = "Şube Kasa", Bakiye = 0 });
+                db.Cariler.Add(new Cariler { CariNo = "100", CariAd = "Ahmet Yılmaz", Bakiye = 0 });
+                db.SaveChanges();
+            }
+            return firma;
+        }
+
+        /// <summary>The cash book of register 1 for its own user, as the main window opens it.</summary>
+        static KasaDefteri Defter()
+        {
+            var defter = new KasaDefteri();
+            defter.lKullanici.Text = "admin";
+            defter.lKasa.Text = defter.lKasam.Text = "Ana Kasa";
+            defter.lKasaNo.Text = defter.lKasamNo.Text = "1";
+            defter.Show();
+            return defter;
+        }
+
+        /// <summary>Gelir Ekle or Gider Ekle, the customer picked in fCariSec, the amount typed, Ekle.</summary>
+        static List<string> CariKaydi(KasaDefteri defter, string dugme, string tutar)
+        {
+            return Yap(() => Tikla(defter, dugme),
+                form =>
+                {
+                    var kasa = (fKasaGelirGider)form;
+                    kasa.cmbOdemeTuru.SelectedItem = "Kasa-Cari İşlemi";
+                    Tikla(kasa, "bAltAc");
+                    kasa.tNakit.Text = tutar;
+                    Tikla(kasa, "bEkle");
+                },
+                secici => Cagir(secici, "gridSecListe_CellDoubleClick", Alan<DataGridView>(secici, "gridSecListe"), new DataGridViewCellEventArgs(0, 0)));
+        }
+
+        static int SatirNo(DataGridView grid, string odemeSekli) =>
+            grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["OdemeSekli"].Value == odemeSekli).Index;
+
+        /// <summary>Clicks the Sil button of the row, as KasaDefteri's grids take the click.</summary>
+        static List<string> SatirSil(KasaDefteri defter, DataGridView grid, string odemeSekli) =>
+            Yap(() => Cagir(defter, "KasaSil_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["SilButton"].Index, SatirNo(grid, odemeSekli))));
+
+        [Fact]
+        public void Income_and_expense_against_a_customer_move_the_register_and_the_customer_ledger()
+        {
+            Firma("KasaCari");
+            var defter = Defter();
+            try
+            {
+                CariKaydi(defter, "bGelirEkle", "250");
+                CariKaydi(defter, "bGiderEkle", "100");
+
+                using (var db = AppCtx.NewDb())
+                {
+                    Assert.Equal(150.0, db.Kasalar.Single(k => k.KasaNo == "1").Bakiye);
+                    Assert.Equal(150.0, db.Cariler.Single().Bakiye);
+                    var defterSatirlari = db.KasaIslem.OrderBy(k => k.Id).ToList();
+                    var cariSatirlari = db.CariBakiye.OrderBy(k => k.Id).ToList();
+                    Assert.Equal(new double?[] { 250, 0 }, defterSatirlari.Select(k => k.Giren));
+                    Assert.Equal(new double?[] { 0, 100 }, defterSatirlari.Select(k => k.Cikan));
+                    Assert.Equal(new double?[] { 250, 0 }, cariSatirlari.Select(k => k.Alacaklar));
+                    Assert.Equal(new double?[] { 0, 100 }, cariSatirlari.Select(k => k.Borclar));
+                    Assert.Equal(defterSatirlari.Select(k => k.IslemNo), cariSatirlari.Select(k => k.IslemNo));
+                    Assert.All(cariSatirlari, c => Assert.Equal(100, c.CariNo));
+                }
+                Assert.Equal(1, defter.gridBankaListe.Rows.Count);
+                Assert.Equal(1, defter.gridBankaListe2.Rows.Count);
+                Assert.Equal(150m.ToString("N2"), defter.tGuncelBakiye.Text);
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void Deleting_the_income_and_the_expense_row_undoes_the_register_and_the_customer_ledger()
+        {
+            Firma("KasaSil");
+            var defter = Defter();
+            try
+            {
+                CariKaydi(defter, "bGelirEkle", "250");
+                CariKaydi(defter, "bGiderEkle", "100");
+
+                Assert.Contains("FinaxMatik - İşlem Silme Onayı", SatirSil(defter, defter.gridBankaListe, "Kasa-Cari İşlemi"));
+                using (var db = AppCtx.NewDb())
+                {
+                    Assert.Equal(-100.0, db.Kasalar.Single(k => k.KasaNo == "1").Bakiye);
+                    Assert.Equal(-100.0, db.Cariler.Single().Bakiye);
+                    Assert.Equal(100.0, db.CariBakiye.Single().Borclar);
+                }
+                SatirSil(defter, defter.gridBankaListe2, "Kasa-Cari İşlemi");
+
+                using (var db = AppCtx.NewDb())
+                {
+                    Assert.Empty(db.KasaIslem);
+                    Assert.Empty(db.CariBakiye);
+                    Assert.Equal(0.0, db.Cariler.Single().Bakiye);
+                    Assert.Equal(0.0, db.Kasalar.Single(k => k.KasaNo == "1").Bakiye);
+                }
+                Assert.Equal(0m.ToString("N2"), defter.tGuncelBakiye.Text);
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void An_entry_without_an_amount_is_refused_and_writes_nothing()
+        {
+            Firma("KasaBos");
+            var defter = Defter();
+            try
+            {
+                var kutular = CariKaydi(defter, "bGelirEkle", "");
+                Assert.Equal(new[] { "Uyarı" }, kutular);
+                using (var db = AppCtx.NewDb())
+                {
+                    Assert.Empty(db.KasaIslem);
+                    Assert.Empty(db.CariBakiye);
+                    Assert.Equal(0.0, db.Cariler.Single().Bakiye);
+                }
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void The_listing_of_a_date_range_carries_earlier_rows_over_and_totals_the_period()
+        {
+            Firma("KasaListe");
+            using (var db = AppCtx.NewDb())
+            {
+                void Ekle(string kasaNo, DateTime tarih, double giren, double cikan) =>
+                    db.KasaIslem.Add(new KasaIslem { IslemNo = 1, KasaNo = kasaNo, KasaAd = "Ana Kasa", OdemeSekli = "Kira", Tarih = tarih, Giren = giren, Cikan = cikan, Arsiv = false });
+                Ekle("1", new DateTime(2025, 1, 10), 1000, 0);
+                Ekle("1", new DateTime(2025, 1, 31, 18, 0, 0), 0, 300);
+                Ekle("1", new DateTime(2025, 2, 1), 500, 0);
+                Ekle("1", new DateTime(2025, 2, 28, 23, 0, 0), 0, 200);
+                Ekle("1", new DateTime(2025, 3, 1), 50, 0);
+                Ekle("2", new DateTime(2025, 2, 10), 70, 0);
+                db.SaveChanges();
+            }
+            var defter = Defter();
+            try
+            {
+                // The end date also moves the start date, so the start is set after it.
+                Alan<DateTimePicker>(defter, "dtBitis").Value = new DateTime(2025, 2, 28);
+                Alan<DateTimePicker>(defter, "dtBaslangic").Value = new DateTime(2025, 2, 1);
+                Tikla(defter, "bGoster");
+
+                Assert.Equal(1, defter.gridBankaListe.Rows.Count);
+                Assert.Equal(1, defter.gridBankaListe2.Rows.Count);
+                Assert.Equal(700m.ToString("N2"), Alan<TextBox>(defter, "tDevir").Text);
+                Assert.Equal(500m.ToString("N2"), Alan<TextBox>(defter, "tAlacak").Text);
+                Assert.Equal(200m.ToString("N2"), Alan<TextBox>(defter, "tBorc").Text);
+                Assert.Equal(1000m.ToString("N2"), defter.tBakiye.Text);
+                Assert.Equal(1050m.ToString("N2"), defter.tGuncelBakiye.Text);
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void Editing_an_expense_rewrites_it_under_its_number_and_the_balances_follow()
+        {
+            Firma("KasaDuzenle");
+            var defter = Defter();
+            try
+            {
+                CariKaydi(defter, "bGiderEkle", "100");
+                int islemNo;
+                using (var db = AppCtx.NewDb()) islemNo = db.KasaIslem.Single().IslemNo.Value;
+
+                defter.gridBankaListe2.CurrentCell = defter.gridBankaListe2.Rows[0].Cells["Aciklama"];
+                Yap(() => Cagir(defter, "düzenleToolStripMenuItem_Click", Alan<ToolStripMenuItem>(defter, "düzenleToolStripMenuItem1"), EventArgs.Empty),
+                    form =>
+                    {
+                        var kasa = (fKasaGelirGider)form;
+                        Assert.Equal("Kasa-Cari İşlemi", kasa.cmbOdemeTuru.Text);
+                        Assert.Equal("100", kasa.comOdemeAlaniKod.Text);
+                        kasa.tNakit.Text = "60";
+                        Tikla(kasa, "bEkle");
+                    });
+
+                using (var db = AppCtx.NewDb())
+                {
+                    var satir = db.KasaIslem.Single();
+                    Assert.Equal(islemNo, satir.IslemNo);
+                    Assert.Equal(60.0, satir.Cikan);
+                    Assert.Equal(60.0, db.CariBakiye.Single(c => c.IslemNo == islemNo).Borclar);
+                    Assert.Equal(-60.0, db.Cariler.Single().Bakiye);
+                    Assert.Equal(-60.0, db.Kasalar.Single(k => k.KasaNo == "1").Bakiye);
+                }
+                Assert.Equal((-60m).ToString("N2"), defter.tGuncelBakiye.Text);
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void An_expense_with_a_project_item_writes_the_project_row_after_the_form_has_closed()
+        {
+            Firma("KasaProje");
+            using (var db = AppCtx.NewDb())
+            {
+                db.Muhtelif.Add(new Muhtelif { Kud = 11, MuhtelifIslem = "Kira" });
+                db.ProjeGider.Add(new ProjeGider { ProjeGiderNo = "700", ProjeGiderAd = "Beton", Bakiye = 0 });
+                db.SaveChanges();
+            }
+            var defter = Defter();
+            try
+            {
+                Yap(() => Tikla(defter, "bGiderEkle"),
+                    form =>
+                    {
+                        var kasa = (fKasaGelirGider)form;
+                        kasa.comOdemeAlani.Text = "Kira";
+                        kasa.comProjeOzelKod.Text = "500";
+                        kasa.comProjeOzelAlani.Text = "Yalı Konutları";
+                        kasa.comOdemeAlaniOzelKod.Text = "700";
+                        kasa.comOdemeOzelAlani.Text = "Beton";
+                        kasa.tNakit.Text = "120";
+                        Tikla(kasa, "bEkle");
+                    });
+
+                using (var db = AppCtx.NewDb())
+                {
+                    var satir = db.KasaIslem.Single();
+                    Assert.Equal("Kira", satir.OdemeSekli);
+                    var proje = db.ProjeGiderBakiye.Single();
+                    Assert.Equal(satir.IslemNo, proje.IslemNo);
+                    Assert.Equal(120.0, proje.Borclar);
+                    Assert.Equal("500", proje.ProjeNo);
+                    Assert.Equal(-120.0, db.ProjeGider.Single().Bakiye);
+                }
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void A_transfer_deleted_from_one_register_removes_both_rows_and_restores_both_balances()
+        {
+            Firma("KasaTransfer");
+            var defter = Defter();
+            try
+            {
+                Yap(() => Tikla(defter, "bGiderEkle"),
+                    form =>
+                    {
+                        var kasa = (fKasaGelirGider)form;
+                        kasa.cmbOdemeTuru.SelectedItem = "Kasalar Arası İşlem";
+                        kasa.comOdemeAlaniKod.Text = "2";
+                        kasa.comOdemeAlani.Text = "Şube Kasa";
+                        kasa.tNakit.Text = "30";
+                        Tikla(kasa, "bEkle");
+                    });
+                using (var db = AppCtx.NewDb())
+                {
+                    Assert.Equal(-30.0, db.Kasalar.Single(k => k.KasaNo == "1").Bakiye);
+                    Assert.Equal(30.0, db.Kasalar.Single(k => k.KasaNo == "2").Bakiye);
+                }
+
+                SatirSil(defter, defter.gridBankaListe2, "Kasalar Arası İşlem");
+                using (var db = AppCtx.NewDb())
+                {
+                    Assert.Empty(db.KasaIslem);
+                    Assert.All(db.Kasalar.ToList(), k => Assert.Equal(0.0, k.Bakiye));
+                }
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void A_sale_row_opens_its_sale_lines_and_is_not_deleted_from_the_cash_book()
+        {
+            Firma("KasaDetay");
+            using (var db = AppCtx.NewDb())
+            {
+                db.KasaIslem.Add(new KasaIslem { IslemNo = 50, KasaNo = "1", KasaAd = "Ana Kasa", OdemeSekli = "Nakit İşlemi", Giren = 50, Cikan = 0, Tarih = DateTime.Now });
+                db.Satis.Add(new Satis { IslemNo = 50, UrunAd = "Ekmek", Miktar = 3, SatisFiyat = 10, Toplam = 30 });
+                db.Satis.Add(new Satis { IslemNo = 50, UrunAd = "Süt", Miktar = 1, SatisFiyat = 20, Toplam = 20 });
+                db.SaveChanges();
+            }
+            var defter = Defter();
+            try
+            {
+                var grid = defter.gridBankaListe;
+                var urunler = new List<object>();
+                string baslik = null;
+                Yap(() => Cagir(defter, "KasaGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["Aciklama"].Index, 0)),
+                    detay =>
+                    {
+                        Assert.IsType<fDetayGöster>(detay);
+                        urunler.AddRange(Alan<DataGridView>(detay, "gridListe").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["UrunAd"].Value));
+                        baslik = Alan<Label>(detay, "lIslemNo").Text;
+                    });
+                Assert.Equal(new object[] { "Ekmek", "Süt" }, urunler);
+                Assert.EndsWith(50m.ToString("N2"), baslik);
+
+                Assert.DoesNotContain("FinaxMatik - İşlem Silme Onayı", SatirSil(defter, grid, "Nakit İşlemi"));
+                using (var db = AppCtx.NewDb())
+                {
+                    Assert.Single(db.KasaIslem);
+                    Assert.Equal(2, db.Satis.Count());
+                }
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void Another_row_opens_its_detail_with_the_counterpart_account()
+        {
+            Firma("KasaDigerDetay");
+            var defter = Defter();
+            try
+            {
+                CariKaydi(defter, "bGelirEkle", "250");
+                var grid = defter.gridBankaListe;
+                var satirlar = new List<string>();
+                Yap(() => Cagir(defter, "KasaGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["Aciklama"].Index, 0)),
+                    detay =>
+                    {
+                        Assert.IsType<fDigerDetay>(detay);
+                        satirlar.AddRange(Alan<DataGridView>(detay, "gridListe").Rows.Cast<DataGridViewRow>()
+                            .Select(r => r.Cells["IslemTuru"].Value + "/" + r.Cells["KarsiTaraf"].Value + "/" + r.Cells["Giren"].Value));
+                    });
+                Assert.Equal(new[] { "Kasa-Cari İşlemi/Ahmet Yılmaz/250" }, satirlar);
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void Other_registers_opens_the_picked_register_for_the_same_user_and_closes_the_old_book()
+        {
+            Firma("KasaDiger");
+            using (var db = AppCtx.NewDb())
+            {
+                db.KasaIslem.Add(new KasaIslem { IslemNo = 7, KasaNo = "2", KasaAd = "Şube Kasa", OdemeSekli = "Kira", Giren = 80, Cikan = 0, Tarih = DateTime.Now });
+                db.SaveChanges();
+            }
+            var defter = Defter();
+            KasaDefteri yeni = null;
+            try
+            {
+                Yap(() => Tikla(defter, "bKasamDiger"),
+                    liste =>
+                    {
+                        var grid = Alan<DataGridView>(liste, "gridSecListe");
+                        var satir = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["KasaNo"].Value == "2");
+                        grid.CurrentCell = satir.Cells[0];
+                        Cagir(liste, "gridSecListe_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, satir.Index));
+                    });
+
+                Assert.True(defter.IsDisposed);
+                yeni = Application.OpenForms.OfType<KasaDefteri>().Single();
+                Assert.Equal("2", yeni.lKasamNo.Text);
+                Assert.Equal("Şube Kasa", yeni.lKasam.Text);
+                Assert.Equal("1", yeni.lKasaNo.Text);
+                Assert.Equal(80m.ToString("N2"), yeni.tGuncelBakiye.Text);
+            }
+            finally { defter.Close(); yeni?.Close(); }
+        }
+    }
+}
