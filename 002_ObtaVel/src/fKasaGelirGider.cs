@@ -165,9 +165,15 @@ public class fKasaGelirGider : Form
 		SizeGripStyle = SizeGripStyle.Hide;
 
 		_db = AppCtx.NewDb();
-		// The context lives exactly as long as the form is open and is released when the form
-		// closes, not in Dispose.
-		FormClosed += (s, e) => _db?.Dispose();
+		// The context lives as long as the form is open and is released once it has closed, not in
+		// Dispose. bEkle_Click still writes the project row after its Close(), and Mono raises
+		// FormClosed inside Close() even for a dialog, so the release waits until the program is idle.
+		FormClosed += (s, e) =>
+		{
+			EventHandler bosta = null;
+			bosta = (s2, e2) => { Application.Idle -= bosta; _db?.Dispose(); };
+			Application.Idle += bosta;
+		};
 		Shown += focus_Shown;
 	}
 
@@ -1744,8 +1750,11 @@ public class fKasaGelirGider : Form
 		else
 		{
 			// Outside transfers only the single register row whose key is in lBankaid is removed,
-			// not every row with the IslemNo.
+			// not every row with the IslemNo. Its amount is undone on its register first, as the
+			// transfer branch does, since the save adds the new amount again.
 			KasaIslem kasaIslem = _db.KasaIslem.Find(id);
+			Kasalar kasa = _db.Kasalar.FirstOrDefault((Kasalar a) => a.KasaNo == kasaIslem.KasaNo);
+			if (kasa != null) kasa.Bakiye = kasa.Bakiye - kasaIslem.Giren.GetValueOrDefault() + kasaIslem.Cikan.GetValueOrDefault();
 			_db.KasaIslem.Remove(kasaIslem);
 			_db.SaveChanges();
 			_db.KKBakiye.FirstOrDefault((KKBakiye x) => x.IslemNo.ToString() == islmno);
@@ -2073,7 +2082,7 @@ public class fKasaGelirGider : Form
 	}
 
 	/// <summary>
-	/// Designer layout. cmbOdemeTuru is a DropDownList, so its Text only takes one of the six
+	/// Designer layout. cmbOdemeTuru is a DropDownList, so its Text only takes one of the seven
 	/// listed types. comOdemeAlaniKod and comOdemeAlani start as "11"/"Muhtelif", which are the
 	/// same defaults Load falls back to.
 	/// </summary>
@@ -2143,7 +2152,7 @@ public class fKasaGelirGider : Form
 		cmbOdemeTuru.DropDownStyle = ComboBoxStyle.DropDownList;
 		cmbOdemeTuru.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 162);
 		cmbOdemeTuru.FormattingEnabled = true;
-		cmbOdemeTuru.Items.AddRange(new object[6] { "Muhtelif İşlemler", "Kasa-Banka İşlemi", "Kasa-Cari İşlemi", "Kasa-Kart İşlemi", "Kasa-Personel İşlemi", "Kasalar Arası İşlem" });
+		cmbOdemeTuru.Items.AddRange(new object[7] { "Muhtelif İşlemler", "Kasa-Banka İşlemi", "Kasa-Cari İşlemi", "Kasa-Kart İşlemi", "Kasa-Personel İşlemi", "Kasalar Arası İşlem", "Kasa-Anakasa İşlemi" });
 		cmbOdemeTuru.Location = new System.Drawing.Point(107, 14);
 		cmbOdemeTuru.Name = "cmbOdemeTuru";
 		cmbOdemeTuru.Size = new System.Drawing.Size(384, 28);
@@ -2178,6 +2187,11 @@ public class fKasaGelirGider : Form
 		gridSil.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 		gridSil.Location = new System.Drawing.Point(464, 37);
 		gridSil.Name = "gridSil";
+		// Without the row header nothing overflows the 20-pixel grid while it has no columns, which
+		// Mono's DataGridView cannot paint (it reads column 0 for the horizontal scroll bar). Without
+		// the new-row line Mono takes the rows a save adds to the bound list (islemsil binds it).
+		gridSil.RowHeadersVisible = false;
+		gridSil.AllowUserToAddRows = false;
 		gridSil.Size = new System.Drawing.Size(20, 17);
 		gridSil.TabIndex = 174;
 		bTemizle.BackColor = System.Drawing.Color.DimGray;
