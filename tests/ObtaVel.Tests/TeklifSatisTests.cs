@@ -14,37 +14,21 @@ namespace ObtaVel.Tests
     using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
     using Timer = System.Windows.Forms.Timer;
 
-    /// <summary>The stand-in with one company restored from the template as sa.</summary>
-    public sealed class TeklifSatisFixture : IDisposable
-    {
-        public const string Firma = "FinaxFirma_Teklif";
-        public readonly StandInFixture StandIn = new StandInFixture();
-
-        public TeklifSatisFixture()
-        {
-            using (var c = StandIn.Open())
-                new SqlCommand(@"RESTORE DATABASE [" + Firma + @"] FROM DISK = N'C:\SQLYedek\FinaxMatik_Sablon.bak' WITH MOVE N'BarkodDb' TO N'C:\SQLData\" + Firma +
-                    @".mdf', MOVE N'BarkodDb_log' TO N'C:\SQLData\" + Firma + "_log.ldf'", c).ExecuteNonQuery();
-        }
-
-        public void Dispose() => StandIn.Dispose();
-    }
-
     /// <summary>The program's settings and the customer display are static, so these tests run alone.</summary>
     [CollectionDefinition("TeklifSatis", DisableParallelization = true)]
     public class TeklifSatisKoleksiyonu { }
 
     /// <summary>Jobs 12-15: quote, warehouses, sale discount, customer display.</summary>
     [Collection("TeklifSatis")]
-    public class TeklifSatisTests : IClassFixture<TeklifSatisFixture>
+    public class TeklifSatisTests : IClassFixture<FirmaFixture>
     {
-        public TeklifSatisTests(TeklifSatisFixture f)
+        public TeklifSatisTests(FirmaFixture f)
         {
             VeritabaniAyarlari.CokluKullanici = true;
             VeritabaniAyarlari.Sunucu = "127.0.0.1," + f.StandIn.Port;
             VeritabaniAyarlari.KullaniciAdi = "sa";
             VeritabaniAyarlari.Parola = StandInFixture.SaPassword;
-            AppCtx.Firma = TeklifSatisFixture.Firma;
+            AppCtx.Firma = FirmaFixture.Firma;
             // The program runs with LANG=tr_TR.UTF-8: numbers are written and read the Turkish way.
             Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
         }

@@ -16,7 +16,7 @@ namespace ObtaVel.Tests
 {
     using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
 
-    /// <summary>The stand-in with one company database restored from the template, as sa.</summary>
+    /// <summary>The stand-in with one company database restored from the template, as sa (shared by the job tests).</summary>
     public sealed class FirmaFixture : IDisposable
     {
         public const string Firma = "FinaxFirma_Uretim";
