@@ -24,6 +24,7 @@ namespace ObtaVel
             this.ClientSize = new System.Drawing.Size(800, 450);
             this.Name = "BankaIslem";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.BankaIslem_Load);
             this.Text = "Banka İşlemleri";
             this.ResumeLayout(false);
         }

@@ -24,6 +24,7 @@ namespace ObtaVel
             this.ClientSize = new System.Drawing.Size(800, 450);
             this.Name = "CariIslem";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.CariIslem_Load);
             this.Text = "Cari İşlemleri";
             this.ResumeLayout(false);
         }

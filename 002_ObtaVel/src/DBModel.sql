@@ -684,6 +684,10 @@ SET IDENTITY_INSERT [dbo].[DepoNo] ON;
 INSERT INTO [dbo].[DepoNo] ([Id], [Deponumara]) VALUES (1, 1);
 SET IDENTITY_INSERT [dbo].[DepoNo] OFF;
 GO
+SET IDENTITY_INSERT [dbo].[Carino] ON;
+INSERT INTO [dbo].[Carino] ([Id], [Carinumara]) VALUES (1, 1);
+SET IDENTITY_INSERT [dbo].[Carino] OFF;
+GO
 SET IDENTITY_INSERT [dbo].[Sabit] ON;
 INSERT INTO [dbo].[Sabit] ([Id], [Unvan], [ResimYol], [Eposta]) VALUES (1, N'', N'', N'');
 SET IDENTITY_INSERT [dbo].[Sabit] OFF;

@@ -24,6 +24,7 @@ namespace ObtaVel
             this.ClientSize = new System.Drawing.Size(800, 450);
             this.Name = "KKIslem";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.KKIslem_Load);
             this.Text = "Kredi Kartı İşlemleri";
             this.ResumeLayout(false);
         }

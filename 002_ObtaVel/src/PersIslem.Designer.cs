@@ -24,6 +24,7 @@ namespace ObtaVel
             this.ClientSize = new System.Drawing.Size(800, 450);
             this.Name = "PersIslem";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.PersIslem_Load);
             this.Text = "Personel İşlemleri";
             this.ResumeLayout(false);
         }
