@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace ObtaVel
 {
     /// <summary>
-    /// Sets up the local SQLEXPRESS instance for the fixed SQL login talnevel: template restore,
+    /// Sets up the local SQLEXPRESS instance for the fixed SQL login finaxmatik: template restore,
     /// login creation, user mapping and role grants. Admin work connects as sa with the given
     /// password. Every method opens its own connection, and connection or SQL errors reach the
     /// caller as exceptions unless a method catches a specific error number.
@@ -47,7 +47,7 @@ namespace ObtaVel
 
                     komut.Parameters.AddWithValue(
                         "@ad",
-                        "talnevel");
+                        "finaxmatik");
 
                     int sonuc =
                         Convert.ToInt32(
@@ -99,7 +99,7 @@ namespace ObtaVel
 
                     kontrol.Parameters.AddWithValue(
                         "@ad",
-                        "talnevel");
+                        "finaxmatik");
 
                     int sonuc =
                         Convert.ToInt32(
@@ -122,7 +122,7 @@ namespace ObtaVel
                 // SqlException. CHECK_EXPIRATION = OFF keeps the application password from
                 // expiring.
                 string sql =
-                    "CREATE LOGIN [talnevel] WITH PASSWORD = N'" + guvenliParola +
+                    "CREATE LOGIN [finaxmatik] WITH PASSWORD = N'" + guvenliParola +
                     "', CHECK_POLICY = ON, CHECK_EXPIRATION = OFF";
 
                 using (var komut =
@@ -175,36 +175,36 @@ namespace ObtaVel
                 // re-pointed to the login rather than recreated. ISNULL treats a NULL from
                 // IS_ROLEMEMBER as "not a member", so the ALTER ROLE is attempted in that case.
                 string sql = @"
-IF SUSER_SID(N'talnevel') IS NULL
+IF SUSER_SID(N'finaxmatik') IS NULL
     THROW 50001, 'TalneVel SQL kullanicisi bulunamadi.', 1;
 
-IF USER_ID(N'talnevel') IS NULL
+IF USER_ID(N'finaxmatik') IS NULL
 BEGIN
-    CREATE USER [talnevel]
-    FOR LOGIN [talnevel];
+    CREATE USER [finaxmatik]
+    FOR LOGIN [finaxmatik];
 END
 ELSE
 BEGIN
-    ALTER USER [talnevel]
-    WITH LOGIN = [talnevel];
+    ALTER USER [finaxmatik]
+    WITH LOGIN = [finaxmatik];
 END;
 
-GRANT CONNECT TO [talnevel];
+GRANT CONNECT TO [finaxmatik];
 
 IF ISNULL(IS_ROLEMEMBER(
-    N'db_datareader', N'talnevel'), 0) <> 1
+    N'db_datareader', N'finaxmatik'), 0) <> 1
     ALTER ROLE [db_datareader]
-    ADD MEMBER [talnevel];
+    ADD MEMBER [finaxmatik];
 
 IF ISNULL(IS_ROLEMEMBER(
-    N'db_datawriter', N'talnevel'), 0) <> 1
+    N'db_datawriter', N'finaxmatik'), 0) <> 1
     ALTER ROLE [db_datawriter]
-    ADD MEMBER [talnevel];
+    ADD MEMBER [finaxmatik];
 
 IF ISNULL(IS_ROLEMEMBER(
-    N'db_backupoperator', N'talnevel'), 0) <> 1
+    N'db_backupoperator', N'finaxmatik'), 0) <> 1
     ALTER ROLE [db_backupoperator]
-    ADD MEMBER [talnevel];
+    ADD MEMBER [finaxmatik];
 ";
 
                 using (var komut =
@@ -221,7 +221,7 @@ IF ISNULL(IS_ROLEMEMBER(
         }
 
         /// <summary>
-        /// True only when a SQL user named talnevel exists and its SID equals the current login's
+        /// True only when a SQL user named finaxmatik exists and its SID equals the current login's
         /// SID. With no user, or no login, the result is false.
         /// </summary>
         public static bool KullaniciEslesiyorMu(
@@ -251,10 +251,10 @@ SELECT CASE
     WHEN EXISTS (
         SELECT 1
         FROM sys.database_principals
-        WHERE name = N'talnevel'
+        WHERE name = N'finaxmatik'
           AND type = 'S'
-          AND sid = SUSER_SID(N'talnevel')
-          AND SUSER_SID(N'talnevel') IS NOT NULL
+          AND sid = SUSER_SID(N'finaxmatik')
+          AND SUSER_SID(N'finaxmatik') IS NOT NULL
     )
     THEN 1
     ELSE 0
@@ -307,13 +307,13 @@ END";
                 };
 
             const string sql = @"
-IF SUSER_SID(N'talnevel') IS NULL
+IF SUSER_SID(N'finaxmatik') IS NULL
     THROW 50001, 'SQL giris kullanicisi bulunamadi.', 1;
 
 IF NOT EXISTS (
     SELECT 1
     FROM sys.database_principals
-    WHERE name = N'talnevel'
+    WHERE name = N'finaxmatik'
       AND type = 'S'
       AND authentication_type_desc = 'INSTANCE'
 )
@@ -322,11 +322,11 @@ IF NOT EXISTS (
 IF EXISTS (
     SELECT 1
     FROM sys.database_principals
-    WHERE name = N'talnevel'
-      AND sid <> SUSER_SID(N'talnevel')
+    WHERE name = N'finaxmatik'
+      AND sid <> SUSER_SID(N'finaxmatik')
 )
 BEGIN
-    ALTER USER [talnevel] WITH LOGIN = [talnevel];
+    ALTER USER [finaxmatik] WITH LOGIN = [finaxmatik];
     SELECT 1;
 END
 ELSE
@@ -930,7 +930,7 @@ WITH
                 yoneticiParolasi))
             {
                 throw new InvalidOperationException(
-                    "talnevel SQL kullanıcısı zaten mevcut. Kurulum durduruldu.");
+                    "finaxmatik SQL kullanıcısı zaten mevcut. Kurulum durduruldu.");
             }
 
             if (!SablonYedekVarMi())
@@ -948,7 +948,7 @@ WITH
                 yoneticiParolasi,
                 uygulamaParolasi);
 
-            // A restored template can already contain a talnevel user whose SID belongs to a login
+            // A restored template can already contain a finaxmatik user whose SID belongs to a login
             // on another server. It is remapped only if it exists. When no such user exists,
             // VeritabaniYetkisiVer creates it.
             if (!KullaniciEslesiyorMu(
@@ -976,7 +976,7 @@ WITH
                         new SqlCommand(
                             @"SELECT COUNT(*)
                   FROM sys.database_principals
-                  WHERE name = N'talnevel'
+                  WHERE name = N'finaxmatik'
                     AND type = 'S'",
                             baglanti))
                     {
@@ -1012,7 +1012,7 @@ WITH
         }
 
         /// <summary>
-        /// Connects as talnevel. Catalog views list only objects the caller has some permission on,
+        /// Connects as finaxmatik. Catalog views list only objects the caller has some permission on,
         /// so a count of 7 shows that the login works and that its read rights cover all seven core
         /// tables. An Open failure throws rather than returning false.
         /// </summary>
@@ -1025,7 +1025,7 @@ WITH
                 {
                     DataSource = @".\SQLEXPRESS",
                     InitialCatalog = veritabaniAdi,
-                    UserID = "talnevel",
+                    UserID = "finaxmatik",
                     Password = uygulamaParolasi,
                     IntegratedSecurity = false,
                     ConnectTimeout = 10
@@ -1121,7 +1121,7 @@ WHERE name IN (
                 {
                     DataSource = @".\SQLEXPRESS",
                     InitialCatalog = "master",
-                    UserID = "talnevel",
+                    UserID = "finaxmatik",
                     Password = uygulamaParolasi,
                     IntegratedSecurity = false,
                     ConnectTimeout = 10
@@ -1220,7 +1220,7 @@ WHERE name IN (
                         new SqlCommand(
                             @"SELECT COUNT(*)
                   FROM sys.database_principals
-                  WHERE name = N'talnevel'
+                  WHERE name = N'finaxmatik'
                     AND type = 'S'",
                             baglanti))
                     {
@@ -1304,7 +1304,7 @@ WHERE name IN (
         }
         /// <summary>
         /// Runs the same seven-table count as the login check but as sa, so a true result shows
-        /// only that the tables exist. It says nothing about talnevel's rights.
+        /// only that the tables exist. It says nothing about finaxmatik's rights.
         /// </summary>
         public static bool TemelTablolarVarMi(
             string yoneticiParolasi,

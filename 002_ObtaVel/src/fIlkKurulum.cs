@@ -438,6 +438,24 @@ namespace ObtaVel
                     }
                 }
 
+                // Setup help C.6: the main computer makes C:\FinaxMatikDosyalar, shares it as
+                // FinaxMatikDosyalar and keeps the share's network path as the shared folder, which
+                // the settings form below then offers.
+                try
+                {
+                    DosyaDepolama.AnaBilgisayarKlasorunuHazirla();
+                    DosyaDepolama.OrtakKlasorPaylasiminiOlustur();
+                    DosyaDepolama.AnaKlasorYolunuKaydet(@"\\" + Environment.MachineName + @"\FinaxMatikDosyalar");
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(
+                        "Ortak dosya klasörü hazırlanamadı.\n\n" + ex.Message,
+                        "FinaxMatik - Ortak Klasör",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Warning);
+                }
+
                 using (fVeritabaniAyarlari anaBilgisayarKurulum = new fVeritabaniAyarlari())
                 {
                     anaBilgisayarKurulum.IlkKurulumModu = true;

@@ -177,6 +177,15 @@ namespace ObtaVel
 
             AppCtx.Firma = firma;
             Oturum.Set(kullanici.Id, kullanici.KullaniciAd);
+            // The open company's logo and document folders under the shared folder.
+            try
+            {
+                DosyaDepolama.KlasorleriHazirla();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Firma klasörleri hazırlanamadı:\n" + ex.Message, "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
             Settings.Default.LastFirma = firma;
             Settings.Default.Save();
             return true;

@@ -67,7 +67,7 @@ namespace ObtaVel
             tVeritabani.Text = veritabaniAdi;
             tParola.Text = parola ?? "";
             // The login SqlKullaniciKurulumu creates.
-            tKullaniciAdi.Text = "talnevel";
+            tKullaniciAdi.Text = "finaxmatik";
         }
 
         public void TekKullaniciKurulumunuAyarla()
