@@ -6,6 +6,9 @@ set -e
 cd "$(dirname "$0")"
 prog="${1:-ObtaVel}"; shift || true
 [ -f "bin/$prog.exe" ] || dotnet build ObtaVel.slnx -v q
+# The program is Turkish: numbers and dates as on its users' computers. Set before the stand-ins start, so
+# that the SMTP stand-in's certificate is trusted under the name Mono looks it up by in this locale.
+export LANG=tr_TR.UTF-8
 # Both programs reach their databases through the SQL Server stand-in; start it when it is not running.
 stubs/SqlServerStandIn/start-standin.sh
 # Mail goes to the SMTP stand-in; the program's settings point at it and at the exchange rate files in stubs/Kurlar.
@@ -29,6 +32,4 @@ for d in 'SQLYedek' 'SQLYedek\Otomatik' 'SQLYedek\Otomatik\Loglar' 'SQLYedek\Ger
   ln -sfn "$c" "C:\\$d"
 done
 export MONO_IOMAP=all
-# The program is Turkish: numbers and dates as on its users' computers.
-export LANG=tr_TR.UTF-8
 if [ -n "$DISPLAY" ]; then exec mono "bin/$prog.exe" "$@"; else exec xvfb-run -a mono "bin/$prog.exe" "$@"; fi

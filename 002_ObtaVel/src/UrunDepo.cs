@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Data.Entity;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -116,7 +117,8 @@ namespace ObtaVel
         {
             listUrunGrup.DisplayMember = "UrunDepoAd";
             listUrunGrup.ValueMember = "Id";
-            listUrunGrup.DataSource = _db.DepoGrup.OrderBy(a => a.UrunDepoAd).ToList();
+            // AsNoTracking reads what is stored, not the rows _db holds since it first loaded them.
+            listUrunGrup.DataSource = _db.DepoGrup.AsNoTracking().OrderBy(a => a.UrunDepoAd).ToList();
         }
         
         

@@ -93,6 +93,8 @@ namespace ObtaVel
             var duzenle = new fProjeGelirKalemiDuzenle();
             duzenle.lKullanici.Text = Oturum.KullaniciAd;
             duzenle.lProjeNo.Text = projeNo.Trim();
+            using (BarkodDbEntities2 db = AppCtx.NewDb())
+                duzenle.lProjeAd.Text = db.Projeler.Where(p => p.ProjeNo == duzenle.lProjeNo.Text).Select(p => p.ProjeAd).FirstOrDefault();
             EkranAc(duzenle);
         }
 
@@ -121,10 +123,14 @@ namespace ObtaVel
             }
         }
 
-        /// <summary>Starts the restore tool for the open company; it reads the company from its arguments.</summary>
+        /// <summary>
+        /// Starts the restore tool for the open company (it reads the company from its arguments) and
+        /// ends the program: the restore drops the company's connections and starts the program again.
+        /// </summary>
         private void GeriYuklemeAc()
         {
             Process.Start(Path.Combine(Application.StartupPath, "ProgramRestore.exe"), "\"" + AppCtx.Firma + "\"");
+            Application.Exit();
         }
 
         private void InitializeComponent()

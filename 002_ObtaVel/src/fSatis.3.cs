@@ -27,7 +27,7 @@ namespace ObtaVel
 
         /// <summary>
         /// Shows the customer display, on the second screen when there is one, else in the lower
-        /// right corner; the sale screen keeps the focus.
+        /// right corner behind the sale screen, which keeps the focus.
         /// </summary>
         private void MusteriEkraniAc()
         {
@@ -40,6 +40,8 @@ namespace ObtaVel
             {
                 Rectangle alan = Screen.PrimaryScreen.WorkingArea;
                 musteriEkrani.Location = new Point(alan.Right - musteriEkrani.Width, alan.Bottom - musteriEkrani.Height);
+                // On the one screen the display stays behind the sale window instead of over its controls.
+                musteriEkrani.TopMost = false;
             }
             musteriEkrani.Show();
             cmbMusteriEkrani_SelectedIndexChanged(this, EventArgs.Empty);

@@ -2890,7 +2890,7 @@ namespace ObtaVel
             // splitContainer1
             // 
             this.splitContainer1.Dock = DockStyle.Fill;
-            this.splitContainer1.FixedPanel = FixedPanel.Panel1;
+            this.splitContainer1.FixedPanel = FixedPanel.Panel2;
             this.splitContainer1.Location = new Point(0, 0);
             this.splitContainer1.Name = "splitContainer1";
             // 
