@@ -6,7 +6,6 @@ using System.Data.Entity;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ObtaVel.Database;
 
 namespace ObtaVel
 {

@@ -1,6 +1,9 @@
 using System.Linq;
 
-namespace ObtaVel.Database
+// Evrak.cs and EtiketModel.cs name this namespace; no class of this part lives in it.
+namespace ObtaVel.Database { }
+
+namespace ObtaVel
 {
     /// <summary>
     /// Hands out transaction numbers from the one-row Islem counter of the open company.

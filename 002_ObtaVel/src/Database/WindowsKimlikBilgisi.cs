@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace ObtaVel.Database
+namespace ObtaVel
 {
     /// <summary>
     /// Stores a share credential in the Windows credential store (Credential Manager), so the
