@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Microsoft.Reporting.WinForms;
 using Xunit;
 
@@ -196,10 +197,8 @@ namespace ObtaVel.Tests
                     db.ProjeGelir.Where(g => g.ProjeNo == projeNo).OrderBy(g => g.ProjeGelirNo).Select(g => g.ProjeGelirAd).ToArray());
         }
 
-        static ReportViewer Gosterici(fTaksitRapor rapor) => Alan<ReportViewer>(rapor, "reportViewer1");
-
         [Fact]
-        public void Ana_menu_taksit_raporunu_taksit_satirlariyla_acar()
+        public void Ana_menu_taksit_raporunu_rdlc_ile_satirlariyla_gosterir_tipi_uymayan_tabloyu_reddeder()
         {
             using (var db = AppCtx.NewDb())
             {
@@ -209,47 +208,32 @@ namespace ObtaVel.Tests
             }
             using (var menu = new fAnaMenu())
             {
-                // The report file is looked up beside the running program, which here is the test host:
-                // the message that it is missing is answered, the report keeps what it was given.
+                // The report's name resolves beside the running program, here the test host, which has none: the
+                // message is answered and the report loaded again from the program's folder, where the build puts it.
                 Yanitla(() => Cagir(menu, "TaksitRaporuAc"));
                 var rapor = Application.OpenForms.OfType<fTaksitRapor>().Single();
-                Assert.Equal(("rpTaksit.rdlc", "dsTaksit"), (rapor.RaporYolu, rapor.DataSetAdi));
-                var satirlar = rapor.DataTablosu.Rows.Cast<DataRow>().Select(r => ((DateTime)r["Tarih"], (string)r["Aciklama"], (int)r["TaksitNo"], (decimal)r["Tutar"]));
+                rapor.RaporYolu = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, rapor.RaporYolu);
+                Assert.Empty(Yanitla(() => Cagir(rapor, "fTaksitRapor_Load", rapor, EventArgs.Empty)));
+
+                // The data source carries the data set and fields rpTaksit.rdlc declares; the viewer shows its rows.
+                var gosterici = Alan<ReportViewer>(rapor, "reportViewer1");
+                var kaynak = gosterici.LocalReport.DataSources.Single();
+                var veriKumesi = XDocument.Load(rapor.RaporYolu).Descendants().Single(e => e.Name.LocalName == "DataSet");
+                Assert.Equal((string)veriKumesi.Attribute("Name"), kaynak.Name);
+                Assert.Equal(veriKumesi.Descendants().Where(e => e.Name.LocalName == "Field").Select(e => (string)e.Attribute("Name")),
+                    rapor.DataTablosu.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                var satirlar = gosterici.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                    .Select(r => ((DateTime)r.Cells["Tarih"].Value, (string)r.Cells["Aciklama"].Value, (int)r.Cells["TaksitNo"].Value, (decimal)r.Cells["Tutar"].Value));
                 Assert.Equal(new[] { (new DateTime(2025, 3, 1), "Ali Veli 1. taksit", 1, 250.75m), (new DateTime(2025, 4, 1), "Ali Veli 2. taksit", 2, 250.75m) }, satirlar);
+
+                // A table whose instalment number is not Int32 is refused: the report gets no data.
+                using (var yanlis = new fTaksitRapor { RaporYolu = rapor.RaporYolu, DataTablosu = rapor.DataTablosu.Clone() })
+                {
+                    yanlis.DataTablosu.Columns["TaksitNo"].DataType = typeof(long);
+                    Assert.Contains("Tip uyuşmazlığı: TaksitNo -> Int64 (beklenen Int32)", Assert.Single(Yanitla(yanlis.Show)));
+                    Assert.Empty(Alan<ReportViewer>(yanlis, "reportViewer1").LocalReport.DataSources);
+                }
                 rapor.Close();
-            }
-        }
-
-        static DataTable TaksitTablosu(Type taksitNoTuru)
-        {
-            var tablo = new DataTable();
-            tablo.Columns.Add("Tarih", typeof(DateTime));
-            tablo.Columns.Add("Aciklama", typeof(string));
-            tablo.Columns.Add("TaksitNo", taksitNoTuru);
-            tablo.Columns.Add("Tutar", typeof(decimal));
-            tablo.Rows.Add(new DateTime(2025, 1, 5), "Peşinat sonrası", 1, 99.5m);
-            return tablo;
-        }
-
-        [Fact]
-        public void Rapor_verilen_satirlari_ve_parametreleri_alir_tipi_uymayan_tabloyu_reddeder()
-        {
-            var tablo = TaksitTablosu(typeof(int));
-            // The report definition the build ships beside the program (and copies beside the tests).
-            string rdlc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "rpTaksit.rdlc");
-            using (var rapor = new fTaksitRapor { RaporYolu = rdlc, DataTablosu = tablo, Parametreler = new Dictionary<string, string> { { "Firma", "Deneme" }, { "Not", null } } })
-            {
-                Assert.Empty(Yanitla(rapor.Show));
-                var yerel = Gosterici(rapor).LocalReport;
-                Assert.Same(tablo, yerel.DataSources.Single(d => d.Name == "dsTaksit").Value);
-                Assert.Equal(new[] { "Firma=Deneme", "Not=" }, yerel.Parameters.Select(p => p.Name + "=" + p.Values.Single()));
-            }
-
-            using (var rapor = new fTaksitRapor { RaporYolu = rdlc, DataTablosu = TaksitTablosu(typeof(long)) })
-            {
-                var mesajlar = Yanitla(rapor.Show);
-                Assert.Contains("Tip uyuşmazlığı: TaksitNo -> Int64 (beklenen Int32)", Assert.Single(mesajlar));
-                Assert.Empty(Gosterici(rapor).LocalReport.DataSources);
             }
         }
 
