@@ -16,15 +16,6 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void EncodedDateDecodesToTheSameDay()
-        {
-            var tarih = new DateTime(2031, 2, 28);
-            string kod = lic.TarihSifrele(tarih);
-            Assert.Equal("20310228", kod);
-            Assert.Equal(tarih, lic.TarihCoz(kod));
-        }
-
-        [Fact]
         public void DateCheckHoldsOnlyInsideTheRange()
         {
             DateTime bugun = DateTime.Today;
@@ -35,10 +26,14 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void DemoEndsInTenDaysAndLongLicenceInTenYears()
+        public void DemoEndsInTenDaysLongLicenceInTenYearsAndADateDecodesToTheDayEncoded()
         {
             Assert.Equal(DateTime.Today.AddDays(10), lic.DemoTarihiOlustur());
             Assert.Equal(DateTime.Today.AddYears(10), lic.OnYillikTarihiOlustur());
+            var tarih = new DateTime(2031, 2, 28);
+            string kod = lic.TarihSifrele(tarih);
+            Assert.Equal("20310228", kod);
+            Assert.Equal(tarih, lic.TarihCoz(kod));
         }
 
         [Fact]
