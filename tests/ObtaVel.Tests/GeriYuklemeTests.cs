@@ -1,20 +1,22 @@
+extern alias geriyukleme;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ProgramRestore;
 using Xunit;
+using static ObtaVel.Tests.Yardimci;
 
 namespace ObtaVel.Tests
 {
+    using GeriYuklemeAyarlari = geriyukleme::ObtaVel.VeritabaniAyarlari;
+
     /// <summary>The restore tool (Form1) on the stand-in: restore, single-user restore, transfer.</summary>
     public class GeriYuklemeTests : IClassFixture<StandInFixture>, IDisposable
     {
-        const BindingFlags Ozel = BindingFlags.NonPublic | BindingFlags.Instance;
         // Mono reads C:\SQLYedek\GeriYuklemeOncesi as one folder of that name in the working folder: it is linked
         // to the stand-in's C:, so the safety backup the server writes is the file the tool then checks.
         const string GuvenlikKlasoru = @"C:\SQLYedek\GeriYuklemeOncesi";
@@ -53,54 +55,21 @@ namespace ObtaVel.Tests
         }
 
         /// <summary>
-        /// Form1 as ObtaVel starts it for the open company, with the backup the user picked in "Yedek Seç". The
-        /// settings it loaded are then set in the tool's own copy of VeritabaniAyarlari: the main computer's server
-        /// (the stand-in) or single-user mode.
+        /// Form1 as ObtaVel starts it for the open company, with the backup the user picked in "Yedek Seç", shown; the
+        /// settings it loaded are set in the tool's own copy of VeritabaniAyarlari: the main computer's server (the
+        /// stand-in) or single-user mode. Runs the step on it, answering what it asks; returns the message boxes' texts.
         /// </summary>
-        Form1 Ac(string firma, string bak, bool cokluKullanici)
+        List<string> Calistir(string firma, string bak, bool cokluKullanici, Action<Form1> adim, params Action<Form>[] ekranlar)
         {
-            var form = new Form1();
-            var ayarlar = typeof(Form1).Assembly.GetType("ObtaVel.VeritabaniAyarlari");
-            ayarlar.GetField("CokluKullanici").SetValue(null, cokluKullanici);
-            ayarlar.GetField("Sunucu").SetValue(null, cokluKullanici ? "localhost," + f.Port : "");
-            typeof(Form1).GetField("_seciliFirma", Ozel).SetValue(form, firma);
-            typeof(Form1).GetField("_bakPath", Ozel).SetValue(form, bak ?? "");
-            return form;
-        }
-
-        /// <summary>
-        /// Shows the form and runs the action, answering the dialogs as a person would: Yes or OK to each message
-        /// box, the given text typed into the tool's own small forms. Returns the message boxes' texts in order.
-        /// </summary>
-        static List<string> Calistir(Form1 form, Action eylem, string yazilacak = null)
-        {
-            var mesajlar = new List<string>();
-            var cevaplanan = new HashSet<Form>();
-            var zamanlayici = new Timer { Interval = 100 };
-            zamanlayici.Tick += (s, e) =>
+            using (var form = new Form1())
             {
-                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (d == form || d.InvokeRequired || !d.Visible || !cevaplanan.Add(d)) continue;
-                    var metin = d.GetType().GetField("msgbox_text", Ozel);
-                    if (metin != null)
-                    {
-                        mesajlar.Add((string)metin.GetValue(d));
-                        var dugmeler = (MessageBoxButtons)d.GetType().GetField("msgbox_buttons", Ozel).GetValue(d);
-                        d.DialogResult = dugmeler == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
-                    }
-                    else
-                    {
-                        d.Controls.OfType<TextBox>().Single().Text = yazilacak;
-                        ((Button)d.AcceptButton).PerformClick();
-                    }
-                }
-            };
-            form.Show();
-            zamanlayici.Start();
-            try { eylem(); }
-            finally { zamanlayici.Dispose(); form.Dispose(); }
-            return mesajlar;
+                GeriYuklemeAyarlari.CokluKullanici = cokluKullanici;
+                GeriYuklemeAyarlari.Sunucu = cokluKullanici ? "localhost," + f.Port : "";
+                Alan(form, "_seciliFirma", firma);
+                Alan(form, "_bakPath", bak ?? "");
+                form.Show();
+                return Yanitla(() => adim(form), null, ekranlar);
+            }
         }
 
         /// <summary>
@@ -108,8 +77,6 @@ namespace ObtaVel.Tests
         /// has none, so the user is told (started from bin/, ObtaVel starts).
         /// </summary>
         static string ObtaVelAranir => "CallenexMatik bulunamadı:\n" + Path.Combine(Application.StartupPath, "ObtaVel.exe");
-
-        static void Tikla(Form1 form, string dugme) => ((Button)typeof(Form1).GetField(dugme, Ozel).GetValue(form)).PerformClick();
 
         [Fact]
         public void Restore_brings_a_company_changed_after_its_backup_back_and_keeps_a_safety_backup()
@@ -119,8 +86,7 @@ namespace ObtaVel.Tests
             string bak = Yedekle(firma, firma + "_20260115_093000.bak");
             Sql(firma, "UPDATE Kasalar SET KasAd = N'Yedekten sonra'");
 
-            var form = Ac(firma, bak, true);
-            var mesajlar = Calistir(form, () => Tikla(form, "bYukle"));
+            var mesajlar = Calistir(firma, bak, true, form => Tikla(form, "bYukle"));
 
             Assert.Equal(3, mesajlar.Count);
             Assert.StartsWith("GERİ YÜKLEME ONAYI", mesajlar[0]);
@@ -142,8 +108,7 @@ namespace ObtaVel.Tests
             Sql(firma, "UPDATE Kasalar SET KasAd = N'Kalır'");
             int dosyalar = Directory.GetFiles(GuvenlikKlasoru).Length;
 
-            var form = Ac(firma, bak, true);
-            var mesajlar = Calistir(form, () => Tikla(form, "bYukle"));
+            var mesajlar = Calistir(firma, bak, true, form => Tikla(form, "bYukle"));
 
             Assert.Equal(new[] { "Yedek farklı bir veritabanına ait!\n\nYedekteki: " + baska + "\nHedef: " + firma }, mesajlar);
             Assert.Equal("Kalır", Sql(firma, "SELECT KasAd FROM Kasalar WHERE KasaNo = '1'"));
@@ -161,8 +126,7 @@ namespace ObtaVel.Tests
             File.WriteAllText(bak, "");
             try
             {
-                var form = Ac(firma, bak, false);
-                var mesajlar = Calistir(form, () => Tikla(form, "bYukle"));
+                var mesajlar = Calistir(firma, bak, false, form => Tikla(form, "bYukle"));
                 Assert.Equal(new[] { "Restore hatası:\nLocalDB is not supported on this platform." }, mesajlar);
             }
             finally { Directory.Delete(klasor, true); }
@@ -174,8 +138,7 @@ namespace ObtaVel.Tests
             string bak = Path.Combine(f.DataDir, "yedek.bak");
             File.WriteAllText(bak, "");
 
-            var form = Ac("FinaxFirma_Deneme", bak, false);
-            var mesajlar = Calistir(form, () => Tikla(form, "bYukle"));
+            var mesajlar = Calistir("FinaxFirma_Deneme", bak, false, form => Tikla(form, "bYukle"));
 
             Assert.Equal(new[] { "Yedek dosyası adı beklenen biçimde değil.\nÖrnek: FirmaAdi_20261103_235844.bak" }, mesajlar);
         }
@@ -191,8 +154,12 @@ namespace ObtaVel.Tests
             string bak = Yedekle("BarkodDb55", "BarkodDb55_20260115_093000.bak");
             object mdf = Sql("master", "SELECT physical_name FROM sys.master_files WHERE database_id = DB_ID(@n) AND type_desc = 'ROWS'", "@n", firma);
 
-            var form = Ac(firma, null, true);
-            var mesajlar = Calistir(form, () => typeof(Form1).GetMethod("TeklidenCokluyaAktar", Ozel).Invoke(form, new object[] { bak }), firma);
+            // The tool asks the target database's name to be typed.
+            var mesajlar = Calistir(firma, null, true, form => Cagir(form, "TeklidenCokluyaAktar", bak), d =>
+            {
+                d.Controls.OfType<TextBox>().Single().Text = firma;
+                ((Button)d.AcceptButton).PerformClick();
+            });
 
             Assert.Equal(3, mesajlar.Count);
             Assert.StartsWith("TEK KULLANICIDAN ÇOKLUYA AKTARIM", mesajlar[0]);

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static ObtaVel.Tests.Yardimci;
 
 namespace ObtaVel.Tests
 {
@@ -16,56 +16,8 @@ namespace ObtaVel.Tests
         readonly StandInFixture f;
         public KasaTests(StandInFixture fixture) { f = fixture; }
 
-        const BindingFlags Gizli = BindingFlags.NonPublic | BindingFlags.Instance;
-        static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad, Gizli).GetValue(o);
-        static void Cagir(object o, string ad, params object[] a) => o.GetType().GetMethod(ad, Gizli).Invoke(o, a);
-        static void Tikla(Form form, string dugme) => Alan<Button>(form, dugme).PerformClick();
-
-        /// <summary>
-        /// Runs islem while a timer answers what it opens: a message box is answered Yes when it
-        /// asks to confirm a delete and closed otherwise; each other newly shown form gets the next
-        /// action of ekranlar and is closed afterwards if still open. Returns the boxes' captions.
-        /// </summary>
-        static List<string> Yap(Action islem, params Action<Form>[] ekranlar)
-        {
-            var kutular = new List<string>();
-            var gorulen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            int sira = 0;
-            Exception hata = null;
-            using (var zamanlayici = new Timer { Interval = 50 })
-            {
-                zamanlayici.Tick += (s, e) =>
-                {
-                    foreach (Form k in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (gorulen.Contains(k) || !k.Visible) continue;
-                        gorulen.Add(k);
-                        if (k.GetType().Name.Contains("MessageBox"))
-                        {
-                            kutular.Add(k.Text);
-                            if (k.Text.Contains("Silme Onayı")) k.DialogResult = DialogResult.Yes; else k.Close();
-                        }
-                        else if (sira < ekranlar.Length)
-                        {
-                            // Run from the message loop, not inside Tick: Mono does not raise a
-                            // timer's Tick again while its handler runs, and the action may open
-                            // further forms and boxes.
-                            var ekran = ekranlar[sira++];
-                            k.BeginInvoke(new Action(() =>
-                            {
-                                try { ekran(k); }
-                                catch (Exception ex) { hata = hata ?? ex; }
-                                if (!k.IsDisposed && k.Visible) k.Close();
-                            }));
-                        }
-                    }
-                };
-                zamanlayici.Start();
-                islem();
-            }
-            if (hata != null) throw new Exception("In a form the step opened: " + hata.Message, hata);
-            return kutular;
-        }
+        /// <summary>The offer to open the counterpart's account movements after a save or delete is declined.</summary>
+        const string Hayir = "kontrol etmek";
 
         string Firma(string ad)
         {
@@ -95,7 +47,7 @@ namespace ObtaVel.Tests
         /// <summary>Gelir Ekle or Gider Ekle, the customer picked in fCariSec, the amount typed, Ekle.</summary>
         static List<string> CariKaydi(KasaDefteri defter, string dugme, string tutar)
         {
-            return Yap(() => Tikla(defter, dugme),
+            return Yanitla(() => Tikla(defter, dugme), Hayir,
                 form =>
                 {
                     var kasa = (fKasaGelirGider)form;
@@ -112,7 +64,7 @@ namespace ObtaVel.Tests
 
         /// <summary>Clicks the Sil button of the row, as KasaDefteri's grids take the click.</summary>
         static List<string> SatirSil(KasaDefteri defter, DataGridView grid, string odemeSekli) =>
-            Yap(() => Cagir(defter, "KasaSil_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["SilButton"].Index, SatirNo(grid, odemeSekli))));
+            Yanitla(() => Cagir(defter, "KasaSil_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["SilButton"].Index, SatirNo(grid, odemeSekli))), Hayir);
 
         [Fact]
         public void Income_and_expense_against_a_customer_move_the_register_and_the_customer_ledger()
@@ -154,7 +106,7 @@ namespace ObtaVel.Tests
                 CariKaydi(defter, "bGelirEkle", "250");
                 CariKaydi(defter, "bGiderEkle", "100");
 
-                Assert.Contains("FinaxMatik - İşlem Silme Onayı", SatirSil(defter, defter.gridBankaListe, "Kasa-Cari İşlemi"));
+                Assert.Contains(SatirSil(defter, defter.gridBankaListe, "Kasa-Cari İşlemi"), m => m.EndsWith("Bu işlemi silmek istiyor musunuz?"));
                 using (var db = AppCtx.NewDb())
                 {
                     Assert.Equal(-100.0, db.Kasalar.Single(k => k.KasaNo == "1").Bakiye);
@@ -183,7 +135,7 @@ namespace ObtaVel.Tests
             try
             {
                 var kutular = CariKaydi(defter, "bGelirEkle", "");
-                Assert.Equal(new[] { "Uyarı" }, kutular);
+                Assert.Equal(new[] { "İlgili Alanları Doldurunuz..." }, kutular);
                 using (var db = AppCtx.NewDb())
                 {
                     Assert.Empty(db.KasaIslem);
@@ -241,7 +193,7 @@ namespace ObtaVel.Tests
                 using (var db = AppCtx.NewDb()) islemNo = db.KasaIslem.Single().IslemNo.Value;
 
                 defter.gridBankaListe2.CurrentCell = defter.gridBankaListe2.Rows[0].Cells["Aciklama"];
-                Yap(() => Cagir(defter, "düzenleToolStripMenuItem_Click", Alan<ToolStripMenuItem>(defter, "düzenleToolStripMenuItem1"), EventArgs.Empty),
+                Yanitla(() => Cagir(defter, "düzenleToolStripMenuItem_Click", Alan<ToolStripMenuItem>(defter, "düzenleToolStripMenuItem1"), EventArgs.Empty), Hayir,
                     form =>
                     {
                         var kasa = (fKasaGelirGider)form;
@@ -278,7 +230,7 @@ namespace ObtaVel.Tests
             var defter = Defter();
             try
             {
-                Yap(() => Tikla(defter, "bGiderEkle"),
+                Yanitla(() => Tikla(defter, "bGiderEkle"), Hayir,
                     form =>
                     {
                         var kasa = (fKasaGelirGider)form;
@@ -312,7 +264,7 @@ namespace ObtaVel.Tests
             var defter = Defter();
             try
             {
-                Yap(() => Tikla(defter, "bGiderEkle"),
+                Yanitla(() => Tikla(defter, "bGiderEkle"), Hayir,
                     form =>
                     {
                         var kasa = (fKasaGelirGider)form;
@@ -355,7 +307,7 @@ namespace ObtaVel.Tests
                 var grid = defter.gridBankaListe;
                 var urunler = new List<object>();
                 string baslik = null;
-                Yap(() => Cagir(defter, "KasaGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["Aciklama"].Index, 0)),
+                Yanitla(() => Cagir(defter, "KasaGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["Aciklama"].Index, 0)), Hayir,
                     detay =>
                     {
                         Assert.IsType<fDetayGöster>(detay);
@@ -365,7 +317,7 @@ namespace ObtaVel.Tests
                 Assert.Equal(new object[] { "Ekmek", "Süt" }, urunler);
                 Assert.EndsWith(50m.ToString("N2"), baslik);
 
-                Assert.DoesNotContain("FinaxMatik - İşlem Silme Onayı", SatirSil(defter, grid, "Nakit İşlemi"));
+                Assert.Equal(new[] { "Satışa bağlı kasa hareketleri buradan silinemez.\n\nLütfen ilgili işlemi Satış ekranından siliniz." }, SatirSil(defter, grid, "Nakit İşlemi"));
                 using (var db = AppCtx.NewDb())
                 {
                     Assert.Single(db.KasaIslem);
@@ -385,7 +337,7 @@ namespace ObtaVel.Tests
                 CariKaydi(defter, "bGelirEkle", "250");
                 var grid = defter.gridBankaListe;
                 var satirlar = new List<string>();
-                Yap(() => Cagir(defter, "KasaGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["Aciklama"].Index, 0)),
+                Yanitla(() => Cagir(defter, "KasaGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["Aciklama"].Index, 0)), Hayir,
                     detay =>
                     {
                         Assert.IsType<fDigerDetay>(detay);
@@ -410,7 +362,7 @@ namespace ObtaVel.Tests
             KasaDefteri yeni = null;
             try
             {
-                Yap(() => Tikla(defter, "bKasamDiger"),
+                Yanitla(() => Tikla(defter, "bKasamDiger"), Hayir,
                     liste =>
                     {
                         var grid = Alan<DataGridView>(liste, "gridSecListe");

@@ -6,10 +6,10 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using ObtaVel.Properties;
 using Xunit;
+using static ObtaVel.Tests.Yardimci;
 
 namespace ObtaVel.Tests
 {
@@ -30,58 +30,6 @@ namespace ObtaVel.Tests
             catch (SocketException e) { throw new InvalidOperationException("UDP 127.0.0.1:1434 is taken (a stand-in started with --browser?): " + e.Message, e); }
             return "--browser --template-copy \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VeritabaniSablonu", "TalneVel_Sablon.bak") + "\"";
         }
-    }
-
-    /// <summary>
-    /// Answers the windows a flow opens while the test waits in it: each message box is noted and
-    /// answered (Cevap to a question, OK otherwise); a form of a queued type gets the next action queued for it.
-    /// </summary>
-    sealed class Pencereler : IDisposable
-    {
-        public readonly List<string> Mesajlar = new List<string>();
-        public DialogResult Cevap = DialogResult.Yes;
-        readonly Dictionary<Type, Queue<Action<Form>>> islemler = new Dictionary<Type, Queue<Action<Form>>>();
-        readonly HashSet<Form> gorulen = new HashSet<Form>();
-        readonly Timer zamanlayici = new Timer { Interval = 50 };
-
-        public Pencereler()
-        {
-            zamanlayici.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Visible || gorulen.Contains(f)) continue;
-                    Queue<Action<Form>> q;
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        gorulen.Add(f);
-                        Mesajlar.Add((string)Alan(f, "msgbox_text"));
-                        f.DialogResult = (MessageBoxButtons)Alan(f, "msgbox_buttons") == MessageBoxButtons.OK ? DialogResult.OK : Cevap;
-                    }
-                    else if (islemler.TryGetValue(f.GetType(), out q) && q.Count > 0)
-                    {
-                        gorulen.Add(f);
-                        var islem = q.Dequeue();
-                        f.BeginInvoke(new Action(() => islem(f)));
-                    }
-                }
-            };
-            zamanlayici.Start();
-        }
-
-        public Pencereler Acilinca<T>(Action<T> islem) where T : Form
-        {
-            if (!islemler.ContainsKey(typeof(T))) islemler[typeof(T)] = new Queue<Action<Form>>();
-            islemler[typeof(T)].Enqueue(f => islem((T)f));
-            return this;
-        }
-
-        public static object Alan(object o, string ad) =>
-            o.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
-        public static T Kontrol<T>(Form f, string ad) => (T)Alan(f, ad);
-
-        public void Dispose() => zamanlayici.Dispose();
     }
 
     public class KurulumTests : IClassFixture<SqlExpressFixture>, IDisposable
@@ -107,35 +55,32 @@ namespace ObtaVel.Tests
             try { Directory.Delete(ayarKlasoru, true); } catch { }
         }
 
-        static void Doldur(Form f, string kontrol, string metin) => Pencereler.Kontrol<TextBox>(f, kontrol).Text = metin;
-        static void Bas(Form f, string dugme) => Pencereler.Kontrol<Button>(f, dugme).PerformClick();
+        static void Doldur(Form f, string kontrol, string metin) => Alan<TextBox>(f, kontrol).Text = metin;
 
         [Fact]
         public void Client_setup_saves_the_settings_and_completes_only_with_the_right_password()
         {
             string klasor = Path.Combine(ayarKlasoru, "OrtakDosyalar");
             Directory.CreateDirectory(klasor);
-            Action<fVeritabaniAyarlari, string> ayarla = (a, parola) =>
+            Action<Form, string> ayarla = (a, parola) =>
             {
                 Doldur(a, "tSunucu", "localhost," + f.Port);
                 Doldur(a, "tVeritabani", "master");
                 Doldur(a, "tKullaniciAdi", "sa");
                 Doldur(a, "tParola", parola);
                 Doldur(a, "tKlasor", klasor);
-                Bas(a, "bKaydet");
+                Tikla(a, "bKaydet");
             };
-            using (var p = new Pencereler().Acilinca<fVeritabaniAyarlari>(a => ayarla(a, "yanlis")).Acilinca<fVeritabaniAyarlari>(a => ayarla(a, StandInFixture.SaPassword)))
             using (var sihirbaz = new fIlkKurulum())
             {
                 sihirbaz.Show();
-                Pencereler.Kontrol<RadioButton>(sihirbaz, "rbDigerBilgisayar").Checked = true;
+                Alan<RadioButton>(sihirbaz, "rbDigerBilgisayar").Checked = true;
 
-                Bas(sihirbaz, "btnDevam");
-                Assert.Contains(p.Mesajlar, m => m.StartsWith("Kurulum doğrulanamadı."));
+                Assert.Contains(Yanitla(() => Tikla(sihirbaz, "btnDevam"), null, a => ayarla(a, "yanlis")), m => m.StartsWith("Kurulum doğrulanamadı."));
                 Assert.False(Settings.Default.IlkKurulumTamamlandi);
                 Assert.NotEqual(DialogResult.OK, sihirbaz.DialogResult);
 
-                Bas(sihirbaz, "btnDevam");
+                Yanitla(() => Tikla(sihirbaz, "btnDevam"), null, a => ayarla(a, StandInFixture.SaPassword));
                 Assert.Equal(DialogResult.OK, sihirbaz.DialogResult);
                 Assert.True(Settings.Default.IlkKurulumTamamlandi);
                 Assert.Equal(klasor, Settings.Default.DosyaDepolamaYolu);
@@ -153,41 +98,39 @@ namespace ObtaVel.Tests
         [Fact]
         public void Main_computer_setup_tells_that_SQL_Server_and_its_installer_are_not_here()
         {
-            using (var p = new Pencereler())
             using (var sihirbaz = new fIlkKurulum())
+            using (var kurulum = new fSqlKurulum())
             {
                 sihirbaz.Show();
-                Pencereler.Kontrol<RadioButton>(sihirbaz, "rbAnaBilgisayar").Checked = true;
-                Bas(sihirbaz, "btnDevam");
-                Assert.Contains(p.Mesajlar, m => m.StartsWith("SQL Server Express bu bilgisayarda bulunamadı."));
+                Alan<RadioButton>(sihirbaz, "rbAnaBilgisayar").Checked = true;
+                Assert.Contains(Yanitla(() => Tikla(sihirbaz, "btnDevam")), m => m.StartsWith("SQL Server Express bu bilgisayarda bulunamadı."));
                 Assert.NotEqual(DialogResult.OK, sihirbaz.DialogResult);
 
                 // The installer window asks for the licence first, then reports the missing installer.
-                using (var kurulum = new fSqlKurulum())
+                kurulum.Show();
+                var mesajlar = Yanitla(() =>
                 {
-                    kurulum.Show();
-                    Bas(kurulum, "btnKur");
-                    Pencereler.Kontrol<CheckBox>(kurulum, "chkLisans").Checked = true;
-                    Bas(kurulum, "btnKur");
-                    Assert.True(kurulum.Visible);
-                }
-                Assert.StartsWith("Devam etmek için SQL Server lisans", p.Mesajlar[p.Mesajlar.Count - 3]);
-                Assert.StartsWith("SQL Server kurulum sihirbazı açılamadı.\n\nSQL Server kurulum dosyası bulunamadı.", p.Mesajlar.Last());
+                    Tikla(kurulum, "btnKur");
+                    Alan<CheckBox>(kurulum, "chkLisans").Checked = true;
+                    Tikla(kurulum, "btnKur");
+                });
+                Assert.True(kurulum.Visible);
+                Assert.StartsWith("Devam etmek için SQL Server lisans", mesajlar[mesajlar.Count - 3]);
+                Assert.StartsWith("SQL Server kurulum sihirbazı açılamadı.\n\nSQL Server kurulum dosyası bulunamadı.", mesajlar.Last());
             }
         }
 
         /// <summary>Fills fSqlVeritabaniKurulum and presses its button; returns the form's result and what it said.</summary>
         static Tuple<DialogResult, List<string>> SqlKurulumu(string veritabani, string uygulamaParolasi)
         {
-            using (var p = new Pencereler())
             using (var kurulum = new fSqlVeritabaniKurulum())
             {
                 kurulum.Show();
                 Doldur(kurulum, "txtYoneticiParola", StandInFixture.SaPassword);
                 Doldur(kurulum, "txtUygulamaParola", uygulamaParolasi);
                 Doldur(kurulum, "txtVeritabani", veritabani);
-                Bas(kurulum, "btnKurulumuTamamla");
-                return Tuple.Create(kurulum.DialogResult, p.Mesajlar);
+                var mesajlar = Yanitla(() => Tikla(kurulum, "btnKurulumuTamamla"));
+                return Tuple.Create(kurulum.DialogResult, mesajlar);
             }
         }
 
@@ -223,15 +166,13 @@ namespace ObtaVel.Tests
 
             // The wizard hands the new database and password to the settings for this computer (.\SQLEXPRESS).
             VeritabaniAyarlari.Sunucu = "";
-            using (var p = new Pencereler())
             using (var ayarlar = new fVeritabaniAyarlari { IlkKurulumModu = true })
             {
                 ayarlar.KurulumTurunuAyarla(true);
                 ayarlar.YeniKurulumBilgileriniDoldur("FinaxFirma_Kurulum", "Uygulama.Parola1");
                 ayarlar.Show();
-                Assert.Equal(@".\SQLEXPRESS", Pencereler.Kontrol<TextBox>(ayarlar, "tSunucu").Text);
-                Bas(ayarlar, "bTest");
-                Assert.Equal(new[] { "SQL Server bağlantısı başarılı." }, p.Mesajlar);
+                Assert.Equal(@".\SQLEXPRESS", Alan<TextBox>(ayarlar, "tSunucu").Text);
+                Assert.Equal(new[] { "SQL Server bağlantısı başarılı." }, Yanitla(() => Tikla(ayarlar, "bTest")));
             }
         }
 
@@ -272,7 +213,7 @@ namespace ObtaVel.Tests
             using (var yardim = new fKurulumYardimi())
             {
                 yardim.Show();
-                var metin = Pencereler.Kontrol<RichTextBox>(yardim, "rtbYardim");
+                var metin = Alan<RichTextBox>(yardim, "rtbYardim");
                 Assert.StartsWith("FİNAXMATİK - KURULUM VE KULLANIM REHBERİ", metin.Text);
                 Assert.Contains(@"\\ANA-BILGISAYAR\FinaxMatikDosyalar", metin.Text);
                 Assert.Equal(0, metin.SelectionStart);

@@ -1,7 +1,5 @@
-using System;
-using System.Linq;
-using System.Windows.Forms;
 using Xunit;
+using static ObtaVel.Tests.Yardimci;
 
 namespace ObtaVel.Tests
 {
@@ -9,21 +7,6 @@ namespace ObtaVel.Tests
     {
         readonly StandInFixture f;
         public LoginTests(StandInFixture fixture) { f = fixture; }
-
-        /// <summary>Runs code that may show a MessageBox, closing each box it shows.</summary>
-        internal static T MesajlariKapat<T>(Func<T> islem)
-        {
-            using (var zamanlayici = new Timer { Interval = 100 })
-            {
-                zamanlayici.Tick += (s, e) =>
-                {
-                    foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(k => k.GetType().Name.Contains("MessageBox")).ToList())
-                        kutu.Close();
-                };
-                zamanlayici.Start();
-                return islem();
-            }
-        }
 
         [Fact]
         public void Admin_logs_in_to_a_new_company_and_a_wrong_password_does_not()
@@ -33,10 +16,10 @@ namespace ObtaVel.Tests
             {
                 Oturum.Clear();
                 AppCtx.Firma = null;
-                Assert.False(MesajlariKapat(() => giris.GirisYap(firma, "admin", "yanlis")));
+                Assert.Equal(new[] { "Kullanıcı adı veya şifre hatalı." }, Yanitla(() => Assert.False(giris.GirisYap(firma, "admin", "yanlis"))));
                 Assert.Null(AppCtx.Firma);
                 Assert.Equal(0, Oturum.KullaniciId);
-                Assert.False(MesajlariKapat(() => giris.GirisYap(firma, "admin", "")));
+                Assert.Equal(new[] { "Firma, kullanıcı adı ve şifre giriniz." }, Yanitla(() => Assert.False(giris.GirisYap(firma, "admin", ""))));
 
                 Assert.True(giris.GirisYap(firma, "admin", "admin"));
                 Assert.Equal(firma, AppCtx.Firma);

@@ -4,15 +4,14 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static ObtaVel.Tests.Yardimci;
 
 namespace ObtaVel.Tests
 {
     using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
-    using Timer = System.Windows.Forms.Timer;
 
     /// <summary>The program's settings and the customer display are static, so these tests run alone.</summary>
     [CollectionDefinition("TeklifSatis", DisableParallelization = true)]
@@ -33,43 +32,8 @@ namespace ObtaVel.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
         }
 
-        static T Alan<T>(object nesne, string ad) =>
-            (T)nesne.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(nesne);
-
-        static void Cagir(object nesne, string ad, params object[] args) =>
-            nesne.GetType().GetMethod(ad, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nesne, args);
-
-        /// <summary>
-        /// Runs the action; each message box it shows (a form on Mono) is answered with OK / Yes and
-        /// its text returned, each other dialog is handed to doldur once.
-        /// </summary>
-        static List<string> Yurut(Action islem, Action<Form> doldur = null)
-        {
-            var metinler = new List<string>();
-            var gorulen = new HashSet<Form>();
-            var zamanlayici = new Timer { Interval = 50 };
-            zamanlayici.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Visible || !f.Modal || !gorulen.Add(f)) continue;
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        metinler.Add(Alan<string>(f, "msgbox_text"));
-                        f.BeginInvoke((Action)(() => f.AcceptButton.PerformClick()));
-                    }
-                    else if (doldur != null)
-                        f.BeginInvoke((Action)(() => doldur(f)));
-                }
-            };
-            zamanlayici.Start();
-            try { islem(); }
-            finally { zamanlayici.Dispose(); }
-            return metinler;
-        }
-
         /// <summary>The quote's product picker in mode "5", searching for the text and taking what it finds.</summary>
-        static void UrunSec(string aranan, Action<Form> doldur = null)
+        static void UrunSec(string aranan, params Action<Form>[] doldur)
         {
             var secici = new fHizliButonUrunEkle();
             secici.brenkli.Text = "5";
@@ -77,7 +41,7 @@ namespace ObtaVel.Tests
             secici.Show();
             Alan<TextBox>(secici, "tUrunAra").Text = aranan;
             // The picker hands the barcode to the quote after it has closed (BeginInvoke).
-            Yurut(() => { Cagir(secici, "UrunSec"); Application.DoEvents(); }, doldur);
+            Yanitla(() => { Cagir(secici, "UrunSec"); Application.DoEvents(); }, null, doldur);
         }
 
         /// <summary>Each picked line's "Satır Ekle" button (column 12) moves it to the quote's list.</summary>
@@ -126,7 +90,7 @@ namespace ObtaVel.Tests
                     Alan<TextBox>(giris, "tUrunAd").Text = "Şeker 5 kg";
                     Alan<TextBox>(giris, "tAlisFiyat").Text = "80";
                     Alan<TextBox>(giris, "tSatisFiyat").Text = "120,50";
-                    Alan<Button>(giris, "bKaydet").PerformClick();
+                    Tikla(giris, "bKaydet");
                 });
                 var satirlar = Alan<DataGridView>(teklif, "gridsatislistesi");
                 Assert.Equal(0, satirlar.Rows.Count);
@@ -139,7 +103,7 @@ namespace ObtaVel.Tests
 
                 Alan<CheckBox>(teklif, "chEvrakNo").Checked = true;
                 Assert.Equal("C7" + (sayac + 1), teklif.tEvrakNo.Text);
-                var mesajlar = Yurut(() => Alan<Button>(teklif, "bbSatisf").PerformClick());
+                var mesajlar = Yanitla(() => Tikla(teklif, "bbSatisf"));
                 Assert.Equal(new[] { "Teklif Oluşturuldu" }, mesajlar);
             }
 
@@ -178,7 +142,7 @@ namespace ObtaVel.Tests
                 teklif.tbarkod.Text = "8690000000035";
                 teklif.bpAra.PerformClick();
                 SatirlariEkle(teklif);
-                Assert.Equal(new[] { "Sipariş Oluşturuldu" }, Yurut(() => Alan<Button>(teklif, "bbSatisf").PerformClick()));
+                Assert.Equal(new[] { "Sipariş Oluşturuldu" }, Yanitla(() => Tikla(teklif, "bbSatisf")));
             }
 
             using (var db = AppCtx.NewDb())
@@ -201,9 +165,9 @@ namespace ObtaVel.Tests
             using (var depo = new UrunDepo())
             {
                 depo.Show();
-                Alan<Button>(depo, "bStandart1").PerformClick();
+                Tikla(depo, "bStandart1");
                 Alan<TextBox>(depo, "tUrunGrupAd").Text = "Yan Depo";
-                Assert.Equal(new[] { "Depo Eklenmiştir" }, Yurut(() => Alan<Button>(depo, "bEkle").PerformClick()));
+                Assert.Equal(new[] { "Depo Eklenmiştir" }, Yanitla(() => Tikla(depo, "bEkle")));
                 string depoNo = numara.ToString("00");
                 using (var db = AppCtx.NewDb())
                 {
@@ -213,12 +177,12 @@ namespace ObtaVel.Tests
 
                 // Neither fUrunGiris nor fAyarlar is open to be refreshed.
                 Alan<TextBox>(depo, "tUrunGrupAd").Text = "Arka Depo";
-                Yurut(() => Alan<Button>(depo, "bGuncelle").PerformClick());
+                Yanitla(() => Tikla(depo, "bGuncelle"));
                 using (var db = AppCtx.NewDb())
                     Assert.Equal("Arka Depo", db.DepoGrup.Single(d => d.UrunDepoNo == depoNo).UrunDepoAd);
 
                 Assert.Equal(new[] { "Arka Depo deposunu silmek istiyor musunuz?", "Arka Depo deposu silindi." },
-                    Yurut(() => Alan<Button>(depo, "bSil").PerformClick()));
+                    Yanitla(() => Tikla(depo, "bSil")));
                 using (var db = AppCtx.NewDb())
                     Assert.False(db.DepoGrup.Any(d => d.UrunDepoNo == depoNo));
             }
@@ -238,7 +202,7 @@ namespace ObtaVel.Tests
                 depo.Show();
                 var liste = Alan<ListBox>(depo, "listUrunGrup");
                 liste.SelectedIndex = liste.FindStringExact("Kasiyer Deposu");
-                var mesajlar = Yurut(() => Alan<Button>(depo, "bSil").PerformClick());
+                var mesajlar = Yanitla(() => Tikla(depo, "bSil"));
                 Assert.Equal("Bu depo bazı kullanıcı kayıtlarında kullanılıyor, silinemez!", mesajlar.Last());
             }
             using (var db = AppCtx.NewDb())
@@ -265,11 +229,11 @@ namespace ObtaVel.Tests
 
         static void Iskonto(fSatis satis, string tur, string indirim)
         {
-            Alan<Button>(satis, "bIskonto").PerformClick();
+            Tikla(satis, "bIskonto");
             Alan<ComboBox>(satis, "cmbIskonto").SelectedItem = tur;
             Alan<TextBox>(satis, "tIskonto").Text = indirim;
-            Alan<Button>(satis, "bHesapla").PerformClick();
-            Alan<Button>(satis, "bIskontoUygula").PerformClick();
+            Tikla(satis, "bHesapla");
+            Tikla(satis, "bIskontoUygula");
         }
 
         static string[] SonSatir(fSatis satis)

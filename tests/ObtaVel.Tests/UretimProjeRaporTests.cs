@@ -7,11 +7,11 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Microsoft.Reporting.WinForms;
 using Xunit;
+using static ObtaVel.Tests.Yardimci;
 
 namespace ObtaVel.Tests
 {
@@ -48,33 +48,6 @@ namespace ObtaVel.Tests
             VeritabaniAyarlari.Parola = StandInFixture.SaPassword;
             AppCtx.Firma = FirmaFixture.Firma;
             Oturum.Set(1, "admin");
-        }
-
-        static T Alan<T>(object nesne, string ad) =>
-            (T)nesne.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(nesne);
-
-        static void Cagir(object nesne, string ad, params object[] args) =>
-            nesne.GetType().GetMethod(ad, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(nesne, args);
-
-        /// <summary>Runs the action, answering each message box it shows (a form on Mono) with OK / Yes; returns their texts.</summary>
-        static List<string> Yanitla(Action islem)
-        {
-            var metinler = new List<string>();
-            var yanitlanan = new HashSet<Form>();
-            var zamanlayici = new Timer { Interval = 50 };
-            zamanlayici.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible && yanitlanan.Add(f))
-                    {
-                        metinler.Add(Alan<string>(f, "msgbox_text"));
-                        f.AcceptButton.PerformClick();
-                    }
-            };
-            zamanlayici.Start();
-            try { islem(); }
-            finally { zamanlayici.Dispose(); }
-            return metinler;
         }
 
         static Urun UrunEkle(string ad, string birim, double alis)
@@ -186,11 +159,11 @@ namespace ObtaVel.Tests
             liste.SelectedIndex = 1;
             liste.SelectedIndex = 0;
             Assert.Equal(new[] { "Daire Satışı gelirini silmek istiyor musunuz?", "Bu gelir kalemi hareketlerde kullanılmış. Silme işlemi yapılamaz." },
-                Yanitla(() => Alan<Button>(form, "bSil").PerformClick()));
+                Yanitla(() => Tikla(form, "bSil")));
 
             liste.SelectedIndex = 1;
             Alan<TextBox>(form, "tProjeGelirAdi").Text = "Dükkan Kirası";
-            Yanitla(() => Alan<Button>(form, "bGuncelle").PerformClick());
+            Yanitla(() => Tikla(form, "bGuncelle"));
             Assert.True(form.IsDisposed);
             using (var db = AppCtx.NewDb())
                 Assert.Equal(new[] { "Daire Satışı", "Dükkan Kirası" },

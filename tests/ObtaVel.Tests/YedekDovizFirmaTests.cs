@@ -8,11 +8,11 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using MimeKit;
 using Mono.Security.X509;
 using Xunit;
+using static ObtaVel.Tests.Yardimci;
 
 namespace ObtaVel.Tests
 {
@@ -167,9 +167,7 @@ namespace ObtaVel.Tests
             OtomatikYedekleme.TumFirmalarinYedeginiKontrolEt();
             Assert.Empty(smtp.MailsTo("yetki@yetkisiz.test"));
 
-            List<string> kutular = GirisEkranindaTikla(firma, "bYedekYetkisi");
-
-            Assert.Equal(new[] { "Bilgi" }, kutular);
+            Assert.Equal(new[] { "Yedekleme yetkisi düzeltildi." }, GirisEkranindaTikla(firma, "bYedekYetkisi"));
             OtomatikYedekleme.TumFirmalarinYedeginiKontrolEt();
             Assert.Single(smtp.MailsTo("yetki@yetkisiz.test"));
         }
@@ -177,11 +175,10 @@ namespace ObtaVel.Tests
         [Fact]
         public void A_company_deleted_from_the_login_window_leaves_its_safety_backup_and_is_gone_from_the_list()
         {
-            string firma = Firma("Silinecek", "");
+            // The window lists the company by the name it was made with.
+            string firma = Firma("Silinecek Firma", "");
 
-            List<string> kutular = GirisEkranindaTikla(firma, "bFirmaSil");
-
-            Assert.Equal(new[] { "Firma Sil", "Bilgi" }, kutular);
+            Assert.Equal(new[] { "Silinecek Firma firması silinsin mi? Silmeden önce yedeği alınır.", "Firma silindi." }, GirisEkranindaTikla(firma, "bFirmaSil"));
             string yedek = Assert.Single(Directory.GetFiles(Path.Combine(f.DataDir, "C", "SQLYedek"), firma + "_SilmeOncesi_*.bak"));
             using (var c = f.Open())
             {
@@ -193,36 +190,23 @@ namespace ObtaVel.Tests
         }
 
         /// <summary>
-        /// Shows fLogin, picks the company and clicks the button; every message box is answered Yes/OK.
-        /// Returns the message boxes' captions, then the company list left in the window must not hold the company when it was deleted.
+        /// Shows fLogin, picks the company and clicks the button, answering what it asks; returns the message boxes'
+        /// texts. After a delete the window's company list must not hold the company.
         /// </summary>
         List<string> GirisEkranindaTikla(string firma, string buton)
         {
-            var kutular = new List<string>();
             using (var giris = new fLogin())
-            using (var zamanlayici = new Timer { Interval = 100 })
             {
-                zamanlayici.Tick += (s, e) =>
-                {
-                    foreach (Form kutu in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        kutular.Add(kutu.Text);
-                        kutu.DialogResult = kutu.Text == "Firma Sil" ? DialogResult.Yes : DialogResult.OK;
-                    }
-                };
-                zamanlayici.Start();
                 giris.Show();
                 Application.DoEvents();
                 var cmbFirma = Alan<ComboBox>(giris, "cmbFirma");
                 cmbFirma.SelectedItem = cmbFirma.Items.Cast<object>().Single(x => (string)x.GetType().GetProperty("Ad").GetValue(x) == firma);
-                Alan<Button>(giris, buton).PerformClick();
+                var mesajlar = Yanitla(() => Tikla(giris, buton));
                 if (buton == "bFirmaSil")
                     Assert.DoesNotContain(firma, cmbFirma.Items.Cast<object>().Select(x => (string)x.GetType().GetProperty("Ad").GetValue(x)));
+                return mesajlar;
             }
-            return kutular;
         }
-
-        static T Alan<T>(object o, string ad) => (T)o.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         [Fact]
         public void Rates_come_from_the_given_TCMB_xml_and_gold_from_the_given_json()
