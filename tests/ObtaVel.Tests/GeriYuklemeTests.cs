@@ -42,15 +42,10 @@ namespace ObtaVel.Tests
             }
         }
 
-        /// <summary>A company database made from the program's template, as a new company is.</summary>
-        void FirmaKur(string db) =>
-            Sql("master", "RESTORE DATABASE [" + db + "] FROM DISK = N'C:\\SQLYedek\\FinaxMatik_Sablon.bak' WITH MOVE N'BarkodDb' TO N'C:\\SQLData\\" + db +
-                ".mdf', MOVE N'BarkodDb_log' TO N'C:\\SQLData\\" + db + "_log.ldf'");
-
         string Yedekle(string db, string dosyaAdi)
         {
             string bak = Path.Combine(f.DataDir, dosyaAdi);
-            Sql("master", "BACKUP DATABASE [" + db + "] TO DISK = @d WITH INIT", "@d", bak);
+            Sql("master", "BACKUP DATABASE @db TO DISK = @d WITH INIT", "@db", db, "@d", bak);
             return bak;
         }
 
@@ -82,7 +77,7 @@ namespace ObtaVel.Tests
         public void Restore_brings_a_company_changed_after_its_backup_back_and_keeps_a_safety_backup()
         {
             const string firma = "FinaxFirma_GeriYukleme";
-            FirmaKur(firma);
+            f.SablondanKur(firma);
             string bak = Yedekle(firma, firma + "_20260115_093000.bak");
             Sql(firma, "UPDATE Kasalar SET KasAd = N'Yedekten sonra'");
 
@@ -102,8 +97,8 @@ namespace ObtaVel.Tests
         public void A_backup_of_another_database_is_refused_before_anything_changes()
         {
             const string firma = "FinaxFirma_Hedef", baska = "FinaxFirma_Baska";
-            FirmaKur(firma);
-            FirmaKur(baska);
+            f.SablondanKur(firma);
+            f.SablondanKur(baska);
             string bak = Yedekle(baska, baska + "_20260115_093000.bak");
             Sql(firma, "UPDATE Kasalar SET KasAd = N'Kalır'");
             int dosyalar = Directory.GetFiles(GuvenlikKlasoru).Length;
@@ -147,9 +142,9 @@ namespace ObtaVel.Tests
         public void Transfer_puts_a_single_user_backup_into_the_company_database_on_its_own_files()
         {
             const string firma = "FinaxFirma_Aktarim";
-            FirmaKur(firma);
+            f.SablondanKur(firma);
             // A backup of the single-user database (BarkodDb55.mdf in LocalDB).
-            FirmaKur("BarkodDb55");
+            f.SablondanKur("BarkodDb55");
             Sql("BarkodDb55", "UPDATE Kasalar SET KasAd = N'Tek kullanıcı kasası'");
             string bak = Yedekle("BarkodDb55", "BarkodDb55_20260115_093000.bak");
             object mdf = Sql("master", "SELECT physical_name FROM sys.master_files WHERE database_id = DB_ID(@n) AND type_desc = 'ROWS'", "@n", firma);

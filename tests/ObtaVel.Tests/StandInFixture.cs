@@ -61,6 +61,19 @@ namespace ObtaVel.Tests
             return c;
         }
 
+        /// <summary>A company database restored from the program's template backup, as a new company is made.</summary>
+        public void SablondanKur(string db)
+        {
+            using (var c = Open())
+            using (var komut = new SqlCommand(@"RESTORE DATABASE @db FROM DISK = N'C:\SQLYedek\FinaxMatik_Sablon.bak' WITH MOVE N'BarkodDb' TO @mdf, MOVE N'BarkodDb_log' TO @ldf", c))
+            {
+                komut.Parameters.AddWithValue("@db", db);
+                komut.Parameters.AddWithValue("@mdf", @"C:\SQLData\" + db + ".mdf");
+                komut.Parameters.AddWithValue("@ldf", @"C:\SQLData\" + db + "_log.ldf");
+                komut.ExecuteNonQuery();
+            }
+        }
+
         /// <summary>
         /// Points the program's settings at this server (multi-user, the finaxmatik login) and makes
         /// the company through the program's own YeniFirmaOlustur unless it exists; returns its database.
@@ -84,5 +97,16 @@ namespace ObtaVel.Tests
             try { if (!process.HasExited) process.Kill(); process.WaitForExit(5000); } catch { }
             try { Directory.Delete(DataDir, true); } catch { }
         }
+    }
+
+    /// <summary>The stand-in with one company database restored from the template, as sa (shared by the job tests).</summary>
+    public sealed class FirmaFixture : IDisposable
+    {
+        public const string Firma = "FinaxFirma_Uretim";
+        public readonly StandInFixture StandIn = new StandInFixture();
+
+        public FirmaFixture() => StandIn.SablondanKur(Firma);
+
+        public void Dispose() => StandIn.Dispose();
     }
 }

@@ -2,7 +2,6 @@ extern alias obtavel;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -16,22 +15,6 @@ using static ObtaVel.Tests.Yardimci;
 namespace ObtaVel.Tests
 {
     using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
-
-    /// <summary>The stand-in with one company database restored from the template, as sa (shared by the job tests).</summary>
-    public sealed class FirmaFixture : IDisposable
-    {
-        public const string Firma = "FinaxFirma_Uretim";
-        public readonly StandInFixture StandIn = new StandInFixture();
-
-        public FirmaFixture()
-        {
-            using (var c = StandIn.Open())
-                new SqlCommand(@"RESTORE DATABASE [" + Firma + @"] FROM DISK = N'C:\SQLYedek\FinaxMatik_Sablon.bak' WITH MOVE N'BarkodDb' TO N'C:\SQLData\" + Firma +
-                    @".mdf', MOVE N'BarkodDb_log' TO N'C:\SQLData\" + Firma + "_log.ldf'", c).ExecuteNonQuery();
-        }
-
-        public void Dispose() => StandIn.Dispose();
-    }
 
     /// <summary>The program's settings and signed-in user are static, so these tests run alone.</summary>
     [CollectionDefinition("UretimProjeRapor", DisableParallelization = true)]

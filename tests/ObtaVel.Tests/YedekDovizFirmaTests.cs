@@ -70,7 +70,6 @@ namespace ObtaVel.Tests
     [Collection("VeritabaniAyarlari")]
     public class YedekDovizFirmaTests : IClassFixture<StandInFixture>, IClassFixture<SmtpFixture>, IDisposable
     {
-        const string FinaxParola = "Fx.12345";
         readonly StandInFixture f;
         readonly SmtpFixture smtp;
         // The program's C:\SQLYedek\Otomatik folders (file names in the working folder on Mono) are the stand-in's, as start.sh links them.
@@ -83,13 +82,13 @@ namespace ObtaVel.Tests
             Process.Start("ln", "-sfn \"" + YedekKlasoru("") + "\" '" + Otomatik + "'").WaitForExit();
             Process.Start("ln", "-sfn \"" + YedekKlasoru("Loglar") + "\" '" + Loglar + "'").WaitForExit();
             using (var c = f.Open())
-                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.sql_logins WHERE name = N'finaxmatik') CREATE LOGIN [finaxmatik] WITH PASSWORD = N'" + FinaxParola + "', CHECK_POLICY = OFF", c).ExecuteNonQuery();
+                new SqlCommand("IF NOT EXISTS (SELECT 1 FROM sys.sql_logins WHERE name = N'finaxmatik') CREATE LOGIN [finaxmatik] WITH PASSWORD = N'Fx.12345', CHECK_POLICY = OFF", c).ExecuteNonQuery();
             // The main computer: SQL Server on this machine, named as the setup names it, at the stand-in's port.
             VeritabaniAyarlari.CokluKullanici = true;
             VeritabaniAyarlari.Sunucu = @".\SQLEXPRESS," + f.Port;
             VeritabaniAyarlari.Veritabani = "GarsaRex";
             VeritabaniAyarlari.KullaniciAdi = "finaxmatik";
-            VeritabaniAyarlari.Parola = FinaxParola;
+            VeritabaniAyarlari.Parola = "Fx.12345";
             Settings.Default.SmtpHost = "localhost";
             Settings.Default.SmtpPort = smtp.Port;
             Settings.Default.GmailUser = SmtpFixture.User;
