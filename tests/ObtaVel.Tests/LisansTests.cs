@@ -9,14 +9,14 @@ namespace ObtaVel.Tests
         private readonly Lic lic = new Lic();
 
         [Fact]
-        public void NonNumericKeyIsRefused()
+        public void Non_numeric_key_is_refused()
         {
             Assert.Equal(0, lic.GirilenLisansiKontrolEt("abc-123"));
             Assert.Equal(0, lic.GirilenLisansiKontrolEt(""));
         }
 
         [Fact]
-        public void DateCheckHoldsOnlyInsideTheRange()
+        public void Date_check_holds_only_inside_the_range()
         {
             DateTime bugun = DateTime.Today;
             Assert.True(lic.TarihKontrol(bugun.AddDays(-1), bugun.AddDays(1)));
@@ -26,7 +26,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void DemoEndsInTenDaysLongLicenceInTenYearsAndADateDecodesToTheDayEncoded()
+        public void Demo_ends_in_ten_days_long_licence_in_ten_years_and_a_date_decodes_to_the_day_encoded()
         {
             Assert.Equal(DateTime.Today.AddDays(10), lic.DemoTarihiOlustur());
             Assert.Equal(DateTime.Today.AddYears(10), lic.OnYillikTarihiOlustur());
@@ -37,7 +37,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void KeyThatDoesNotMatchTheReferenceIsRefused()
+        public void Key_that_does_not_match_the_reference_is_refused()
         {
             long referans = lic.EkrandaGoster();
             Assert.True(referans > 0);
@@ -46,7 +46,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void ReferenceIsTheCpuSumTimesTheDateFactor()
+        public void Reference_is_the_cpu_sum_times_the_date_factor()
         {
             DateTime bugun = DateTime.Today;
             Assert.Equal((bugun.Day + bugun.Month) * bugun.Year, lic.TarihFonksiyon());

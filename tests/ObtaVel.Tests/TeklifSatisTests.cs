@@ -13,12 +13,7 @@ namespace ObtaVel.Tests
 {
     using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
 
-    /// <summary>The program's settings and the customer display are static, so these tests run alone.</summary>
-    [CollectionDefinition("TeklifSatis", DisableParallelization = true)]
-    public class TeklifSatisKoleksiyonu { }
-
     /// <summary>Jobs 12-15: quote, warehouses, sale discount, customer display.</summary>
-    [Collection("TeklifSatis")]
     public class TeklifSatisTests : IClassFixture<FirmaFixture>
     {
         public TeklifSatisTests(FirmaFixture f)
@@ -57,7 +52,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Teklif_of_two_products_one_entered_through_fUrunGiris_saves_its_lines_and_header_and_moves_the_counter()
+        public void Quote_of_two_products_one_entered_through_fUrunGiris_saves_its_lines_and_header_and_moves_the_counter()
         {
             int sayac;
             using (var db = AppCtx.NewDb())
@@ -122,7 +117,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Siparis_hides_the_prices_and_saves_an_order_header_with_zero_totals()
+        public void Order_hides_the_prices_and_saves_an_order_header_with_zero_totals()
         {
             int sayac;
             using (var db = AppCtx.NewDb())
@@ -156,7 +151,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Depo_is_created_from_the_counter_renamed_and_deleted_when_opened_from_the_main_window()
+        public void Warehouse_is_created_from_the_counter_renamed_and_deleted_when_opened_from_the_main_window()
         {
             int numara;
             using (var db = AppCtx.NewDb())
@@ -189,7 +184,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Depo_delete_is_refused_while_a_user_uses_it()
+        public void Warehouse_delete_is_refused_while_a_user_uses_it()
         {
             using (var db = AppCtx.NewDb())
             {
@@ -244,7 +239,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Satis_discount_in_percent_then_cash_adds_negative_lines_and_totals_them()
+        public void Sale_discount_in_percent_then_cash_adds_negative_lines_and_totals_them()
         {
             using (var satis = SatisEkrani())
             {
@@ -263,7 +258,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Satis_discount_empty_is_zero_and_adds_no_line_and_non_numeric_keys_are_refused()
+        public void Empty_sale_discount_is_zero_and_adds_no_line_and_non_numeric_keys_are_refused()
         {
             using (var satis = SatisEkrani())
             {
@@ -283,7 +278,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Musteri_ekrani_follows_the_sale_lines_the_discount_and_the_clearing()
+        public void Customer_display_follows_the_sale_lines_the_discount_and_the_clearing()
         {
             using (var satis = SatisEkrani())
             {

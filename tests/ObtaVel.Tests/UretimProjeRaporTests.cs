@@ -16,11 +16,6 @@ namespace ObtaVel.Tests
 {
     using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
 
-    /// <summary>The program's settings and signed-in user are static, so these tests run alone.</summary>
-    [CollectionDefinition("UretimProjeRapor", DisableParallelization = true)]
-    public class UretimProjeRaporKoleksiyonu { }
-
-    [Collection("UretimProjeRapor")]
     public class UretimProjeRaporTests : IClassFixture<FirmaFixture>
     {
         public UretimProjeRaporTests(FirmaFixture f)
@@ -41,7 +36,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Talep_urun_secilip_kaydedilir_ve_uretim_ekraninda_listelenir()
+        public void Production_request_saves_the_picked_product_and_is_listed_on_the_production_screen()
         {
             var urun = UrunEkle("Talep Masası", "Adet", 100);
             using (var ana = new fUretimAna())
@@ -74,7 +69,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Talep_uretim_formunda_karsilanir_ve_arsive_alinir()
+        public void Production_request_is_fulfilled_in_the_production_form_and_archived()
         {
             var hammadde = UrunEkle("Kontrplak", "Adet", 30);
             string talepNo = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
@@ -123,7 +118,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Proje_gelir_kalemi_yeniden_adlandirilir_kullanilani_silinmez()
+        public void Project_income_item_is_renamed_and_a_used_one_is_not_deleted()
         {
             string projeNo = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (var db = AppCtx.NewDb())
@@ -154,7 +149,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Ana_menu_taksit_raporunu_rdlc_ile_satirlariyla_gosterir_tipi_uymayan_tabloyu_reddeder()
+        public void Main_window_opens_the_instalment_report_with_rpTaksit_showing_its_rows_and_a_table_of_other_types_is_refused()
         {
             using (var db = AppCtx.NewDb())
             {
@@ -194,7 +189,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void A4_onizleme_resmi_oranini_koruyarak_sayfaya_sigdirip_ortalar_yatayda_da()
+        public void A4_preview_fits_the_image_to_the_page_keeping_its_ratio_and_centres_it_in_landscape_too()
         {
             string dosya = Path.Combine(Path.GetTempPath(), "a4-" + Guid.NewGuid().ToString("N") + ".png");
             using (var resim = new Bitmap(2000, 1000))

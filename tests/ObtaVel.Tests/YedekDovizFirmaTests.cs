@@ -63,11 +63,6 @@ namespace ObtaVel.Tests
         }
     }
 
-    /// <summary>Classes that set the program's static database settings run one after another.</summary>
-    [CollectionDefinition("VeritabaniAyarlari")]
-    public class VeritabaniAyarlariCollection { }
-
-    [Collection("VeritabaniAyarlari")]
     public class YedekDovizFirmaTests : IClassFixture<StandInFixture>, IClassFixture<SmtpFixture>, IDisposable
     {
         readonly StandInFixture f;

@@ -3,10 +3,10 @@ using static ObtaVel.Tests.Yardimci;
 
 namespace ObtaVel.Tests
 {
-    public class LoginTests : IClassFixture<StandInFixture>
+    public class GirisTests : IClassFixture<StandInFixture>
     {
         readonly StandInFixture f;
-        public LoginTests(StandInFixture fixture) { f = fixture; }
+        public GirisTests(StandInFixture fixture) { f = fixture; }
 
         [Fact]
         public void Admin_logs_in_to_a_new_company_and_a_wrong_password_does_not()
