@@ -1,7 +1,5 @@
 extern alias obtavel;
 using System;
-using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Threading;

@@ -1,6 +1,5 @@
 extern alias obtavel;
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
