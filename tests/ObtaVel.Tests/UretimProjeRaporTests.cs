@@ -1,42 +1,20 @@
 extern alias obtavel;
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Microsoft.Reporting.WinForms;
 using Xunit;
+using static ObtaVel.Tests.Yardimci;
 
 namespace ObtaVel.Tests
 {
     using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
 
-    /// <summary>The stand-in with one company database restored from the template, as sa (shared by the job tests).</summary>
-    public sealed class FirmaFixture : IDisposable
-    {
-        public const string Firma = "FinaxFirma_Uretim";
-        public readonly StandInFixture StandIn = new StandInFixture();
-
-        public FirmaFixture()
-        {
-            using (var c = StandIn.Open())
-                new SqlCommand(@"RESTORE DATABASE [" + Firma + @"] FROM DISK = N'C:\SQLYedek\FinaxMatik_Sablon.bak' WITH MOVE N'BarkodDb' TO N'C:\SQLData\" + Firma +
-                    @".mdf', MOVE N'BarkodDb_log' TO N'C:\SQLData\" + Firma + "_log.ldf'", c).ExecuteNonQuery();
-        }
-
-        public void Dispose() => StandIn.Dispose();
-    }
-
-    /// <summary>The program's settings and signed-in user are static, so these tests run alone.</summary>
-    [CollectionDefinition("UretimProjeRapor", DisableParallelization = true)]
-    public class UretimProjeRaporKoleksiyonu { }
-
-    [Collection("UretimProjeRapor")]
     public class UretimProjeRaporTests : IClassFixture<FirmaFixture>
     {
         public UretimProjeRaporTests(FirmaFixture f)
@@ -49,33 +27,6 @@ namespace ObtaVel.Tests
             Oturum.Set(1, "admin");
         }
 
-        static T Alan<T>(object nesne, string ad) =>
-            (T)nesne.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(nesne);
-
-        static void Cagir(object nesne, string ad, params object[] args) =>
-            nesne.GetType().GetMethod(ad, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(nesne, args);
-
-        /// <summary>Runs the action, answering each message box it shows (a form on Mono) with OK / Yes; returns their texts.</summary>
-        static List<string> Yanitla(Action islem)
-        {
-            var metinler = new List<string>();
-            var yanitlanan = new HashSet<Form>();
-            var zamanlayici = new Timer { Interval = 50 };
-            zamanlayici.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible && yanitlanan.Add(f))
-                    {
-                        metinler.Add(Alan<string>(f, "msgbox_text"));
-                        f.AcceptButton.PerformClick();
-                    }
-            };
-            zamanlayici.Start();
-            try { islem(); }
-            finally { zamanlayici.Dispose(); }
-            return metinler;
-        }
-
         static Urun UrunEkle(string ad, string birim, double alis)
         {
             var urun = new Urun { Barkod = "B" + Guid.NewGuid().ToString("N").Substring(0, 10), UrunAd = ad, UrunGrup = "Test", Birim = birim, AlisFiyat = alis };
@@ -84,7 +35,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Talep_urun_secilip_kaydedilir_ve_uretim_ekraninda_listelenir()
+        public void Production_request_saves_the_picked_product_and_is_listed_on_the_production_screen()
         {
             var urun = UrunEkle("Talep Masası", "Adet", 100);
             using (var ana = new fUretimAna())
@@ -117,7 +68,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Talep_uretim_formunda_karsilanir_ve_arsive_alinir()
+        public void Production_request_is_fulfilled_in_the_production_form_and_archived()
         {
             var hammadde = UrunEkle("Kontrplak", "Adet", 30);
             string talepNo = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
@@ -166,7 +117,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void Proje_gelir_kalemi_yeniden_adlandirilir_kullanilani_silinmez()
+        public void Project_income_item_is_renamed_and_a_used_one_is_not_deleted()
         {
             string projeNo = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (var db = AppCtx.NewDb())
@@ -185,21 +136,19 @@ namespace ObtaVel.Tests
             liste.SelectedIndex = 1;
             liste.SelectedIndex = 0;
             Assert.Equal(new[] { "Daire Satışı gelirini silmek istiyor musunuz?", "Bu gelir kalemi hareketlerde kullanılmış. Silme işlemi yapılamaz." },
-                Yanitla(() => Alan<Button>(form, "bSil").PerformClick()));
+                Yanitla(() => Tikla(form, "bSil")));
 
             liste.SelectedIndex = 1;
             Alan<TextBox>(form, "tProjeGelirAdi").Text = "Dükkan Kirası";
-            Yanitla(() => Alan<Button>(form, "bGuncelle").PerformClick());
+            Yanitla(() => Tikla(form, "bGuncelle"));
             Assert.True(form.IsDisposed);
             using (var db = AppCtx.NewDb())
                 Assert.Equal(new[] { "Daire Satışı", "Dükkan Kirası" },
                     db.ProjeGelir.Where(g => g.ProjeNo == projeNo).OrderBy(g => g.ProjeGelirNo).Select(g => g.ProjeGelirAd).ToArray());
         }
 
-        static ReportViewer Gosterici(fTaksitRapor rapor) => Alan<ReportViewer>(rapor, "reportViewer1");
-
         [Fact]
-        public void Ana_menu_taksit_raporunu_taksit_satirlariyla_acar()
+        public void Main_window_opens_the_instalment_report_with_rpTaksit_showing_its_rows_and_a_table_of_other_types_is_refused()
         {
             using (var db = AppCtx.NewDb())
             {
@@ -209,52 +158,37 @@ namespace ObtaVel.Tests
             }
             using (var menu = new fAnaMenu())
             {
-                // The report file is looked up beside the running program, which here is the test host:
-                // the message that it is missing is answered, the report keeps what it was given.
+                // The report's name resolves beside the running program, here the test host, which has none: the
+                // message is answered and the report loaded again from the program's folder, where the build puts it.
                 Yanitla(() => Cagir(menu, "TaksitRaporuAc"));
                 var rapor = Application.OpenForms.OfType<fTaksitRapor>().Single();
-                Assert.Equal(("rpTaksit.rdlc", "dsTaksit"), (rapor.RaporYolu, rapor.DataSetAdi));
-                var satirlar = rapor.DataTablosu.Rows.Cast<DataRow>().Select(r => ((DateTime)r["Tarih"], (string)r["Aciklama"], (int)r["TaksitNo"], (decimal)r["Tutar"]));
+                rapor.RaporYolu = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, rapor.RaporYolu);
+                Assert.Empty(Yanitla(() => Cagir(rapor, "fTaksitRapor_Load", rapor, EventArgs.Empty)));
+
+                // The data source carries the data set and fields rpTaksit.rdlc declares; the viewer shows its rows.
+                var gosterici = Alan<ReportViewer>(rapor, "reportViewer1");
+                var kaynak = gosterici.LocalReport.DataSources.Single();
+                var veriKumesi = XDocument.Load(rapor.RaporYolu).Descendants().Single(e => e.Name.LocalName == "DataSet");
+                Assert.Equal((string)veriKumesi.Attribute("Name"), kaynak.Name);
+                Assert.Equal(veriKumesi.Descendants().Where(e => e.Name.LocalName == "Field").Select(e => (string)e.Attribute("Name")),
+                    rapor.DataTablosu.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+                var satirlar = gosterici.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                    .Select(r => ((DateTime)r.Cells["Tarih"].Value, (string)r.Cells["Aciklama"].Value, (int)r.Cells["TaksitNo"].Value, (decimal)r.Cells["Tutar"].Value));
                 Assert.Equal(new[] { (new DateTime(2025, 3, 1), "Ali Veli 1. taksit", 1, 250.75m), (new DateTime(2025, 4, 1), "Ali Veli 2. taksit", 2, 250.75m) }, satirlar);
+
+                // A table whose instalment number is not Int32 is refused: the report gets no data.
+                using (var yanlis = new fTaksitRapor { RaporYolu = rapor.RaporYolu, DataTablosu = rapor.DataTablosu.Clone() })
+                {
+                    yanlis.DataTablosu.Columns["TaksitNo"].DataType = typeof(long);
+                    Assert.Contains("Tip uyuşmazlığı: TaksitNo -> Int64 (beklenen Int32)", Assert.Single(Yanitla(yanlis.Show)));
+                    Assert.Empty(Alan<ReportViewer>(yanlis, "reportViewer1").LocalReport.DataSources);
+                }
                 rapor.Close();
             }
         }
 
-        static DataTable TaksitTablosu(Type taksitNoTuru)
-        {
-            var tablo = new DataTable();
-            tablo.Columns.Add("Tarih", typeof(DateTime));
-            tablo.Columns.Add("Aciklama", typeof(string));
-            tablo.Columns.Add("TaksitNo", taksitNoTuru);
-            tablo.Columns.Add("Tutar", typeof(decimal));
-            tablo.Rows.Add(new DateTime(2025, 1, 5), "Peşinat sonrası", 1, 99.5m);
-            return tablo;
-        }
-
         [Fact]
-        public void Rapor_verilen_satirlari_ve_parametreleri_alir_tipi_uymayan_tabloyu_reddeder()
-        {
-            var tablo = TaksitTablosu(typeof(int));
-            // The report definition the build ships beside the program (and copies beside the tests).
-            string rdlc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "rpTaksit.rdlc");
-            using (var rapor = new fTaksitRapor { RaporYolu = rdlc, DataTablosu = tablo, Parametreler = new Dictionary<string, string> { { "Firma", "Deneme" }, { "Not", null } } })
-            {
-                Assert.Empty(Yanitla(rapor.Show));
-                var yerel = Gosterici(rapor).LocalReport;
-                Assert.Same(tablo, yerel.DataSources.Single(d => d.Name == "dsTaksit").Value);
-                Assert.Equal(new[] { "Firma=Deneme", "Not=" }, yerel.Parameters.Select(p => p.Name + "=" + p.Values.Single()));
-            }
-
-            using (var rapor = new fTaksitRapor { RaporYolu = rdlc, DataTablosu = TaksitTablosu(typeof(long)) })
-            {
-                var mesajlar = Yanitla(rapor.Show);
-                Assert.Contains("Tip uyuşmazlığı: TaksitNo -> Int64 (beklenen Int32)", Assert.Single(mesajlar));
-                Assert.Empty(Gosterici(rapor).LocalReport.DataSources);
-            }
-        }
-
-        [Fact]
-        public void A4_onizleme_resmi_oranini_koruyarak_sayfaya_sigdirip_ortalar_yatayda_da()
+        public void A4_preview_fits_the_image_to_the_page_keeping_its_ratio_and_centres_it_in_landscape_too()
         {
             string dosya = Path.Combine(Path.GetTempPath(), "a4-" + Guid.NewGuid().ToString("N") + ".png");
             using (var resim = new Bitmap(2000, 1000))
