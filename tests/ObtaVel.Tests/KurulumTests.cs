@@ -13,6 +13,7 @@ using static ObtaVel.Tests.Yardimci;
 
 namespace ObtaVel.Tests
 {
+    using SqlFirmaYonetimi = obtavel::ObtaVel.SqlFirmaYonetimi;
     using VeritabaniAyarlari = obtavel::ObtaVel.VeritabaniAyarlari;
 
     /// <summary>
@@ -134,32 +135,32 @@ namespace ObtaVel.Tests
             }
         }
 
-        void TalnevelYok()
+        void FinaxmatikYok()
         {
             using (var c = f.Open())
-                new SqlCommand("IF SUSER_SID(N'talnevel') IS NOT NULL DROP LOGIN [talnevel]", c).ExecuteNonQuery();
+                new SqlCommand("IF SUSER_SID(N'finaxmatik') IS NOT NULL DROP LOGIN [finaxmatik]", c).ExecuteNonQuery();
         }
 
-        int TalnevelKasalar(string veritabani, string parola)
+        int FinaxmatikKasalar(string veritabani, string parola)
         {
-            using (var c = f.Open(veritabani, "talnevel", parola))
+            using (var c = f.Open(veritabani, "finaxmatik", parola))
                 return Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Kasalar", c).ExecuteScalar());
         }
 
         [Fact]
         public void SQL_setup_creates_the_database_from_the_template_and_the_login_with_its_rights()
         {
-            TalnevelYok();
+            FinaxmatikYok();
             var sonuc = SqlKurulumu("FinaxFirma_Kurulum", "Uygulama.Parola1");
             Assert.Equal("SQL veritabanı oluşturuldu.", sonuc.Item2.Last().Split('\n')[0]);
             Assert.Equal(DialogResult.OK, sonuc.Item1);
 
-            Assert.Equal(1, TalnevelKasalar("FinaxFirma_Kurulum", "Uygulama.Parola1"));
+            Assert.Equal(1, FinaxmatikKasalar("FinaxFirma_Kurulum", "Uygulama.Parola1"));
             using (var c = f.Open("FinaxFirma_Kurulum"))
             {
                 Assert.Equal("ONLINE", new SqlCommand("SELECT state_desc FROM sys.databases WHERE name = N'FinaxFirma_Kurulum'", c).ExecuteScalar());
                 Assert.Equal(3, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM sys.database_role_members m JOIN sys.database_principals r ON r.principal_id = m.role_principal_id " +
-                    "JOIN sys.database_principals u ON u.principal_id = m.member_principal_id WHERE u.name = N'talnevel' AND r.name IN (N'db_datareader', N'db_datawriter', N'db_backupoperator')", c).ExecuteScalar()));
+                    "JOIN sys.database_principals u ON u.principal_id = m.member_principal_id WHERE u.name = N'finaxmatik' AND r.name IN (N'db_datareader', N'db_datawriter', N'db_backupoperator')", c).ExecuteScalar()));
             }
             // The template's copy for the server is removed.
             Assert.Empty(Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "TalneVel", "SqlKurulum"), "TalneVel_Kurulum_*"));
@@ -174,12 +175,22 @@ namespace ObtaVel.Tests
                 Assert.Equal(@".\SQLEXPRESS", Alan<TextBox>(ayarlar, "tSunucu").Text);
                 Assert.Equal(new[] { "SQL Server bağlantısı başarılı." }, Yanitla(() => Tikla(ayarlar, "bTest")));
             }
+
+            // A company made afterwards is listed under the login the setup made, and admin logs in through it.
+            VeritabaniAyarlari.CokluKullanici = true;
+            VeritabaniAyarlari.Sunucu = @".\SQLEXPRESS";
+            VeritabaniAyarlari.KullaniciAdi = "finaxmatik";
+            VeritabaniAyarlari.Parola = "Uygulama.Parola1";
+            SqlFirmaYonetimi.YeniFirmaOlustur("SonraGelen");
+            Assert.Contains("FinaxFirma_SonraGelen", SqlFirmaYonetimi.FirmaVeritabanlariniGetir());
+            using (var giris = new fLogin())
+                Assert.True(giris.GirisYap("FinaxFirma_SonraGelen", "admin", "admin"));
         }
 
         [Fact]
         public void SQL_setup_resumes_with_the_existing_login_for_a_new_database_only_with_its_password()
         {
-            TalnevelYok();
+            FinaxmatikYok();
             Assert.Equal(DialogResult.OK, SqlKurulumu("FinaxFirma_Ilk", "Uygulama.Parola1").Item1);
 
             var yanlis = SqlKurulumu("FinaxFirma_Ikinci", "Baska.Parola22");
@@ -191,20 +202,20 @@ namespace ObtaVel.Tests
             var sonuc = SqlKurulumu("FinaxFirma_Ikinci", "Uygulama.Parola1");
             Assert.StartsWith("Yarım kalan veritabanı kurulumu tamamlandı.", sonuc.Item2.Last());
             Assert.Equal(DialogResult.OK, sonuc.Item1);
-            Assert.Equal(1, TalnevelKasalar("FinaxFirma_Ikinci", "Uygulama.Parola1"));
+            Assert.Equal(1, FinaxmatikKasalar("FinaxFirma_Ikinci", "Uygulama.Parola1"));
         }
 
         [Fact]
         public void SQL_setup_resumes_with_the_existing_database_by_creating_the_missing_login()
         {
-            TalnevelYok();
+            FinaxmatikYok();
             Assert.Equal(DialogResult.OK, SqlKurulumu("FinaxFirma_Mevcut", "Uygulama.Parola1").Item1);
-            TalnevelYok();
+            FinaxmatikYok();
 
             var sonuc = SqlKurulumu("FinaxFirma_Mevcut", "Yeni.Parola.333");
             Assert.StartsWith("SQL kullanıcısı oluşturuldu.", sonuc.Item2.Last());
             Assert.Equal(DialogResult.OK, sonuc.Item1);
-            Assert.Equal(1, TalnevelKasalar("FinaxFirma_Mevcut", "Yeni.Parola.333"));
+            Assert.Equal(1, FinaxmatikKasalar("FinaxFirma_Mevcut", "Yeni.Parola.333"));
         }
 
         [Fact]
