@@ -44,10 +44,13 @@ namespace ObtaVel.Tests
             return defter;
         }
 
-        /// <summary>Gelir Ekle or Gider Ekle, the customer picked in fCariSec, the amount typed, Ekle.</summary>
-        static List<string> CariKaydi(KasaDefteri defter, string dugme, string tutar)
+        /// <summary>
+        /// Gelir Ekle or Gider Ekle, the customer picked in fCariSec (its first row, after secmeden), the amount
+        /// typed, Ekle; questions answered as Yanitla does with hayir, the later windows by sonra.
+        /// </summary>
+        static List<string> CariKaydi(KasaDefteri defter, string dugme, string tutar, string hayir = Hayir, Action<Form> secmeden = null, params Action<Form>[] sonra)
         {
-            return Yanitla(() => Tikla(defter, dugme), Hayir,
+            return Yanitla(() => Tikla(defter, dugme), hayir, new Action<Form>[] {
                 form =>
                 {
                     var kasa = (fKasaGelirGider)form;
@@ -56,15 +59,23 @@ namespace ObtaVel.Tests
                     kasa.tNakit.Text = tutar;
                     Tikla(kasa, "bEkle");
                 },
-                secici => Cagir(secici, "gridSecListe_CellDoubleClick", Alan<DataGridView>(secici, "gridSecListe"), new DataGridViewCellEventArgs(0, 0)));
+                secici =>
+                {
+                    secmeden?.Invoke(secici);
+                    Cagir(secici, "gridSecListe_CellDoubleClick", Alan<DataGridView>(secici, "gridSecListe"), new DataGridViewCellEventArgs(0, 0));
+                } }.Concat(sonra).ToArray());
         }
 
         static int SatirNo(DataGridView grid, string odemeSekli) =>
             grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["OdemeSekli"].Value == odemeSekli).Index;
 
         /// <summary>Clicks the Sil button of the row, as KasaDefteri's grids take the click.</summary>
-        static List<string> SatirSil(KasaDefteri defter, DataGridView grid, string odemeSekli) =>
-            Yanitla(() => Cagir(defter, "KasaSil_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["SilButton"].Index, SatirNo(grid, odemeSekli))), Hayir);
+        static List<string> SatirSil(KasaDefteri defter, DataGridView grid, string odemeSekli, string hayir = Hayir, params Action<Form>[] sonra) =>
+            Yanitla(() => Cagir(defter, "KasaSil_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["SilButton"].Index, SatirNo(grid, odemeSekli))), hayir, sonra);
+
+        /// <summary>An account-movement screen as it shows: its header, then each row's type, debit and credit.</summary>
+        static string Hareketler(Form hareket) => Alan<Label>(hareket, "lHesap").Text + " | " + string.Join(", ",
+            Alan<DataGridView>(hareket, "gridHareketler").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["IslemTuru"].Value + " " + r.Cells["Borclar"].Value + "/" + r.Cells["Alacaklar"].Value));
 
         [Fact]
         public void Income_and_expense_against_a_customer_move_the_register_and_the_customer_ledger()
@@ -123,6 +134,88 @@ namespace ObtaVel.Tests
                     Assert.Equal(0.0, db.Kasalar.Single(k => k.KasaNo == "1").Bakiye);
                 }
                 Assert.Equal(0m.ToString("N2"), defter.tGuncelBakiye.Text);
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void Yeni_Cari_in_the_customer_picker_adds_the_customer_under_the_next_number_and_refuses_an_empty_name()
+        {
+            Firma("KasaYeniCari");
+            var defter = Defter();
+            try
+            {
+                var mesajlar = CariKaydi(defter, "bGiderEkle", "40", Hayir, secici => Tikla(secici, "bCariNoOlustur"),
+                    cari =>
+                    {
+                        Tikla(cari, "bKaydet");
+                        Alan<TextBox>(cari, "tCariAd").Text = "Deniz Yapı";
+                        Alan<TextBox>(cari, "tTelefon").Text = "02125550000";
+                        Tikla(cari, "bKaydet");
+                    });
+
+                Assert.Contains("Cari Adı Boş Olamaz!", mesajlar);
+                using (var db = AppCtx.NewDb())
+                {
+                    var yeni = db.Cariler.Single(c => c.CariAd == "Deniz Yapı");
+                    Assert.Equal("1", yeni.CariNo);
+                    Assert.Equal("02125550000", yeni.Telefon);
+                    Assert.Equal(2, db.Carino.Single().Carinumara);
+                    // The picker listed it first and handed it on: the expense is on its ledger.
+                    Assert.Equal(1, db.CariBakiye.Single().CariNo);
+                    Assert.Equal(-40.0, yeni.Bakiye);
+                }
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void Yes_to_the_check_shows_the_customer_movements_with_the_new_row_and_after_a_delete_without_it()
+        {
+            Firma("KasaHareket");
+            var defter = Defter();
+            try
+            {
+                string gorulen = null;
+                CariKaydi(defter, "bGelirEkle", "250");
+                CariKaydi(defter, "bGiderEkle", "100", null, null, h => gorulen = Hareketler(h));
+                Assert.Equal("Ahmet Yılmaz   Bakiye: " + 150.0.ToString("N2") + "   Kullanıcı: admin | Kasa-Cari İşlemi 0/250, Kasa-Cari İşlemi 100/0", gorulen);
+
+                SatirSil(defter, defter.gridBankaListe, "Kasa-Cari İşlemi", null, h => gorulen = Hareketler(h));
+                Assert.Equal("Ahmet Yılmaz   Bakiye: " + (-100.0).ToString("N2") + "   Kullanıcı: admin | Kasa-Cari İşlemi 100/0", gorulen);
+            }
+            finally { defter.Close(); }
+        }
+
+        [Fact]
+        public void Bank_card_and_staff_movements_show_only_that_accounts_rows_in_date_order()
+        {
+            Firma("KasaHesaplar");
+            using (var db = AppCtx.NewDb())
+            {
+                db.Bankalar.Add(new Bankalar { BankaNo = "5", BankaAd = "Ziraat", Bakiye = 300 });
+                db.KKartlar.Add(new KKartlar { KKartKodNo = "6", KKartAd = "Şirket Kartı", Bakiye = -80 });
+                db.Personeller.Add(new Personeller { PersNo = "7", PersAd = "Ali Veli", Bakiye = 20 });
+                db.BankaBakiye.Add(new BankaBakiye { BankaNo = 5, IslemTuru = "ikinci", Tarih = new DateTime(2026, 3, 2), Borclar = 0, Alacaklar = 100 });
+                db.BankaBakiye.Add(new BankaBakiye { BankaNo = 5, IslemTuru = "birinci", Tarih = new DateTime(2026, 3, 1), Borclar = 0, Alacaklar = 200 });
+                db.BankaBakiye.Add(new BankaBakiye { BankaNo = 8, IslemTuru = "başka banka", Tarih = new DateTime(2026, 3, 1), Borclar = 5, Alacaklar = 0 });
+                db.KKBakiye.Add(new KKBakiye { KartKodNo = 6, IslemTuru = "kart", Tarih = new DateTime(2026, 3, 1), Borclar = 80, Alacaklar = 0 });
+                db.PersBakiye.Add(new PersBakiye { PersNo = 7, IslemTuru = "avans", Tarih = new DateTime(2026, 3, 1), Borclar = 0, Alacaklar = 20 });
+                db.SaveChanges();
+            }
+            var defter = Defter();
+            try
+            {
+                var gorulen = new List<string>();
+                Action<Form> oku = h => gorulen.Add(Hareketler(h));
+                Yanitla(() =>
+                {
+                    Cagir(defter, "SilmeSonrasiHesapAc", "Kasa-Banka İşlemi", "5", "Ziraat");
+                    Cagir(defter, "SilmeSonrasiHesapAc", "Kasa-Kart İşlemi", "6", "Şirket Kartı");
+                    Cagir(defter, "SilmeSonrasiHesapAc", "Kasa-Personel İşlemi", "7", "Ali Veli");
+                }, null, oku, oku, oku);
+                string Baslik(string ad, double bakiye) => ad + "   Bakiye: " + bakiye.ToString("N2") + "   Kullanıcı: admin | ";
+                Assert.Equal(new[] { Baslik("Ziraat", 300) + "birinci 0/200, ikinci 0/100", Baslik("Şirket Kartı", -80) + "kart 80/0", Baslik("Ali Veli", 20) + "avans 0/20" }, gorulen);
             }
             finally { defter.Close(); }
         }

@@ -174,6 +174,16 @@ namespace ObtaVel.Tests
                 using (var db = AppCtx.NewDb())
                     Assert.Equal("Arka Depo", db.DepoGrup.Single(d => d.UrunDepoNo == depoNo).UrunDepoAd);
 
+                // After another warehouse is deleted, the list shows the renamed one as it is stored.
+                Tikla(depo, "bStandart1");
+                Alan<TextBox>(depo, "tUrunGrupAd").Text = "Geçici Depo";
+                Yanitla(() => Tikla(depo, "bEkle"));
+                Yanitla(() => Tikla(depo, "bSil"));
+                var liste = Alan<ListBox>(depo, "listUrunGrup");
+                Assert.Contains("Arka Depo", liste.Items.Cast<object>().Select(liste.GetItemText));
+                Assert.DoesNotContain("Geçici Depo", liste.Items.Cast<object>().Select(liste.GetItemText));
+
+                liste.SelectedIndex = liste.FindStringExact("Arka Depo");
                 Assert.Equal(new[] { "Arka Depo deposunu silmek istiyor musunuz?", "Arka Depo deposu silindi." },
                     Yanitla(() => Tikla(depo, "bSil")));
                 using (var db = AppCtx.NewDb())
