@@ -133,6 +133,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
         public void RunBatch(string sql, TokenWriter tw)
         {
             w = tw;
+            if (Trace) Console.Error.WriteLine("[batch] " + sql);
             vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
             Guarded(() => ExecList(Parser.Parse(sql)));
             w.Done(w.HadError ? 0x0002 : 0, 0, 0);
@@ -186,6 +187,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                     SqlType t; object v = r.Value(out t);
                     ps.Add(Tuple.Create(name, t, v));
                 }
+                if (Trace) Console.Error.WriteLine("[rpc] " + proc + ": " + string.Join(", ", ps.Select(p => p.Item1 + "=" + p.Item3)));
                 string pn = proc.ToLowerInvariant();
                 if (pn.StartsWith("sys.")) pn = pn.Substring(4);
                 if (pn.StartsWith("[sys].")) pn = pn.Substring(6);
