@@ -260,7 +260,7 @@ CREATE TABLE IF NOT EXISTS __databases(database_id INTEGER PRIMARY KEY, name TEX
                 SetDb(name, "logical_data", "BarkodDb");
                 SetDb(name, "logical_log", "BarkodDb_log");
                 string target = @"C:\SQLYedek\FinaxMatik_Sablon.bak";
-                s.RunBatch("BACKUP DATABASE [" + name + "] TO DISK = N'" + target + "' WITH INIT", w);
+                s.RunBatch("BACKUP DATABASE [" + name + "] TO DISK = @hedef WITH INIT", w, Tuple.Create("@hedef", (object)target));
                 s.RunBatch("DROP DATABASE [" + name + "]", w);
                 string made = MapPath(target);
                 // The backup names the database as the template's logical name.

@@ -130,11 +130,13 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
 
         // ---------------- entry points ----------------
 
-        public void RunBatch(string sql, TokenWriter tw)
+        /// <summary>parameters: name and value, as sp_executesql's reach the batch.</summary>
+        public void RunBatch(string sql, TokenWriter tw, params Tuple<string, object>[] parameters)
         {
             w = tw;
             if (Trace) Console.Error.WriteLine("[batch] " + sql);
             vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
+            foreach (var p in parameters) vars[p.Item1] = new Var { Type = new SqlType(), Value = p.Item2 };
             Guarded(() => ExecList(Parser.Parse(sql)));
             w.Done(w.HadError ? 0x0002 : 0, 0, 0);
         }
