@@ -390,20 +390,10 @@ namespace SqlServerStandIn
             switch (type)
             {
                 case 0x26: { int l = U8(); t = SqlType.Parse(l == 1 ? "tinyint" : l == 2 ? "smallint" : l == 4 ? "int" : "bigint"); int n = U8(); return n == 0 ? null : (object)ReadInt(n); }
-                case 0x30: t = SqlType.Parse("tinyint"); return ReadInt(1);
-                case 0x34: t = SqlType.Parse("smallint"); return ReadInt(2);
-                case 0x38: t = SqlType.Parse("int"); return ReadInt(4);
-                case 0x7F: t = SqlType.Parse("bigint"); return ReadInt(8);
-                case 0x32: t = SqlType.Parse("bit"); return (long)U8();
                 case 0x68: { U8(); t = SqlType.Parse("bit"); int n = U8(); return n == 0 ? null : (object)(long)U8(); }
-                case 0x3E: t = SqlType.Parse("float"); { var d = BitConverter.ToDouble(B, P); P += 8; return d; }
-                case 0x3B: t = SqlType.Parse("real"); { var d = BitConverter.ToSingle(B, P); P += 4; return (double)d; }
                 case 0x6D: { U8(); t = SqlType.Parse("float"); int n = U8(); if (n == 0) return null; double d = n == 4 ? BitConverter.ToSingle(B, P) : BitConverter.ToDouble(B, P); P += n; return d; }
-                case 0x6E: { U8(); t = SqlType.Parse("money"); int n = U8(); if (n == 0) return null; return ReadMoney(n); }
-                case 0x3C: t = SqlType.Parse("money"); return ReadMoney(8);
                 case 0x6F: { U8(); t = SqlType.Parse("datetime"); int n = U8(); if (n == 0) return null; return ReadDateTime(n); }
-                case 0x3D: t = SqlType.Parse("datetime"); return ReadDateTime(8);
-                case 0x6A: case 0x6C:
+                case 0x6C:
                     {
                         U8(); int prec = U8(), scale = U8(); t = SqlType.Parse("decimal(" + prec + "," + scale + ")");
                         int n = U8(); if (n == 0) return null;
@@ -413,47 +403,27 @@ namespace SqlServerStandIn
                         decimal v = new decimal(parts[0], parts[1], parts[2], sign == 0, (byte)scale);
                         return (double)v;
                     }
-                case 0x24: { U8(); t = SqlType.Parse("uniqueidentifier"); int n = U8(); if (n == 0) return null; return new Guid(Bytes(16)).ToString().ToUpperInvariant(); }
-                case 0x28: { t = SqlType.Parse("date"); int n = U8(); if (n == 0) return null; return Values.FormatDateTime(new DateTime(1, 1, 1).AddDays(ReadInt(3))); }
-                case 0x29: case 0x2A: case 0x2B:
+                case 0x29: case 0x2A:
                     {
                         int scale = U8(); int n = U8();
-                        t = SqlType.Parse(type == 0x29 ? "time(" + scale + ")" : type == 0x2A ? "datetime2(" + scale + ")" : "datetimeoffset(" + scale + ")");
+                        t = SqlType.Parse(type == 0x29 ? "time(" + scale + ")" : "datetime2(" + scale + ")");
                         if (n == 0) return null;
                         int tl = scale <= 2 ? 3 : scale <= 4 ? 4 : 5;
                         long units = ReadInt(tl);
                         long ticks = units * (long)Math.Pow(10, 7 - scale);
                         if (type == 0x29) return Values.FormatTime(new TimeSpan(ticks));
                         long days = ReadInt(3);
-                        if (type == 0x2B) P += 2;
                         return Values.FormatDateTime(new DateTime(1, 1, 1).AddDays(days).AddTicks(ticks));
                     }
-                case 0xE7: case 0xEF: case 0xA7: case 0xAF:
+                case 0xE7:
                     {
                         int max = U16(); Bytes(5);
-                        bool uni = type == 0xE7 || type == 0xEF;
-                        t = SqlType.Parse((uni ? "nvarchar" : "varchar") + (max == 0xFFFF ? "(max)" : "(" + (uni ? max / 2 : max) + ")"));
+                        t = SqlType.Parse("nvarchar" + (max == 0xFFFF ? "(max)" : "(" + max / 2 + ")"));
                         byte[] raw;
                         if (max == 0xFFFF) raw = Plp();
                         else { int n = U16(); raw = n == 0xFFFF ? null : Bytes(n); }
                         if (raw == null) return null;
-                        return uni ? Encoding.Unicode.GetString(raw) : Encoding.GetEncoding(1252).GetString(raw);
-                    }
-                case 0xA5: case 0xAD:
-                    {
-                        int max = U16();
-                        t = SqlType.Parse("varbinary" + (max == 0xFFFF ? "(max)" : "(" + max + ")"));
-                        if (max == 0xFFFF) return Plp();
-                        int n = U16(); return n == 0xFFFF ? null : Bytes(n);
-                    }
-                case 0x63: case 0x23: case 0x22:
-                    {
-                        I32(); if (type != 0x22) Bytes(5);
-                        t = SqlType.Parse(type == 0x22 ? "varbinary(max)" : "nvarchar(max)");
-                        int n = I32(); if (n == -1) return null;
-                        var raw = Bytes(n);
-                        if (type == 0x22) return raw;
-                        return type == 0x63 ? Encoding.Unicode.GetString(raw) : Encoding.GetEncoding(1252).GetString(raw);
+                        return Encoding.Unicode.GetString(raw);
                     }
             }
             throw new SqlError(8016, "The incoming RPC parameter type 0x" + type.ToString("X2") + " is not supported by the stand-in.");
@@ -468,18 +438,10 @@ namespace SqlServerStandIn
             return v;
         }
 
-        object ReadMoney(int n)
-        {
-            long v = n == 4 ? BitConverter.ToInt32(B, P) : ((long)BitConverter.ToInt32(B, P) << 32) | BitConverter.ToUInt32(B, P + 4);
-            P += n;
-            return v / 10000.0;
-        }
-
         object ReadDateTime(int n)
         {
-            DateTime d;
-            if (n == 4) { int days = BitConverter.ToUInt16(B, P); int mins = BitConverter.ToUInt16(B, P + 2); d = new DateTime(1900, 1, 1).AddDays(days).AddMinutes(mins); }
-            else { int days = BitConverter.ToInt32(B, P); uint t300 = BitConverter.ToUInt32(B, P + 4); d = new DateTime(1900, 1, 1).AddDays(days).AddMilliseconds(Math.Round(t300 * 10 / 3.0)); }
+            int days = BitConverter.ToInt32(B, P); uint t300 = BitConverter.ToUInt32(B, P + 4);
+            DateTime d = new DateTime(1900, 1, 1).AddDays(days).AddMilliseconds(Math.Round(t300 * 10 / 3.0));
             P += n;
             return Values.FormatDateTime(d);
         }
@@ -566,15 +528,9 @@ namespace SqlServerStandIn
                 case "bigint": U8(0x26); U8(8); break;
                 case "bit": U8(0x68); U8(1); break;
                 case "float": U8(0x6D); U8(8); break;
-                case "real": U8(0x6D); U8(4); break;
                 case "decimal": U8(0x6A); U8(17); U8(t.Precision); U8(t.Scale); break;
                 case "datetime": U8(0x6F); U8(8); break;
-                case "datetime2": U8(0x2A); U8(7); break;
-                case "date": U8(0x28); break;
                 case "time": U8(0x29); U8(7); break;
-                case "uniqueidentifier": U8(0x24); U8(16); break;
-                case "varbinary":
-                    U8(0xA5); U16(t.IsMax ? 0xFFFF : t.Length); break;
                 default:
                     U8(0xE7); U16(t.IsMax ? 0xFFFF : t.Length * 2); Raw(Collation); break;
             }
@@ -601,7 +557,6 @@ namespace SqlServerStandIn
                     }
                 case "bit": if (isNull) U8(0); else { U8(1); U8(Values.ToLong(v) != 0 ? 1 : 0); } return;
                 case "float": if (isNull) U8(0); else { U8(8); Raw(BitConverter.GetBytes(Values.ToDouble(v))); } return;
-                case "real": if (isNull) U8(0); else { U8(4); Raw(BitConverter.GetBytes((float)Values.ToDouble(v))); } return;
                 case "decimal":
                     {
                         if (isNull) { U8(0); return; }
@@ -622,34 +577,9 @@ namespace SqlServerStandIn
                         U8(8); I32(days); Raw(BitConverter.GetBytes(ticks));
                         return;
                     }
-                case "datetime2":
-                    {
-                        if (isNull) { U8(0); return; }
-                        DateTime d = Values.ToDateTime(v);
-                        U8(8); WriteN(d.TimeOfDay.Ticks, 5); WriteN((long)(d.Date - DateTime.MinValue).TotalDays, 3);
-                        return;
-                    }
-                case "date":
-                    {
-                        if (isNull) { U8(0); return; }
-                        DateTime d = Values.ToDateTime(v);
-                        U8(3); WriteN((long)(d.Date - DateTime.MinValue).TotalDays, 3);
-                        return;
-                    }
                 case "time":
                     if (isNull) { U8(0); return; }
                     U8(5); WriteN(Values.ToTime(v).Ticks, 5); return;
-                case "uniqueidentifier":
-                    if (isNull) { U8(0); return; }
-                    U8(16); Raw(Guid.Parse(v.ToString()).ToByteArray()); return;
-                case "varbinary":
-                    {
-                        byte[] b = isNull ? null : v as byte[] ?? Encoding.UTF8.GetBytes(v.ToString());
-                        if (t.IsMax) Plp(b);
-                        else if (b == null) U16(0xFFFF);
-                        else { U16(b.Length); Raw(b); }
-                        return;
-                    }
                 default:
                     {
                         byte[] b = isNull ? null : Encoding.Unicode.GetBytes(Values.ToText(v));
