@@ -140,19 +140,11 @@ CREATE TABLE IF NOT EXISTS __databases(database_id INTEGER PRIMARY KEY, name TEX
 
         public static bool LoginExists(string login) => Query("SELECT 1 FROM __logins WHERE name = @n", "@n", login).Count > 0;
 
-        public static void CreateLogin(string name, string pw, string defaultDb)
+        public static void CreateLogin(string name, string pw)
         {
             if (LoginExists(name)) throw new SqlError(15025, "The server principal '" + name + "' already exists.");
             var sid = Guid.NewGuid().ToByteArray();
-            Exec("INSERT INTO __logins(name, hash, sid, default_db, create_date) VALUES (@n, @h, @s, @d, @c)", "@n", name, "@h", Hash(name, pw), "@s", sid, "@d", defaultDb ?? "master", "@c", Values.FormatDateTime(DateTime.Now));
-        }
-
-        public static void AlterLogin(string name, string pw, bool? disabled, bool? sysadmin)
-        {
-            if (!LoginExists(name)) throw new SqlError(15151, "Cannot alter the login '" + name + "', because it does not exist or you do not have permission.");
-            if (pw != null) Exec("UPDATE __logins SET hash = @h WHERE name = @n", "@h", Hash(name, pw), "@n", name);
-            if (disabled != null) Exec("UPDATE __logins SET disabled = @d WHERE name = @n", "@d", disabled.Value ? 1 : 0, "@n", name);
-            if (sysadmin != null) Exec("UPDATE __logins SET sysadmin = @d WHERE name = @n", "@d", sysadmin.Value ? 1 : 0, "@n", name);
+            Exec("INSERT INTO __logins(name, hash, sid, default_db, create_date) VALUES (@n, @h, @s, @d, @c)", "@n", name, "@h", Hash(name, pw), "@s", sid, "@d", "master", "@c", Values.FormatDateTime(DateTime.Now));
         }
 
         public static void DropLogin(string name) => Exec("DELETE FROM __logins WHERE name = @n", "@n", name);

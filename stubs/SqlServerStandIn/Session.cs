@@ -23,14 +23,12 @@ namespace SqlServerStandIn
         readonly Dictionary<string, SqliteConnection> conns = new Dictionary<string, SqliteConnection>(StringComparer.OrdinalIgnoreCase);
         readonly HashSet<string> closed = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         int tranCount; long tranId; static long nextTran = 1;
-        long rowCount; bool noCount;
+        long rowCount;
         SqlError lastError;
         TokenWriter w;
 
         class Var { public SqlType Type; public object Value; }
         Dictionary<string, Var> vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
-        class ReturnSignal : Exception { }
-        class BreakSignal : Exception { }
 
         public Session(string login)
         {
@@ -125,7 +123,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
         {
             if (tranCount > 0) { RollbackAll(); }
             Database = loginDb;
-            noCount = false;
         }
 
         // ---------------- entry points ----------------
@@ -144,7 +141,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
         void Guarded(Action a)
         {
             try { a(); }
-            catch (ReturnSignal) { }
             catch (SqlError e) { w.Error(e.Number, e.State, e.Class, e.Message); }
             catch (SqliteException e) { w.Error(SqliteNumber(e), 1, 16, SqliteMessage(e)); }
             catch (Exception e) { w.Error(50000, 1, 16, e.GetType().Name + ": " + e.Message); Console.Error.WriteLine(e); }
@@ -179,7 +175,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
             {
                 string proc;
                 int nameLen = r.U16();
-                if (nameLen == 0xFFFF) { int id = r.U16(); proc = id == 10 ? "sp_executesql" : id == 13 ? "sp_prepexec" : "proc#" + id; }
+                if (nameLen == 0xFFFF) { int id = r.U16(); proc = id == 10 ? "sp_executesql" : "proc#" + id; }
                 else { r.P -= 2; proc = r.UsVarChar(); }
                 r.U16(); // option flags
                 var ps = new List<Tuple<string, SqlType, object>>();
@@ -191,8 +187,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 }
                 if (Trace) Console.Error.WriteLine("[rpc] " + proc + ": " + string.Join(", ", ps.Select(p => p.Item1 + "=" + p.Item3)));
                 string pn = proc.ToLowerInvariant();
-                if (pn.StartsWith("sys.")) pn = pn.Substring(4);
-                if (pn.StartsWith("[sys].")) pn = pn.Substring(6);
                 if (pn == "sp_executesql")
                 {
                     vars = new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
@@ -218,9 +212,8 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 switch (type)
                 {
                     case 5: BeginTran(); break;
-                    case 7: CommitTran(); if (m.Length > p + 3 && (m[m.Length - 1] & 1) != 0) { } break;
+                    case 7: CommitTran(); break;
                     case 8: RollbackTran(); break;
-                    case 9: break;
                     default: throw new SqlError(50000, "Unsupported transaction request " + type);
                 }
             });
@@ -275,12 +268,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 else if (i.Else != null) Exec(i.Else);
                 return;
             }
-            if (s is WhileStmt wh)
-            {
-                try { for (int n = 0; n < 1000000 && Condition(wh.Cond); n++) Exec(wh.Body); }
-                catch (BreakSignal) { }
-                return;
-            }
             if (s is TryStmt tr)
             {
                 var saved = w; var inner = new TokenWriter { InProc = w.InProc };
@@ -301,12 +288,11 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
             string head = t[0].Up ?? "";
             switch (head)
             {
-                case "SELECT": case "WITH": Select(t); return;
-                case "INSERT": case "UPDATE": case "DELETE": case "MERGE": Dml(t, head); return;
-                case "TRUNCATE": Dml(Lexer.Tokens("DELETE FROM").Concat(t.Skip(2)).ToList(), "DELETE"); return;
+                case "SELECT": Select(t); return;
+                case "INSERT": case "UPDATE": case "DELETE": Dml(t, head); return;
                 case "DECLARE": Declare(t); return;
                 case "SET": Set(t); return;
-                case "EXEC": case "EXECUTE": ExecStatement(t); return;
+                case "EXEC": ExecStatement(t); return;
                 case "USE":
                     {
                         string e = UseDatabase(t[1].Text, w);
@@ -315,29 +301,10 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                     }
                 case "THROW":
                     {
-                        if (t.Count == 1) { if (lastError != null) throw lastError; throw new SqlError(10704, "To rethrow an error, a THROW statement must be used inside a CATCH block."); }
                         var args = Translator.SplitTop(t, 1, t.Count);
                         throw new SqlError((int)Values.ToLong(Eval(args[0])), Values.ToText(Eval(args[1])), (int)Values.ToLong(Eval(args[2])), 16);
                     }
-                case "RAISERROR":
-                    {
-                        int close = t.FindLastIndex(x => x.IsOp(")"));
-                        var args = Translator.SplitTop(t, 2, close);
-                        string msg = Values.ToText(Eval(args[0]));
-                        int sev = (int)Values.ToLong(Eval(args[1])), st = (int)Values.ToLong(Eval(args[2]));
-                        if (sev >= 11) throw new SqlError(50000, msg, st, sev);
-                        w.Info(50000, st, sev, msg);
-                        return;
-                    }
-                case "PRINT": w.Info(0, 1, 0, Values.ToText(Eval(t.Skip(1).ToList()) ?? "")); return;
-                case "RETURN": throw new ReturnSignal();
-                case "BREAK": throw new BreakSignal();
-                case "CONTINUE": return;
-                case "BEGIN": BeginTran(); return;
-                case "COMMIT": CommitTran(); return;
-                case "ROLLBACK": RollbackTran(); return;
-                case "SAVE": return;
-                case "GRANT": case "DENY": case "REVOKE": return;
+                case "GRANT": return;
                 case "CREATE": Create(t); return;
                 case "ALTER": Alter(t); return;
                 case "DROP": Drop(t); return;
@@ -472,7 +439,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 if (part.Count < 2 || part[0].Kind != K.Var) continue;
                 int eq = part.FindIndex(x => x.IsOp("="));
                 var typeToks = part.GetRange(1, (eq < 0 ? part.Count : eq) - 1).Where(x => !x.Is("AS")).ToList();
-                if (typeToks.Count > 0 && typeToks[0].Is("TABLE")) throw new SqlError(40000, "Table variables are not supported by the SQL Server stand-in.");
                 var type = SqlType.Parse(string.Join("", typeToks.Select(x => x.Text))) ?? new SqlType();
                 var v = new Var { Type = type };
                 vars[part[0].Text] = v;
@@ -486,18 +452,11 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
             {
                 Var v;
                 if (!vars.TryGetValue(t[1].Text, out v)) throw new SqlError(137, "Must declare the scalar variable \"" + t[1].Text + "\".");
-                var op = t[2];
                 var expr = t.GetRange(3, t.Count - 3);
-                if (op.Text == "+=" || op.Text == "-=")
-                {
-                    expr = new List<Tok> { t[1], new Tok { Kind = K.Op, Text = op.Text.Substring(0, 1) }, new Tok { Kind = K.Op, Text = "(" } }.Concat(expr).Concat(new[] { new Tok { Kind = K.Op, Text = ")" } }).ToList();
-                }
                 v.Value = Values.Convert(Eval(expr), v.Type, -1);
                 rowCount = 1;
                 return;
             }
-            if (t.Count > 2 && t[1].Is("NOCOUNT")) noCount = t[2].Is("ON");
-            if (t.Count > 2 && (t[1].Is("TRANSACTION") || t[1].Is("XACT_ABORT") || t[1].Is("IDENTITY_INSERT") || true)) return;
         }
 
         // ---------------- queries ----------------
@@ -509,8 +468,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
 
         void Select(List<Tok> t)
         {
-            int s = 1;
-            if (t[0].Is("SELECT") && t.Count > 2 && t[1].Kind == K.Var && t[2].IsOp("=")) { SelectAssign(t); return; }
             var c = Db;
             var tr = NewTranslator(c);
             string sql = tr.Translate(t);
@@ -574,46 +531,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
             w.Done(0x0010 | 0x0001, 0xC1, rows.Count);
         }
 
-        void SelectAssign(List<Tok> t)
-        {
-            int from = -1, d = 0;
-            for (int i = 1; i < t.Count; i++)
-            {
-                if (t[i].IsOp("(")) d++; else if (t[i].IsOp(")")) d--;
-                else if (d == 0 && t[i].Is("FROM")) { from = i; break; }
-            }
-            int end = from < 0 ? t.Count : from;
-            var items = Translator.SplitTop(t, 1, end);
-            var targets = new List<string>();
-            var q = new List<Tok> { t[0] };
-            for (int i = 0; i < items.Count; i++)
-            {
-                if (i > 0) q.Add(new Tok { Kind = K.Op, Text = "," });
-                targets.Add(items[i][0].Text);
-                q.AddRange(items[i].Skip(2));
-            }
-            if (from >= 0) q.AddRange(t.Skip(from));
-            var c = Db;
-            var tr = NewTranslator(c);
-            string sql = tr.Translate(q);
-            PrepareSysViews(c, tr.SysViews);
-            var rows = new List<object[]>();
-            using (var cmd = Command(c, sql))
-            using (var rd = cmd.ExecuteReader())
-                while (rd.Read()) { var row = new object[rd.FieldCount]; for (int i = 0; i < row.Length; i++) row[i] = ReadValue(rd, i); rows.Add(row); }
-            if (rows.Count > 0)
-            {
-                var last = rows[rows.Count - 1];
-                for (int i = 0; i < targets.Count; i++)
-                {
-                    Var v;
-                    if (!vars.TryGetValue(targets[i], out v)) throw new SqlError(137, "Must declare the scalar variable \"" + targets[i] + "\".");
-                    v.Value = Values.Convert(last[i], v.Type, -1);
-                }
-            }
-            rowCount = rows.Count;
-        }
-
         void Dml(List<Tok> t, string head)
         {
             var c = Db;
@@ -624,7 +541,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
             using (var cmd = Command(c, sql)) n = cmd.ExecuteNonQuery();
             rowCount = n;
             int cmdCode = head == "INSERT" ? 0xC3 : head == "DELETE" ? 0xC4 : 0xC5;
-            w.Done((noCount ? 0 : 0x0010) | 0x0001, cmdCode, n);
+            w.Done(0x0010 | 0x0001, cmdCode, n);
         }
 
         /// <summary>Wraps values written to date, decimal and bit columns so they are stored in one form.</summary>
@@ -677,16 +594,14 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 Dynamic(sql, null);
                 return;
             }
-            if (t.Count > 2 && t[1].Kind == K.Var && t[2].IsOp("=")) p = 3; // EXEC @rc = proc
             string name = t[p].Text;
             while (p + 2 < t.Count && t[p + 1].IsOp(".")) { p += 2; name = t[p].Text; }
             var args = new List<Tuple<string, object>>();
             if (p + 1 < t.Count)
-                foreach (var a in Translator.SplitTop(t, p + 1, t.Count))
+                foreach (var x in Translator.SplitTop(t, p + 1, t.Count))
                 {
-                    var x = a.Where(k => !k.Is("OUTPUT") && !k.Is("OUT")).ToList();
-                    if (x.Count >= 3 && x[0].Kind == K.Var && x[1].IsOp("=")) args.Add(Tuple.Create(x[0].Text, x.Count == 3 && x[2].Is("DEFAULT") ? null : Eval(x.Skip(2).ToList())));
-                    else args.Add(Tuple.Create((string)null, x.Count == 1 && x[0].Is("DEFAULT") ? null : Eval(x)));
+                    if (x.Count >= 3 && x[0].Kind == K.Var && x[1].IsOp("=")) args.Add(Tuple.Create(x[0].Text, Eval(x.Skip(2).ToList())));
+                    else args.Add(Tuple.Create((string)null, Eval(x)));
                 }
             CallProc(name.ToLowerInvariant(), args);
         }
@@ -697,7 +612,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
             var savedVars = vars; string savedDb = Database;
             vars = scope ?? new Dictionary<string, Var>(StringComparer.OrdinalIgnoreCase);
             try { ExecList(Parser.Parse(sql)); }
-            catch (ReturnSignal) { }
             finally
             {
                 vars = savedVars;
@@ -717,7 +631,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                         string decl = args.Count > 1 ? Values.ToText(Arg(1, "@params")) ?? "" : "";
                         foreach (var part in Translator.SplitTop(Lexer.Tokens(decl), 0, Lexer.Tokens(decl).Count))
                             if (part.Count > 1 && part[0].Kind == K.Var)
-                                scope[part[0].Text] = new Var { Type = SqlType.Parse(string.Join("", part.Skip(1).Where(x => !x.Is("OUTPUT") && !x.Is("OUT")).Select(x => x.Text))) ?? new SqlType() };
+                                scope[part[0].Text] = new Var { Type = SqlType.Parse(string.Join("", part.Skip(1).Select(x => x.Text))) ?? new SqlType() };
                         foreach (var a in args.Skip(2))
                             if (a.Item1 != null && scope.ContainsKey(a.Item1)) scope[a.Item1].Value = Values.Convert(a.Item2, scope[a.Item1].Type, -1);
                         Dynamic(sql, scope);
@@ -733,13 +647,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                         Query(Db, "INSERT OR REPLACE INTO __ext_props(name, value) VALUES (@n, @v)", "@n", pn, "@v", val == null ? null : Values.ToText(val));
                         return;
                     }
-                case "sp_dropextendedproperty":
-                    Query(Db, "DELETE FROM __ext_props WHERE name = @n", "@n", Values.ToText(Arg(0, "@name")));
-                    return;
-                case "sp_addrolemember": AddRoleMember(Values.ToText(Arg(0, "@rolename")), Values.ToText(Arg(1, "@membername"))); return;
                 case "sp_droprolemember": Query(Db, "DELETE FROM __role_members WHERE role = @r AND member = @m", "@r", Values.ToText(Arg(0, "@rolename")), "@m", Values.ToText(Arg(1, "@membername"))); return;
-                case "sp_addsrvrolemember": RequireSysadmin(); Server.AlterLogin(Values.ToText(Arg(0, "@loginame")), null, null, true); return;
-                case "sp_changedbowner": case "sp_configure": case "reconfigure": case "sp_set_session_context": return;
             }
             throw new SqlError(2812, "Could not find stored procedure '" + name + "'.");
         }
@@ -775,7 +683,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 if (t[i].Is(key) && t[i + 1].IsOp("="))
                 {
                     int e = i + 2;
-                    while (e < t.Count && !t[e].IsOp(",") && !(t[e].Kind == K.Word && t[e].Is("MUST_CHANGE"))) e++;
+                    while (e < t.Count && !t[e].IsOp(",")) e++;
                     if (e - (i + 2) == 1 && t[i + 2].IsName) return t[i + 2].Text;
                     return Values.ToText(Eval(t.GetRange(i + 2, e - i - 2)));
                 }
@@ -785,47 +693,19 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
         void Create(List<Tok> t)
         {
             int p = 1;
-            bool unique = false;
-            while (p < t.Count && (t[p].Is("UNIQUE") || t[p].Is("CLUSTERED") || t[p].Is("NONCLUSTERED") || t[p].Is("OR") || t[p].Is("ALTER"))) { if (t[p].Is("UNIQUE")) unique = true; p++; }
             string kind = t[p++].Up;
             switch (kind)
             {
                 case "TABLE": CreateTable(t, p); return;
-                case "INDEX":
-                    {
-                        string iname = t[p++].Text; p++; // ON
-                        string table = Ident(t, ref p);
-                        int close = p; int d = 0;
-                        for (int i = p; i < t.Count; i++) { if (t[i].IsOp("(")) d++; else if (t[i].IsOp(")")) { d--; if (d == 0) { close = i; break; } } }
-                        var cols = Translator.SplitTop(t, p + 1, close).Select(x => Q(x[0].Text) + (x.Count > 1 && x[1].Is("DESC") ? " DESC" : "")).ToList();
-                        Run(Db, "CREATE " + (unique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + Q(table + "_" + iname) + " ON " + Q(table) + " (" + string.Join(",", cols) + ")");
-                        colCache.Clear();
-                        return;
-                    }
-                case "VIEW":
-                    {
-                        string vname = Ident(t, ref p);
-                        int asAt = t.FindIndex(p, x => x.Is("AS"));
-                        var tr = NewTranslator(Db);
-                        Run(Db, "CREATE VIEW " + Q(vname) + " AS " + tr.Translate(t.Skip(asAt + 1).ToList()));
-                        colCache.Clear();
-                        return;
-                    }
                 case "DATABASE":
                     {
                         RequireSysadmin();
                         string name = t[p].Text;
                         if (Server.FindDb(name) != null) throw new SqlError(1801, "Database '" + name + "' already exists. Choose a different database name.");
-                        var files = new List<string>(); var logical = new List<string>();
-                        for (int i = p; i + 2 < t.Count; i++)
-                        {
-                            if (t[i].Is("FILENAME") && t[i + 1].IsOp("=")) files.Add(t[i + 2].Text);
-                            if (t[i].Is("NAME") && t[i + 1].IsOp("=")) logical.Add(t[i + 2].Text);
-                        }
                         var db = new DbInfo
                         {
-                            Name = name, File = files.Count > 0 ? files[0] : Server.DataPath + name + ".mdf", LogFile = files.Count > 1 ? files[1] : Server.DataPath + name + "_log.ldf",
-                            LogicalData = logical.Count > 0 ? logical[0] : name, LogicalLog = logical.Count > 1 ? logical[1] : name + "_log"
+                            Name = name, File = Server.DataPath + name + ".mdf", LogFile = Server.DataPath + name + "_log.ldf",
+                            LogicalData = name, LogicalLog = name + "_log"
                         };
                         if (File.Exists(Server.MapPath(db.File))) throw new SqlError(5170, "Cannot create file '" + db.File + "' because it already exists. Change the file path or the file name, and retry the operation.");
                         Server.AddDb(db);
@@ -837,18 +717,16 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                     {
                         RequireSysadmin();
                         string name = t[p++].Text;
-                        if (p < t.Count && t[p].Is("FROM")) throw new SqlError(15401, "Windows NT user or group '" + name + "' not found. Check the name again.");
                         string pw = OptValue(t, "PASSWORD");
                         if (pw == null) throw new SqlError(102, "Incorrect syntax near '" + name + "'.");
-                        Server.CreateLogin(name, pw, OptValue(t, "DEFAULT_DATABASE"));
+                        Server.CreateLogin(name, pw);
                         return;
                     }
                 case "USER":
                     {
                         string name = t[p++].Text;
                         string login = null;
-                        if (p + 2 < t.Count && (t[p].Is("FOR") || t[p].Is("FROM")) && t[p + 1].Is("LOGIN")) login = t[p + 2].Text;
-                        else if (!(p < t.Count && t[p].Is("WITHOUT"))) login = name;
+                        if (p + 2 < t.Count && t[p].Is("FOR") && t[p + 1].Is("LOGIN")) login = t[p + 2].Text;
                         if (login != null && !Server.LoginExists(login) && !string.Equals(login, "sa", StringComparison.OrdinalIgnoreCase))
                             throw new SqlError(15007, "'" + login + "' is not a valid login or you do not have permission.");
                         var c = Db;
@@ -858,11 +736,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                             "@n", name, "@l", login, "@d", Values.FormatDateTime(DateTime.Now));
                         return;
                     }
-                case "ROLE":
-                    Query(Db, "INSERT INTO __principals(principal_id, name, type, create_date) VALUES ((SELECT max(principal_id) + 1 FROM __principals), @n, 'R', @d)", "@n", t[p].Text, "@d", Values.FormatDateTime(DateTime.Now));
-                    return;
-                case "SCHEMA": case "PROCEDURE": case "PROC": case "FUNCTION": case "TRIGGER": case "STATISTICS": case "TYPE":
-                    throw new SqlError(40000, "CREATE " + kind + " is not supported by the SQL Server stand-in.");
             }
             throw new SqlError(102, "Incorrect syntax near '" + kind + "'.");
         }
@@ -877,66 +750,33 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
         void CreateTable(List<Tok> t, int p)
         {
             string table = Ident(t, ref p);
-            bool temp = table.StartsWith("#");
             int open = p, close = p, d = 0;
             for (int i = open; i < t.Count; i++) { if (t[i].IsOp("(")) d++; else if (t[i].IsOp(")")) { d--; if (d == 0) { close = i; break; } } }
             var items = Translator.SplitTop(t, open + 1, close);
-            var tr = NewTranslator(Db);
             var outCols = new List<string>();
-            string identity = null;
             foreach (var item in items)
             {
                 if (item.Count == 0) continue;
                 var it = item;
-                if (it[0].Is("CONSTRAINT")) it = it.Skip(2).ToList();
-                if (it[0].Is("PRIMARY") || it[0].Is("UNIQUE"))
-                {
-                    int o = it.FindIndex(x => x.IsOp("(")); int c = it.FindIndex(o, x => x.IsOp(")"));
-                    var cols = Translator.SplitTop(it, o + 1, c).Select(x => x[0].Text).ToList();
-                    if (it[0].Is("PRIMARY") && cols.Count == 1 && string.Equals(cols[0], identity, StringComparison.OrdinalIgnoreCase)) continue;
-                    outCols.Add((it[0].Is("PRIMARY") ? "PRIMARY KEY" : "UNIQUE") + " (" + string.Join(",", cols.Select(Q)) + ")");
-                    continue;
-                }
-                if (it[0].Is("FOREIGN") || it[0].Is("CHECK") || it[0].Is("INDEX")) continue;
                 // column
                 string col = it[0].Text;
                 int q = 1;
                 var typeSb = new StringBuilder(it[q++].Text);
                 if (q < it.Count && it[q].IsOp("(")) { while (!it[q].IsOp(")")) typeSb.Append(it[q++].Text); typeSb.Append(")"); q++; }
                 var type = SqlType.Parse(typeSb.ToString()) ?? SqlType.Parse("nvarchar(max)");
-                bool ident = false, notNull = false, pk = false, uq = false; string def = null;
+                bool ident = false, notNull = false;
                 while (q < it.Count)
                 {
                     var k = it[q];
                     if (k.Is("IDENTITY")) { ident = true; q++; if (q < it.Count && it[q].IsOp("(")) { while (!it[q].IsOp(")")) q++; q++; } continue; }
                     if (k.Is("NOT") && q + 1 < it.Count && it[q + 1].Is("NULL")) { notNull = true; q += 2; continue; }
-                    if (k.Is("PRIMARY")) { pk = true; q += 2; continue; }
-                    if (k.Is("UNIQUE")) { uq = true; q++; continue; }
-                    if (k.Is("CONSTRAINT") || k.Is("COLLATE")) { q += 2; continue; }
-                    if (k.Is("DEFAULT"))
-                    {
-                        q++;
-                        int e = q;
-                        if (it[q].IsOp("(")) { int dd = 0; for (int i = q; i < it.Count; i++) { if (it[i].IsOp("(")) dd++; else if (it[i].IsOp(")")) { dd--; if (dd == 0) { e = i; break; } } } }
-                        else if (q + 1 < it.Count && it[q + 1].IsOp("(")) { int dd = 0; for (int i = q + 1; i < it.Count; i++) { if (it[i].IsOp("(")) dd++; else if (it[i].IsOp(")")) { dd--; if (dd == 0) { e = i; break; } } } }
-                        def = "(" + tr.Translate(it.GetRange(q, e - q + 1)) + ")";
-                        q = e + 1;
-                        continue;
-                    }
-                    if ((k.Is("CHECK") || k.Is("REFERENCES")) && true)
-                    {
-                        q++;
-                        while (q < it.Count && !it[q].IsOp("(")) q++;
-                        int dd = 0; for (; q < it.Count; q++) { if (it[q].IsOp("(")) dd++; else if (it[q].IsOp(")")) { dd--; if (dd == 0) { q++; break; } } }
-                        continue;
-                    }
                     q++;
                 }
-                if (ident) { identity = col; outCols.Add(Q(col) + " INTEGER PRIMARY KEY AUTOINCREMENT"); continue; }
-                outCols.Add(Q(col) + " " + type.SqliteDecl() + (notNull ? " NOT NULL" : "") + (pk ? " PRIMARY KEY" : "") + (uq ? " UNIQUE" : "") +
-                    (def != null ? " DEFAULT " + def : "") + (type.IsText ? " COLLATE NOCASE" : ""));
+                if (ident) { outCols.Add(Q(col) + " INTEGER PRIMARY KEY AUTOINCREMENT"); continue; }
+                outCols.Add(Q(col) + " " + type.SqliteDecl() + (notNull ? " NOT NULL" : "") +
+                    (type.IsText ? " COLLATE NOCASE" : ""));
             }
-            Run(Db, "CREATE " + (temp ? "TEMP " : "") + "TABLE " + Q(table) + " (" + string.Join(", ", outCols) + ")");
+            Run(Db, "CREATE TABLE " + Q(table) + " (" + string.Join(", ", outCols) + ")");
             colCache.Clear();
         }
 
@@ -946,40 +786,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
             int p = 2;
             switch (kind)
             {
-                case "TABLE":
-                    {
-                        string table = Ident(t, ref p);
-                        if (p < t.Count && t[p].Is("ADD") && p + 1 < t.Count && !t[p + 1].Is("CONSTRAINT") && !t[p + 1].Is("PRIMARY") && !t[p + 1].Is("FOREIGN") && !t[p + 1].Is("UNIQUE") && !t[p + 1].Is("CHECK") && !t[p + 1].Is("DEFAULT"))
-                        {
-                            foreach (var colDef in Translator.SplitTop(t, p + 1, t.Count))
-                            {
-                                var fake = Lexer.Tokens("CREATE TABLE __x (").Concat(colDef).Concat(Lexer.Tokens(")")).ToList();
-                                string created = CaptureCreate(fake);
-                                Run(Db, "ALTER TABLE " + Q(table) + " ADD COLUMN " + created);
-                            }
-                        }
-                        else if (p + 1 < t.Count && t[p].Is("DROP") && t[p + 1].Is("COLUMN"))
-                            foreach (var c in Translator.SplitTop(t, p + 2, t.Count)) Run(Db, "ALTER TABLE " + Q(table) + " DROP COLUMN " + Q(c[0].Text));
-                        colCache.Clear();
-                        return;
-                    }
-                case "LOGIN":
-                    {
-                        string name = t[p++].Text;
-                        bool self = string.Equals(name, Login, StringComparison.OrdinalIgnoreCase);
-                        if (!Sysadmin && !self) RequireSysadmin();
-                        if (p < t.Count && t[p].Is("ENABLE")) { RequireSysadmin(); Server.AlterLogin(name, null, false, null); return; }
-                        if (p < t.Count && t[p].Is("DISABLE")) { RequireSysadmin(); Server.AlterLogin(name, null, true, null); return; }
-                        string pw = OptValue(t, "PASSWORD");
-                        if (!Sysadmin)
-                        {
-                            string old = OptValue(t, "OLD_PASSWORD");
-                            if (old == null || Server.CheckLogin(name, old) != null) throw new SqlError(15151, "Cannot alter the login '" + name + "', because it does not exist or you do not have permission.");
-                        }
-                        if (pw != null) Server.AlterLogin(name, pw, null, null);
-                        else if (!Server.LoginExists(name)) throw new SqlError(15151, "Cannot alter the login '" + name + "', because it does not exist or you do not have permission.");
-                        return;
-                    }
                 case "USER":
                     {
                         string name = t[p++].Text;
@@ -992,75 +798,38 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 case "ROLE":
                     {
                         string role = t[p++].Text;
-                        if (t[p].Is("ADD")) AddRoleMember(role, t[p + 2].Text);
-                        else Query(Db, "DELETE FROM __role_members WHERE role = @r AND member = @m", "@r", role, "@m", t[p + 2].Text);
-                        return;
-                    }
-                case "SERVER":
-                    {
-                        RequireSysadmin();
-                        string role = t[3].Text;
-                        if (string.Equals(role, "sysadmin", StringComparison.OrdinalIgnoreCase)) Server.AlterLogin(t[6].Text, null, null, t[4].Is("ADD"));
+                        AddRoleMember(role, t[p + 2].Text);
                         return;
                     }
                 case "DATABASE":
                     {
                         RequireSysadmin();
-                        string name = t[p].Kind == K.Word && t[p].Is("CURRENT") ? Database : t[p].Text;
+                        string name = t[p].Text;
                         p++;
                         if (Server.FindDb(name) == null) throw new SqlError(5011, "User does not have permission to alter database '" + name + "', the database does not exist, or the database is not in a state that allows access checks.");
                         if (p < t.Count && t[p].Is("SET"))
                         {
                             string opt = t[p + 1].Up;
-                            if (opt == "SINGLE_USER" || opt == "RESTRICTED_USER")
+                            if (opt == "SINGLE_USER")
                             {
-                                if (Server.InUse(name, this) && !t.Any(x => x.Is("ROLLBACK")))
-                                    throw new SqlError(5070, "Database state cannot be changed while other users are using the database '" + name + "'");
                                 Server.CloseAll(name, this);
                                 lock (Server.Sessions) foreach (var s in Server.Sessions) if (s != this && string.Equals(s.Database, name, StringComparison.OrdinalIgnoreCase)) s.Killed = true;
                                 Server.SetDb(name, "user_access", opt);
                             }
                             else if (opt == "MULTI_USER") Server.SetDb(name, "user_access", "MULTI_USER");
-                            else if (opt == "OFFLINE" || opt == "ONLINE") { Server.CloseAll(name, this); Server.SetDb(name, "state_desc", opt); }
                         }
                         return;
                     }
-                case "AUTHORIZATION": case "SCHEMA": case "INDEX": return;
             }
             throw new SqlError(102, "Incorrect syntax near '" + kind + "'.");
-        }
-
-        string CaptureCreate(List<Tok> fake)
-        {
-            // Reuses CreateTable's column translation by creating and reading back a scratch table.
-            CreateTable(fake, 3);
-            string sql = (string)Query(Db, "SELECT sql FROM sqlite_master WHERE name = '__x'")[0][0];
-            Run(Db, "DROP TABLE \"__x\"");
-            int a = sql.IndexOf('('), b = sql.LastIndexOf(')');
-            return sql.Substring(a + 1, b - a - 1);
         }
 
         void Drop(List<Tok> t)
         {
             string kind = t[1].Up;
             int p = 2;
-            bool ifExists = p + 1 < t.Count && t[p].Is("IF") && t[p + 1].Is("EXISTS");
-            if (ifExists) p += 2;
             switch (kind)
             {
-                case "TABLE": case "VIEW":
-                    foreach (var part in Translator.SplitTop(t, p, t.Count)) { int q = 0; Run(Db, "DROP " + kind + (ifExists ? " IF EXISTS " : " ") + Q(Ident(part, ref q))); }
-                    colCache.Clear();
-                    return;
-                case "INDEX":
-                    {
-                        string iname = t[p].Text, table = null;
-                        if (p + 2 < t.Count && t[p + 1].IsOp(".")) { table = t[p].Text; iname = t[p + 2].Text; }
-                        int on = t.FindIndex(x => x.Is("ON"));
-                        if (on > 0) table = t[on + 1].Text;
-                        Run(Db, "DROP INDEX IF EXISTS " + Q(table + "_" + iname));
-                        return;
-                    }
                 case "DATABASE":
                     {
                         RequireSysadmin();
@@ -1068,7 +837,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                         {
                             string name = part[0].Text;
                             var db = Server.FindDb(name);
-                            if (db == null) { if (ifExists) continue; throw new SqlError(3701, "Cannot drop the database '" + name + "', because it does not exist or you do not have permission."); }
+                            if (db == null) throw new SqlError(3701, "Cannot drop the database '" + name + "', because it does not exist or you do not have permission.");
                             if (string.Equals(Database, db.Name, StringComparison.OrdinalIgnoreCase) || Server.InUse(db.Name, this))
                                 throw new SqlError(3702, "Cannot drop database \"" + db.Name + "\" because it is currently in use.");
                             DropConn(db.Name);
@@ -1079,12 +848,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                         return;
                     }
                 case "LOGIN": RequireSysadmin(); Server.DropLogin(t[p].Text); return;
-                case "USER":
-                    Query(Db, "DELETE FROM __principals WHERE name = @n AND type = 'S'", "@n", t[p].Text);
-                    Query(Db, "DELETE FROM __role_members WHERE member = @n", "@n", t[p].Text);
-                    return;
-                case "ROLE": Query(Db, "DELETE FROM __principals WHERE name = @n AND type = 'R'", "@n", t[p].Text); return;
-                case "PROCEDURE": case "PROC": case "FUNCTION": case "TRIGGER": case "SCHEMA": case "STATISTICS": case "TYPE": return;
             }
             throw new SqlError(102, "Incorrect syntax near '" + kind + "'.");
         }
@@ -1110,7 +873,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
         void Backup(List<Tok> t)
         {
             if (!t[1].Is("DATABASE")) throw new SqlError(3206, "Only BACKUP DATABASE is supported by the SQL Server stand-in.");
-            string name = t[2].Kind == K.Var ? Values.ToText(VarValue(t[2].Text)) : t[2].Text;
+            string name = t[2].Text;
             var db = Server.FindDb(name);
             if (db == null) throw new SqlError(911, "Database '" + name + "' does not exist. Make sure that the name is entered correctly.");
             if (!Sysadmin)
@@ -1129,8 +892,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
             w.Info(4035, 1, 0, "Processed " + (data.Length / 8192 + 1) + " pages for database '" + db.Name + "', file '" + db.LogicalData + "' on file 1.");
             w.Info(3014, 1, 0, "BACKUP DATABASE successfully processed " + (data.Length / 8192 + 1) + " pages.");
         }
-
-        object VarValue(string n) { Var v; if (!vars.TryGetValue(n, out v)) throw new SqlError(137, "Must declare the scalar variable \"" + n + "\"."); return v.Value; }
 
         void Restore(List<Tok> t)
         {
@@ -1165,7 +926,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                     {
                         RequireSysadmin();
                         if (tranCount > 0) throw new SqlError(3021, "Cannot perform a backup or restore operation within a transaction.");
-                        string name = t[2].Kind == K.Var ? Values.ToText(VarValue(t[2].Text)) : t[2].Text;
+                        string name = t[2].Text;
                         var opts = WithOptions(t);
                         bool replace = opts.Any(o => o.Count > 0 && o[0].Is("REPLACE"));
                         string dataFile = null, logFile = null;

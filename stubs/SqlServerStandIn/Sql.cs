@@ -33,17 +33,6 @@ namespace SqlServerStandIn
                 char c = s[i];
                 if (char.IsWhiteSpace(c)) { i++; continue; }
                 if (c == '-' && i + 1 < s.Length && s[i + 1] == '-') { while (i < s.Length && s[i] != '\n') i++; continue; }
-                if (c == '/' && i + 1 < s.Length && s[i + 1] == '*')
-                {
-                    int depth = 0;
-                    do
-                    {
-                        if (i + 1 < s.Length && s[i] == '/' && s[i + 1] == '*') { depth++; i += 2; }
-                        else if (i + 1 < s.Length && s[i] == '*' && s[i + 1] == '/') { depth--; i += 2; }
-                        else i++;
-                    } while (depth > 0 && i < s.Length);
-                    continue;
-                }
                 if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < s.Length && s[i + 1] == '\''))
                 {
                     if (c != '\'') i++;
@@ -56,9 +45,9 @@ namespace SqlServerStandIn
                     r.Add(new Tok { Kind = K.Str, Text = sb.ToString() });
                     continue;
                 }
-                if (c == '[' || c == '"')
+                if (c == '[')
                 {
-                    char close = c == '[' ? ']' : '"';
+                    char close = ']';
                     var sb = new StringBuilder(); i++;
                     while (i < s.Length)
                     {
@@ -71,25 +60,21 @@ namespace SqlServerStandIn
                 if (char.IsDigit(c) || (c == '.' && i + 1 < s.Length && char.IsDigit(s[i + 1])))
                 {
                     int st = i;
-                    if (c == '0' && i + 1 < s.Length && (s[i + 1] == 'x' || s[i + 1] == 'X')) { i += 2; while (i < s.Length && Uri.IsHexDigit(s[i])) i++; }
-                    else
-                    {
-                        while (i < s.Length && (char.IsDigit(s[i]) || s[i] == '.')) i++;
-                        if (i < s.Length && (s[i] == 'e' || s[i] == 'E') && i + 1 < s.Length && (char.IsDigit(s[i + 1]) || s[i + 1] == '-' || s[i + 1] == '+')) { i += 2; while (i < s.Length && char.IsDigit(s[i])) i++; }
-                    }
+                    while (i < s.Length && (char.IsDigit(s[i]) || s[i] == '.')) i++;
+                    if (i < s.Length && (s[i] == 'e' || s[i] == 'E') && i + 1 < s.Length && (char.IsDigit(s[i + 1]) || s[i + 1] == '-' || s[i + 1] == '+')) { i += 2; while (i < s.Length && char.IsDigit(s[i])) i++; }
                     r.Add(new Tok { Kind = K.Num, Text = s.Substring(st, i - st) });
                     continue;
                 }
-                if (c == '@' || char.IsLetter(c) || c == '_' || c == '#')
+                if (c == '@' || char.IsLetter(c) || c == '_')
                 {
                     int st = i; i++;
                     while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@' || s[i] == '#' || s[i] == '$')) i++;
                     string w = s.Substring(st, i - st);
-                    r.Add(new Tok { Kind = c == '@' ? K.Var : (c == '#' ? K.Name : K.Word), Text = w });
+                    r.Add(new Tok { Kind = c == '@' ? K.Var : K.Word, Text = w });
                     continue;
                 }
                 string two = i + 1 < s.Length ? s.Substring(i, 2) : "";
-                if (two == "<=" || two == ">=" || two == "<>" || two == "!=" || two == "+=" || two == "-=" || two == "||")
+                if (two == "<=" || two == ">=" || two == "<>")
                 { r.Add(new Tok { Kind = K.Op, Text = two }); i += 2; continue; }
                 r.Add(new Tok { Kind = K.Op, Text = c.ToString() });
                 i++;
@@ -116,14 +101,13 @@ namespace SqlServerStandIn
     public class SimpleStmt : Stmt { public List<Tok> T; public string Head => T[0].Kind == K.Word ? T[0].Up : ""; }
     public class BlockStmt : Stmt { public List<Stmt> Body = new List<Stmt>(); }
     public class IfStmt : Stmt { public List<Tok> Cond; public Stmt Then, Else; }
-    public class WhileStmt : Stmt { public List<Tok> Cond; public Stmt Body; }
     public class TryStmt : Stmt { public BlockStmt Try, Catch; }
 
     public class Parser
     {
         static readonly HashSet<string> Starters = new HashSet<string> {
-            "SELECT","INSERT","UPDATE","DELETE","DECLARE","SET","IF","ELSE","BEGIN","END","EXEC","EXECUTE","USE","THROW","CREATE","ALTER",
-            "DROP","BACKUP","RESTORE","GRANT","DENY","REVOKE","PRINT","RETURN","WHILE","TRUNCATE","RAISERROR","COMMIT","ROLLBACK","SAVE","MERGE","BREAK","CONTINUE" };
+            "SELECT","INSERT","UPDATE","DELETE","DECLARE","SET","IF","ELSE","BEGIN","END","EXEC","USE","THROW","CREATE","ALTER",
+            "DROP","BACKUP","RESTORE","GRANT" };
 
         readonly List<Tok> t; int p;
         public Parser(List<Tok> toks) { t = toks; }
@@ -153,7 +137,6 @@ namespace SqlServerStandIn
                 if (At("ELSE")) { p++; s.Else = One(); } else p = save;
                 return s;
             }
-            if (At("WHILE")) { p++; return new WhileStmt { Cond = Until(), Body = One() }; }
             if (At("BEGIN") && (At(1, "TRY")))
             {
                 p += 2;
@@ -162,7 +145,7 @@ namespace SqlServerStandIn
                 if (At("BEGIN") && At(1, "CATCH")) { p += 2; tr.Catch = Block("CATCH"); }
                 return tr;
             }
-            if (At("BEGIN") && !At(1, "TRAN") && !At(1, "TRANSACTION") && !At(1, "DISTRIBUTED")) { p++; return Block(null); }
+            if (At("BEGIN")) { p++; return Block(null); }
             var first = t[p];
             var toks = new List<Tok> { first };
             p++;
@@ -187,7 +170,7 @@ namespace SqlServerStandIn
         {
             var r = new List<Tok>();
             int depth = 0, cases = 0;
-            bool setOwned = head == "UPDATE" || (head == "ALTER" && second == "DATABASE"), selectOwned = head == "INSERT" || head == "WITH";
+            bool setOwned = head == "UPDATE" || (head == "ALTER" && second == "DATABASE"), selectOwned = head == "INSERT";
             while (p < t.Count)
             {
                 var k = t[p];
@@ -197,7 +180,6 @@ namespace SqlServerStandIn
                 else if (depth == 0 && k.Kind == K.Word)
                 {
                     string u = k.Up;
-                    Tok prev = r.Count > 0 ? r[r.Count - 1] : null;
                     if (u == "VALUES" && head == "INSERT") selectOwned = false;
                     if (u == "CASE") cases++;
                     else if (u == "END" && cases > 0) cases--;
@@ -205,13 +187,8 @@ namespace SqlServerStandIn
                     else if (Starters.Contains(u))
                     {
                         bool owned =
-                            (u == "SELECT" && (selectOwned || (prev != null && (prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("AS"))))) ||
-                            (u == "SET" && setOwned) ||
-                            ((u == "DELETE" || u == "UPDATE") && prev != null && prev.Is("ON")) ||
-                            (u == "ROLLBACK" && prev != null && prev.Is("WITH")) ||
-                            ((u == "DROP" || u == "ADD") && head == "ALTER") ||
-                            (u == "EXEC" || u == "EXECUTE") && head == "INSERT" ||
-                            (head == "GRANT" || head == "DENY" || head == "REVOKE") && (u == "CREATE" || u == "ALTER" || u == "DELETE" || u == "INSERT" || u == "UPDATE" || u == "SELECT" || u == "EXECUTE" || u == "BACKUP");
+                            (u == "SELECT" && selectOwned) ||
+                            (u == "SET" && setOwned);
                         if (!owned) break;
                         if (u == "SET") setOwned = false;
                         if (u == "SELECT" && head == "INSERT") selectOwned = false;
