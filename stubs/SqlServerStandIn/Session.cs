@@ -324,12 +324,6 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 switch (g)
                 {
                     case "@@ROWCOUNT": return rowCount;
-                    case "@@TRANCOUNT": return (long)tranCount;
-                    case "@@ERROR": return 0L;
-                    case "@@SPID": return 51L;
-                    case "@@VERSION": return "Microsoft SQL Server 2022 (RTM) - 16.0.1000.6 (X64) Express Edition (64-bit) (SQL Server stand-in on SQLite)";
-                    case "@@SERVERNAME": return Environment.MachineName + "\\SQLEXPRESS";
-                    case "@@IDENTITY": using (var cmd = c.CreateCommand()) { cmd.CommandText = "SELECT last_insert_rowid()"; return cmd.ExecuteScalar(); }
                 }
                 return null;
             };
@@ -442,7 +436,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 var type = SqlType.Parse(string.Join("", typeToks.Select(x => x.Text))) ?? new SqlType();
                 var v = new Var { Type = type };
                 vars[part[0].Text] = v;
-                if (eq > 0) v.Value = Values.Convert(Eval(part.GetRange(eq + 1, part.Count - eq - 1)), type, -1);
+                if (eq > 0) v.Value = Values.Convert(Eval(part.GetRange(eq + 1, part.Count - eq - 1)), type);
             }
         }
 
@@ -453,7 +447,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                 Var v;
                 if (!vars.TryGetValue(t[1].Text, out v)) throw new SqlError(137, "Must declare the scalar variable \"" + t[1].Text + "\".");
                 var expr = t.GetRange(3, t.Count - 3);
-                v.Value = Values.Convert(Eval(expr), v.Type, -1);
+                v.Value = Values.Convert(Eval(expr), v.Type);
                 rowCount = 1;
                 return;
             }
@@ -463,7 +457,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
 
         void PrepareSysViews(SqliteConnection c, IEnumerable<string> views)
         {
-            foreach (var v in views.ToList()) SysViews.Build(this, c, v);
+            foreach (var v in views.ToList()) SysViews.Build(c, v);
         }
 
         void Select(List<Tok> t)
@@ -633,7 +627,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                             if (part.Count > 1 && part[0].Kind == K.Var)
                                 scope[part[0].Text] = new Var { Type = SqlType.Parse(string.Join("", part.Skip(1).Select(x => x.Text))) ?? new SqlType() };
                         foreach (var a in args.Skip(2))
-                            if (a.Item1 != null && scope.ContainsKey(a.Item1)) scope[a.Item1].Value = Values.Convert(a.Item2, scope[a.Item1].Type, -1);
+                            if (a.Item1 != null && scope.ContainsKey(a.Item1)) scope[a.Item1].Value = Values.Convert(a.Item2, scope[a.Item1].Type);
                         Dynamic(sql, scope);
                         return;
                     }
@@ -988,78 +982,31 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                     {
                         var d = Server.FindDb(A(0));
                         if (d == null) return null;
-                        if (d.State != "ONLINE") return 0L;
                         return DbUser(d.Name) != null ? 1L : 0L;
                     }
                 case "IS_SRVROLEMEMBER":
-                    {
-                        string role = (A(0) ?? "").ToLowerInvariant();
-                        var fixedRoles = new[] { "sysadmin", "serveradmin", "securityadmin", "processadmin", "setupadmin", "bulkadmin", "diskadmin", "dbcreator", "public" };
-                        if (!fixedRoles.Contains(role)) return null;
-                        string login = A(1) ?? Login;
-                        if (role == "public") return 1L;
-                        return Server.IsSysadmin(login) ? 1L : 0L;
-                    }
+                    return Server.IsSysadmin(Login) ? 1L : 0L;
                 case "SERVERPROPERTY":
                     switch ((A(0) ?? "").ToLowerInvariant())
                     {
                         case "instancedefaultdatapath": return Server.DataPath;
                         case "instancedefaultlogpath": return Server.DataPath;
                         case "instancedefaultbackuppath": return Server.BackupPath;
-                        case "productversion": return "16.0.1000.6";
-                        case "productlevel": return "RTM";
-                        case "edition": return "Express Edition (64-bit)";
-                        case "engineedition": return 4L;
-                        case "machinename": return Environment.MachineName;
-                        case "servername": return Environment.MachineName + "\\SQLEXPRESS";
-                        case "instancename": return "SQLEXPRESS";
                         case "isintegratedsecurityonly": return 0L;
-                        case "collation": return "SQL_Latin1_General_CP1_CI_AS";
                         default: return null;
                     }
                 case "SUSER_SID": return Server.LoginSid(A(0) ?? Login);
-                case "SUSER_NAME": case "SUSER_SNAME": case "ORIGINAL_LOGIN": return Login;
-                case "SUSER_ID": return 1L;
-                case "USER_NAME": return a.Length == 0 ? DbUser(Database) : Query(Db, "SELECT name FROM __principals WHERE principal_id = @i", "@i", a[0]).Select(r => r[0]).FirstOrDefault();
-                case "USER_ID": case "DATABASE_PRINCIPAL_ID":
+                case "USER_ID":
                     return Query(Db, "SELECT principal_id FROM __principals WHERE name = @n", "@n", A(0) ?? DbUser(Database)).Select(r => r[0]).FirstOrDefault();
-                case "IS_ROLEMEMBER": case "IS_MEMBER":
+                case "IS_ROLEMEMBER":
                     {
                         string role = A(0), member = A(1) ?? DbUser(Database);
                         var c = Db;
                         if (Query(c, "SELECT 1 FROM __principals WHERE name = @r AND type = 'R'", "@r", role).Count == 0) return null;
                         if (string.Equals(member, "dbo", StringComparison.OrdinalIgnoreCase)) return 1L;
                         if (Query(c, "SELECT 1 FROM __principals WHERE name = @m", "@m", member).Count == 0) return null;
-                        if (string.Equals(role, "public", StringComparison.OrdinalIgnoreCase)) return 1L;
                         return Query(c, "SELECT 1 FROM __role_members WHERE role = @r AND member = @m", "@r", role, "@m", member).Count > 0 ? 1L : 0L;
                     }
-                case "DATABASEPROPERTYEX":
-                    {
-                        var d = Server.FindDb(A(0));
-                        if (d == null) return null;
-                        switch ((A(1) ?? "").ToLowerInvariant())
-                        {
-                            case "status": return d.State;
-                            case "useraccess": return d.UserAccess;
-                            case "recovery": return "SIMPLE";
-                            case "collation": return "SQL_Latin1_General_CP1_CI_AS";
-                            case "updateability": return "READ_WRITE";
-                            default: return null;
-                        }
-                    }
-                case "OBJECT_ID":
-                    {
-                        string n = A(0); if (n == null) return null;
-                        n = n.Split('.').Last().Trim('[', ']', '"');
-                        bool temp = n.StartsWith("#");
-                        var r = Query(Db, "SELECT rowid FROM " + (temp ? "temp.sqlite_master" : "sqlite_master") + " WHERE name = @n AND type IN ('table','view')", "@n", n);
-                        return r.Count > 0 ? (object)(Values.ToLong(r[0][0]) + (temp ? 1000000 : 1000)) : null;
-                    }
-                case "HOST_NAME": return Environment.MachineName;
-                case "APP_NAME": return "";
-                case "ERROR_MESSAGE": return lastError?.Message;
-                case "ERROR_NUMBER": return lastError == null ? null : (object)(long)lastError.Number;
-                case "COL_LENGTH": return null;
             }
             return null;
         }
@@ -1067,7 +1014,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
         // ---------------- system views ----------------
         internal static class SysViews
         {
-            public static void Build(Session s, SqliteConnection c, string view)
+            public static void Build(SqliteConnection c, string view)
             {
                 string tn = Q("sys_" + view);
                 Action<string> create = cols => Run(c, "DROP TABLE IF EXISTS temp." + tn + "; CREATE TEMP TABLE " + tn + " (" + cols + ")");
@@ -1085,7 +1032,7 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                     case "databases":
                         create("name nvarchar(128) COLLATE NOCASE, database_id int, source_database_id int, owner_sid varbinary(85), create_date datetime, compatibility_level tinyint, collation_name nvarchar(128), user_access tinyint, user_access_desc nvarchar(60), is_read_only bit, state tinyint, state_desc nvarchar(60), recovery_model_desc nvarchar(60), is_encrypted bit");
                         foreach (var d in Server.Databases())
-                            insert(new object[] { d.Name, d.Id, null, new byte[] { 1 }, d.CreateDate, 160, "SQL_Latin1_General_CP1_CI_AS", d.UserAccess == "SINGLE_USER" ? 1 : d.UserAccess == "RESTRICTED_USER" ? 2 : 0, d.UserAccess, 0, d.State == "ONLINE" ? 0 : 6, d.State, "SIMPLE", 0 });
+                            insert(new object[] { d.Name, d.Id, null, new byte[] { 1 }, d.CreateDate, 160, "SQL_Latin1_General_CP1_CI_AS", d.UserAccess == "SINGLE_USER" ? 1 : 0, d.UserAccess, 0, 0, d.State, "SIMPLE", 0 });
                         return;
                     case "master_files":
                         create("database_id int, file_id int, type tinyint, type_desc nvarchar(60), name nvarchar(128) COLLATE NOCASE, physical_name nvarchar(260) COLLATE NOCASE, state_desc nvarchar(60), size int");
@@ -1095,28 +1042,12 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                             insert(new object[] { d.Id, 2, 1, "LOG", d.LogicalLog, d.LogFile, "ONLINE", 128 });
                         }
                         return;
-                    case "database_files":
-                        {
-                            create("file_id int, type tinyint, type_desc nvarchar(60), name nvarchar(128) COLLATE NOCASE, physical_name nvarchar(260), state_desc nvarchar(60), size int");
-                            var d = Server.FindDb(s.Database);
-                            insert(new object[] { 1, 0, "ROWS", d.LogicalData, d.File, "ONLINE", 1024 });
-                            insert(new object[] { 2, 1, "LOG", d.LogicalLog, d.LogFile, "ONLINE", 128 });
-                            return;
-                        }
                     case "sql_logins":
-                    case "server_principals":
-                    case "syslogins":
                         create("name nvarchar(128) COLLATE NOCASE, principal_id int, sid varbinary(85), type nchar(1), type_desc nvarchar(60), is_disabled bit, create_date datetime, modify_date datetime, default_database_name nvarchar(128), loginname nvarchar(128) COLLATE NOCASE");
                         foreach (var l in Server.Logins())
                             insert(new object[] { l[0], l[0].ToString() == "sa" ? 1 : 255 + Values.ToLong(l[6]), l[1], "S", "SQL_LOGIN", l[2], l[3], l[3], l[4] ?? "master", l[0] });
-                        if (view == "server_principals") insert(new object[] { "sysadmin", 3, new byte[] { 3 }, "R", "SERVER_ROLE", 0, null, null, null, "sysadmin" });
-                        return;
-                    case "server_role_members":
-                        create("role_principal_id int, member_principal_id int");
-                        foreach (var l in Server.Logins().Where(x => Values.ToLong(x[5]) != 0)) insert(new object[] { 3, l[0].ToString() == "sa" ? 1 : 255 + Values.ToLong(l[6]) });
                         return;
                     case "database_principals":
-                    case "sysusers":
                         create("name nvarchar(128) COLLATE NOCASE, principal_id int, type nchar(1), type_desc nvarchar(60), default_schema_name nvarchar(128), create_date datetime, modify_date datetime, owning_principal_id int, sid varbinary(85), is_fixed_role bit, authentication_type_desc nvarchar(60)");
                         foreach (var p in Query(c, "SELECT name, principal_id, type, login, create_date FROM main.__principals ORDER BY principal_id"))
                         {
@@ -1133,30 +1064,8 @@ INSERT OR IGNORE INTO __principals(principal_id, name, type, login) VALUES (0,'p
                         Run(c, "INSERT INTO temp." + tn + " SELECT 0, 'DATABASE', 0, 0, name, value FROM main.__ext_props");
                         return;
                     case "tables":
-                    case "objects":
-                    case "views":
-                    case "is_tables":
-                        create("name nvarchar(128) COLLATE NOCASE, object_id int, schema_id int, type nchar(2), type_desc nvarchar(60), is_ms_shipped bit, create_date datetime, TABLE_CATALOG nvarchar(128), TABLE_SCHEMA nvarchar(128), TABLE_NAME nvarchar(128) COLLATE NOCASE, TABLE_TYPE nvarchar(20)");
-                        string filter = view == "tables" || view == "is_tables" ? "type = 'table'" : view == "views" ? "type = 'view'" : "type IN ('table','view')";
-                        Run(c, "INSERT INTO temp." + tn + " SELECT name, rowid + 1000, 1, CASE type WHEN 'table' THEN 'U' ELSE 'V' END, CASE type WHEN 'table' THEN 'USER_TABLE' ELSE 'VIEW' END, 0, NULL, '" + s.Database.Replace("'", "''") + "', 'dbo', name, CASE type WHEN 'table' THEN 'BASE TABLE' ELSE 'VIEW' END FROM main.sqlite_master WHERE " + filter + " AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite\\_%' ESCAPE '\\'");
-                        return;
-                    case "schemas":
-                        create("name nvarchar(128) COLLATE NOCASE, schema_id int, principal_id int");
-                        insert(new object[] { "dbo", 1, 1 });
-                        return;
-                    case "columns":
-                    case "is_columns":
-                        create("object_id int, name nvarchar(128) COLLATE NOCASE, column_id int, TABLE_NAME nvarchar(128) COLLATE NOCASE, COLUMN_NAME nvarchar(128) COLLATE NOCASE, ORDINAL_POSITION int, DATA_TYPE nvarchar(128), IS_NULLABLE nvarchar(3), TABLE_SCHEMA nvarchar(128)");
-                        foreach (var tb in Query(c, "SELECT name, rowid FROM main.sqlite_master WHERE type IN ('table','view') AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite\\_%' ESCAPE '\\'"))
-                        {
-                            int n = 0;
-                            foreach (var col in Query(c, "PRAGMA main.table_info(" + Q((string)tb[0]) + ")"))
-                            {
-                                n++;
-                                var ty = SqlType.Parse(col[2]?.ToString() ?? "");
-                                insert(new object[] { Values.ToLong(tb[1]) + 1000, col[1], n, tb[0], col[1], n, ty?.Kind ?? "nvarchar", Values.ToLong(col[3]) != 0 ? "NO" : "YES", "dbo" });
-                            }
-                        }
+                        create("name nvarchar(128) COLLATE NOCASE, object_id int, schema_id int, type nchar(2), type_desc nvarchar(60), is_ms_shipped bit, create_date datetime");
+                        Run(c, "INSERT INTO temp." + tn + " SELECT name, rowid + 1000, 1, 'U', 'USER_TABLE', 0, NULL FROM main.sqlite_master WHERE type = 'table' AND name NOT LIKE '\\_\\_%' ESCAPE '\\' AND name NOT LIKE 'sqlite\\_%' ESCAPE '\\'");
                         return;
                 }
                 throw new SqlError(208, "Invalid object name 'sys." + view + "'.");

@@ -212,15 +212,11 @@ namespace SqlServerStandIn
         public Func<string, string, SqlType> ColumnType = (table, col) => null;
 
         static readonly Dictionary<string, string> Rename = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase) {
-            {"ISNULL","ifnull"},{"LEN","ts_len"},{"CHARINDEX","ts_charindex"},{"LEFT","ts_left"},{"RIGHT","ts_right"},{"QUOTENAME","ts_quotename"},
-            {"NEWID","ts_newid"},{"SUBSTRING","substr"},{"STR","ts_str"},{"CEILING","ceil"},{"COUNT_BIG","count"},{"GETDATE","ts_now"},{"SYSDATETIME","ts_now"},
-            {"GETUTCDATE","ts_utcnow"},{"SYSUTCDATETIME","ts_utcnow"},{"SCOPE_IDENTITY","last_insert_rowid"},{"IDENT_CURRENT","last_insert_rowid"},{"POWER","pow"},
-            {"ATN2","atan2"},{"LOG","ln"} };
+            {"ISNULL","ifnull"},{"QUOTENAME","ts_quotename"},{"SCOPE_IDENTITY","last_insert_rowid"} };
         static readonly HashSet<string> ServerFns = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
-            "DB_ID","DB_NAME","HAS_DBACCESS","IS_SRVROLEMEMBER","IS_MEMBER","SERVERPROPERTY","SUSER_SID","SUSER_NAME","SUSER_SNAME","USER_NAME","USER_ID",
-            "IS_ROLEMEMBER","DATABASEPROPERTYEX","OBJECT_ID","HOST_NAME","APP_NAME","DATABASE_PRINCIPAL_ID","SUSER_ID","ORIGINAL_LOGIN","COL_LENGTH","ERROR_MESSAGE","ERROR_NUMBER" };
+            "DB_ID","DB_NAME","HAS_DBACCESS","IS_SRVROLEMEMBER","SERVERPROPERTY","SUSER_SID","USER_ID","IS_ROLEMEMBER" };
         public static readonly HashSet<string> TextFns = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
-            "QUOTENAME","REPLACE","LTRIM","RTRIM","TRIM","UPPER","LOWER","SUBSTRING","LEFT","RIGHT","DB_NAME","SUSER_NAME","SUSER_SNAME","USER_NAME","CONCAT","STR","SPACE","REPLICATE","FORMAT","HOST_NAME","APP_NAME","ERROR_MESSAGE","NEWID" };
+            "QUOTENAME","REPLACE","LTRIM","RTRIM","LOWER","DB_NAME" };
         static readonly HashSet<string> Clause = new HashSet<string>(StringComparer.OrdinalIgnoreCase) {
             "FROM","WHERE","GROUP","ORDER","HAVING","UNION","EXCEPT","INTERSECT","INTO","JOIN","INNER","LEFT","RIGHT","OUTER","CROSS","FULL","ON","AS","OPTION","FOR","WITH","SET","VALUES","SELECT","AND","OR","NOT","OFFSET" };
 
@@ -305,8 +301,7 @@ namespace SqlServerStandIn
                 {
                     case K.Str: sb.Append(" '").Append(k.Text.Replace("'", "''")).Append('\''); continue;
                     case K.Num:
-                        if (k.Text.StartsWith("0x", StringComparison.OrdinalIgnoreCase)) sb.Append(" X'").Append(k.Text.Substring(2)).Append('\'');
-                        else sb.Append(' ').Append(k.Text);
+                        sb.Append(' ').Append(k.Text);
                         continue;
                     case K.Var:
                         if (k.Text.StartsWith("@@"))
@@ -333,42 +328,22 @@ namespace SqlServerStandIn
                         continue;
                     case K.Name:
                         if (next != null && next.IsOp(".") && k.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase)) { i++; continue; }
-                        if (next != null && next.IsOp(".") && i + 3 < b && t[i + 3].IsOp(".")) { i++; continue; } // db.schema.table
                         sb.Append(" \"").Append(k.Text.Replace("\"", "\"\"")).Append('"');
                         continue;
                 }
                 // words
                 string u = k.Up;
-                if (next != null && next.IsOp("."))
+                if (next != null && next.IsOp(".") && u == "SYS" && i + 2 < b)
                 {
-                    if (u == "DBO") { i++; continue; }
-                    if ((u == "SYS" || u == "INFORMATION_SCHEMA") && i + 2 < b)
-                    {
-                        string view = (u == "SYS" ? "" : "is_") + t[i + 2].Text.ToLowerInvariant();
-                        if (view == "fn_listextendedproperty") { i += 2; goto fnList; }
-                        SysViews.Add(view);
-                        sb.Append(" \"sys_").Append(view).Append('"');
-                        i += 2;
-                        continue;
-                    }
-                    if (i + 3 < b && t[i + 3].IsOp(".")) { i++; continue; } // db.schema.table
-                }
-                if (u == "FN_LISTEXTENDEDPROPERTY") goto fnList;
-                if (u == "TOP" && i > a && (t[i - 1].Is("SELECT") || t[i - 1].Is("DISTINCT") || t[i - 1].Is("ALL")))
-                {
-                    if (next != null && next.IsOp("(")) { int c = Match(t, i + 1); limit = Sub(t.GetRange(i + 2, c - i - 2)); i = c; }
-                    else { limit = next.Text; i++; }
-                    if (i + 1 < b && t[i + 1].Is("PERCENT")) i++;
-                    if (i + 2 < b && t[i + 1].Is("WITH") && t[i + 2].Is("TIES")) i += 2;
+                    string view = t[i + 2].Text.ToLowerInvariant();
+                    SysViews.Add(view);
+                    sb.Append(" \"sys_").Append(view).Append('"');
+                    i += 2;
                     continue;
                 }
-                if (u == "OFFSET" && i + 2 < b && (t[i + 2].Is("ROWS") || t[i + 2].Is("ROW")))
+                if (u == "TOP" && i > a && (t[i - 1].Is("SELECT") || t[i - 1].Is("DISTINCT")))
                 {
-                    string off = t[i + 1].Kind == K.Var ? t[i + 1].Text : t[i + 1].Text;
-                    i += 2;
-                    string lim = "-1";
-                    if (i + 4 < b && t[i + 1].Is("FETCH")) { lim = t[i + 3].Text; i += 5; }
-                    sb.Append(" LIMIT ").Append(lim).Append(" OFFSET ").Append(off);
+                    int c = Match(t, i + 1); limit = Sub(t.GetRange(i + 2, c - i - 2)); i = c;
                     continue;
                 }
                 if ((u == "INSERT" || u == "DELETE") && next != null && !next.Is("INTO") && !next.Is("FROM") && (next.IsName))
@@ -376,10 +351,6 @@ namespace SqlServerStandIn
                     sb.Append(' ').Append(u).Append(u == "INSERT" ? " INTO" : " FROM");
                     continue;
                 }
-                if (u == "WITH" && next != null && next.IsOp("(") && i + 2 < b && t[i + 2].Kind == K.Word && IsHint(t[i + 2].Up)) { i = Match(t, i + 1); continue; }
-                if (u == "COLLATE" && next != null) { i++; continue; }
-                if (u == "CURRENT_TIMESTAMP") { sb.Append(" ts_now()"); continue; }
-                if (u == "SYSTEM_USER") { sb.Append(" ts_server('SUSER_SNAME')"); continue; }
                 if (next != null && next.IsOp("("))
                 {
                     int close = Match(t, i + 1);
@@ -389,51 +360,24 @@ namespace SqlServerStandIn
                     if (fn != null) { sb.Append(' ').Append(fn); i = close; continue; }
                 }
                 sb.Append(' ').Append(k.Text);
-                continue;
-            fnList:
-                {
-                    int open = i + 1, close = Match(t, open);
-                    var args = SplitTop(t, open + 1, close);
-                    SysViews.Add("extended_properties");
-                    string filter = args.Count > 0 && args[0].Count == 1 && args[0][0].Kind == K.Str ? " WHERE name = '" + args[0][0].Text.Replace("'", "''") + "'" : "";
-                    sb.Append(" (SELECT 'DATABASE' AS objtype, NULL AS objname, name, value FROM \"sys_extended_properties\"").Append(filter).Append(")");
-                    i = close;
-                }
             }
             if (limit != null) sb.Append(" LIMIT ").Append(limit);
         }
 
-        static bool IsHint(string u) => u == "NOLOCK" || u == "READUNCOMMITTED" || u == "ROWLOCK" || u == "UPDLOCK" || u == "HOLDLOCK" || u == "TABLOCK" || u == "TABLOCKX" || u == "READPAST" || u == "INDEX" || u == "NOWAIT" || u == "XLOCK" || u == "PAGLOCK" || u == "SERIALIZABLE" || u == "READCOMMITTED" || u == "REPEATABLEREAD";
-
         string FunctionCall(string u, List<List<Tok>> args)
         {
             string A(int n) => n < args.Count ? Sub(args[n]) : "NULL";
-            string PartName(int n) => "'" + Values.Part(args[n].Count > 0 ? args[n][0].Text : "day") + "'";
             switch (u)
             {
                 case "CAST":
-                case "TRY_CAST":
                     {
                         var inner = args[0];
                         int asAt = -1, d = 0;
                         for (int j = 0; j < inner.Count; j++) { if (inner[j].IsOp("(")) d++; else if (inner[j].IsOp(")")) d--; else if (d == 0 && inner[j].Is("AS")) asAt = j; }
-                        return "ts_convert('" + TypeText(inner.GetRange(asAt + 1, inner.Count - asAt - 1)) + "'," + Sub(inner.GetRange(0, asAt)) + ",NULL)";
+                        return "ts_convert('" + TypeText(inner.GetRange(asAt + 1, inner.Count - asAt - 1)) + "'," + Sub(inner.GetRange(0, asAt)) + ")";
                     }
                 case "CONVERT":
-                case "TRY_CONVERT":
-                    return "ts_convert('" + TypeText(args[0]) + "'," + A(1) + "," + (args.Count > 2 ? A(2) : "NULL") + ")";
-                case "DATEADD": return "ts_dateadd(" + PartName(0) + "," + A(1) + "," + A(2) + ")";
-                case "DATEDIFF": return "ts_datediff(" + PartName(0) + "," + A(1) + "," + A(2) + ")";
-                case "DATEPART": return "ts_datepart(" + PartName(0) + "," + A(1) + ")";
-                case "YEAR": case "MONTH": case "DAY": return "ts_datepart('" + u.ToLowerInvariant() + "'," + A(0) + ")";
-                case "EOMONTH": return "ts_dateadd('day',-1,ts_dateadd('month',1,date(" + A(0) + ",'start of month')))";
-                case "DATEFROMPARTS": return "ts_convert('date', printf('%04d-%02d-%02d'," + A(0) + "," + A(1) + "," + A(2) + "),NULL)";
-                case "CONCAT": return "(" + string.Join(" || ", args.Select(x => "ifnull(ts_convert('nvarchar(max)'," + Sub(x) + ",NULL),'')")) + ")";
-                case "IIF": return "(CASE WHEN " + A(0) + " THEN " + A(1) + " ELSE " + A(2) + " END)";
-                case "ROUND": return "round(" + A(0) + "," + A(1) + ")";
-                case "SPACE": return "substr('" + new string(' ', 200) + "',1," + A(0) + ")";
-                case "REPLICATE": return "replace(hex(zeroblob(" + A(1) + ")),'00'," + A(0) + ")";
-                case "OBJECT_ID": return "ts_server('OBJECT_ID'," + A(0) + ")";
+                    return "ts_convert('" + TypeText(args[0]) + "'," + A(1) + ")";
             }
             if (ServerFns.Contains(u)) return "ts_server('" + u + "'" + string.Concat(args.Select(x => "," + Sub(x))) + ")";
             string r;
@@ -459,7 +403,7 @@ namespace SqlServerStandIn
                 var k = t[i];
                 if (k.IsOp("("))
                 {
-                    if (d == 0 && i > a && t[i - 1].Kind == K.Word && (TextFns.Contains(t[i - 1].Text) || IsTextCast(t, i))) text = true;
+                    if (d == 0 && i > a && t[i - 1].Kind == K.Word && TextFns.Contains(t[i - 1].Text)) text = true;
                     else if (d == 0 && (i == a || t[i - 1].Kind != K.Word) && Math.Min(Match(t, i), b) > i + 1 && !t[i + 1].Is("SELECT") && Scan(t, i + 1, Math.Min(Match(t, i), b), new HashSet<int>())) text = true;
                     d++; continue;
                 }
@@ -490,20 +434,11 @@ namespace SqlServerStandIn
                 if (k.Kind == K.Str) text = true;
                 else if (k.Kind == K.Var && !k.Text.StartsWith("@@") && VarIsText(k.Text)) text = true;
                 else if (k.Kind == K.Name && (i + 1 >= b || !t[i + 1].IsOp(".")) && ColumnType(null, k.Text)?.IsText == true) text = true;
-                else if (k.Kind == K.Op && (k.Text == "," || k.Text == "=" || k.Text == "<" || k.Text == ">" || k.Text == "<=" || k.Text == ">=" || k.Text == "<>" || k.Text == "!=")) flush();
+                else if (k.Kind == K.Op && (k.Text == "," || k.Text == "=" || k.Text == "<" || k.Text == ">" || k.Text == "<=" || k.Text == ">=" || k.Text == "<>")) flush();
                 else if (k.Kind == K.Word && (Clause.Contains(k.Text) || k.Is("WHEN") || k.Is("THEN") || k.Is("ELSE") || k.Is("END") || k.Is("IS") || k.Is("LIKE") || k.Is("IN") || k.Is("BETWEEN"))) flush();
             }
             flush();
             return anyText;
-        }
-
-        static bool IsTextCast(List<Tok> t, int open)
-        {
-            if (!t[open - 1].Is("CAST") && !t[open - 1].Is("CONVERT")) return false;
-            int close = Match(t, open);
-            for (int j = open + 1; j < close; j++)
-                if (t[j].Kind == K.Word && (t[j].Is("NVARCHAR") || t[j].Is("VARCHAR") || t[j].Is("NCHAR") || t[j].Is("CHAR"))) return true;
-            return false;
         }
 
         // ---- result types ----
@@ -519,8 +454,8 @@ namespace SqlServerStandIn
             }
             if (sel < 0) return new List<SqlType>();
             int s = sel + 1;
-            if (s < t.Count && (t[s].Is("DISTINCT") || t[s].Is("ALL"))) s++;
-            if (s < t.Count && t[s].Is("TOP")) { s++; if (t[s].IsOp("(")) s = Match(t, s) + 1; else s++; if (s < t.Count && t[s].Is("PERCENT")) s++; }
+            if (s < t.Count && t[s].Is("DISTINCT")) s++;
+            if (s < t.Count && t[s].Is("TOP")) s = Match(t, s + 1) + 1;
             int e = s, dd = 0;
             for (; e < t.Count; e++)
             {
@@ -531,13 +466,6 @@ namespace SqlServerStandIn
             var res = new List<SqlType>();
             foreach (var item in SplitTop(t, s, e))
             {
-                if (item.Count >= 1 && item[item.Count - 1].IsOp("*"))
-                {
-                    string alias = item.Count >= 3 ? item[item.Count - 3].Text : null;
-                    foreach (var src in sources.Where(x => alias == null || string.Equals(x.Alias, alias, StringComparison.OrdinalIgnoreCase)))
-                        res.AddRange(SourceColumns(src, varType).Select(c => c.Item2));
-                    continue;
-                }
                 var ex = item;
                 if (ex.Count >= 2 && (ex[ex.Count - 2].Is("AS"))) ex = ex.GetRange(0, ex.Count - 2);
                 else if (ex.Count >= 2 && ex[ex.Count - 1].IsName && !ex[ex.Count - 2].IsOp(".") && !ex[ex.Count - 1].Is("END") && ex[ex.Count - 2].Kind != K.Op) ex = ex.GetRange(0, ex.Count - 1);
@@ -609,8 +537,8 @@ namespace SqlServerStandIn
             var res = new List<string>();
             if (sel < 0) return res;
             int s = sel + 1;
-            if (s < t.Count && (t[s].Is("DISTINCT") || t[s].Is("ALL"))) s++;
-            if (s < t.Count && t[s].Is("TOP")) { s++; if (t[s].IsOp("(")) s = Match(t, s) + 1; else s++; }
+            if (s < t.Count && t[s].Is("DISTINCT")) s++;
+            if (s < t.Count && t[s].Is("TOP")) s = Match(t, s + 1) + 1;
             int e = s, dd = 0;
             for (; e < t.Count; e++)
             {
@@ -621,7 +549,6 @@ namespace SqlServerStandIn
             {
                 int n = item.Count;
                 if (n == 0) { res.Add(""); continue; }
-                if (item[n - 1].IsOp("*")) return new List<string>(); // names come from the tables
                 var last = item[n - 1];
                 if (n >= 2 && item[n - 2].Is("AS") && last.IsName) res.Add(last.Text);
                 else if (n >= 3 && item[1].IsOp("=") && item[0].IsName) res.Add(item[0].Text);
@@ -641,8 +568,6 @@ namespace SqlServerStandIn
                 e = e.GetRange(1, e.Count - 2);
             }
             if (e.Count == 0) return null;
-            int over = e.FindIndex(x => x.Is("OVER"));
-            if (over > 0 && over + 1 < e.Count && e[over + 1].IsOp("(") && Match(e, over + 1) == e.Count - 1) e = e.GetRange(0, over);
             // arithmetic at depth 0
             var parts = new List<List<Tok>>(); var cur = new List<Tok>(); int d = 0, cases = 0;
             for (int i = 0; i < e.Count; i++)
@@ -674,11 +599,9 @@ namespace SqlServerStandIn
                 if (f.Kind == K.Var)
                 {
                     if (!f.Text.StartsWith("@@")) return varType(f.Text);
-                    string g = f.Text.ToUpperInvariant();
-                    return SqlType.Parse(g == "@@VERSION" || g == "@@SERVERNAME" ? "nvarchar(4000)" : g == "@@IDENTITY" ? "decimal(38,0)" : "int");
+                    return SqlType.Parse("int");
                 }
                 if (f.Is("NULL")) return null;
-                if (f.Is("CURRENT_TIMESTAMP")) return SqlType.Parse("datetime");
                 if (f.IsName) return Column(null, f.Text, sources, varType);
             }
             if (e.Count == 3 && f.IsName && e[1].IsOp(".") && e[2].IsName) return Column(f.Text, e[2].Text, sources, varType);
@@ -710,39 +633,14 @@ namespace SqlServerStandIn
                 switch (u)
                 {
                     case "COUNT": return SqlType.Parse("int");
-                    case "COUNT_BIG": case "ROW_NUMBER": case "RANK": case "DENSE_RANK": return SqlType.Parse("bigint");
-                    case "SUM": case "AVG":
-                        {
-                            var at = TypeOf(args[0].Where(x => !x.Is("DISTINCT")).ToList(), sources, varType);
-                            if (at == null) return null;
-                            if (at.Kind == "decimal") return SqlType.Parse("decimal(38," + at.Scale + ")");
-                            if (at.Kind == "tinyint" || at.Kind == "smallint" || at.Kind == "bit") return SqlType.Parse("int");
-                            if (at.Kind == "real") return SqlType.Parse("float");
-                            return at;
-                        }
-                    case "MAX": case "MIN": case "ABS": case "ROUND": case "FLOOR": case "CEILING":
-                        return TypeOf(args[0].Where(x => !x.Is("DISTINCT")).ToList(), sources, varType);
-                    case "ISNULL": case "COALESCE": case "NULLIF":
-                        foreach (var a in args) { var at = TypeOf(a, sources, varType); if (at != null) return at; }
-                        return null;
-                    case "IIF": return TypeOf(args[1], sources, varType) ?? TypeOf(args[2], sources, varType);
-                    case "CAST": case "TRY_CAST":
+                    case "CAST":
                         {
                             var inner = args[0]; int asAt = inner.FindLastIndex(x => x.Is("AS"));
                             return SqlType.Parse(TypeText(inner.GetRange(asAt + 1, inner.Count - asAt - 1)));
                         }
-                    case "CONVERT": case "TRY_CONVERT": return SqlType.Parse(TypeText(args[0]));
-                    case "GETDATE": case "GETUTCDATE": case "DATEADD": case "EOMONTH": return SqlType.Parse(u == "EOMONTH" ? "date" : u == "DATEADD" ? (TypeOf(args[2], sources, varType) ?? SqlType.Parse("datetime")).Kind : "datetime");
-                    case "SYSDATETIME": case "SYSUTCDATETIME": return SqlType.Parse("datetime2");
-                    case "DATEFROMPARTS": return SqlType.Parse("date");
-                    case "DATEDIFF": case "DATEPART": case "YEAR": case "MONTH": case "DAY": case "LEN": case "CHARINDEX": case "DB_ID": case "HAS_DBACCESS":
-                    case "IS_SRVROLEMEMBER": case "IS_ROLEMEMBER": case "IS_MEMBER": case "USER_ID": case "OBJECT_ID": case "SUSER_ID": case "ERROR_NUMBER": case "DATABASE_PRINCIPAL_ID":
+                    case "CONVERT": return SqlType.Parse(TypeText(args[0]));
+                    case "IS_SRVROLEMEMBER":
                         return SqlType.Parse("int");
-                    case "SCOPE_IDENTITY": case "IDENT_CURRENT": return SqlType.Parse("decimal(38,0)");
-                    case "SUSER_SID": return SqlType.Parse("varbinary(85)");
-                    case "SERVERPROPERTY": case "DATABASEPROPERTYEX": return SqlType.Parse("nvarchar(4000)");
-                    case "NEWID": return SqlType.Parse("uniqueidentifier");
-                    case "LOG": case "EXP": case "SQRT": case "POWER": case "RAND": case "PI": case "SIN": case "COS": return SqlType.Parse("float");
                 }
                 if (TextFns.Contains(u))
                 {
@@ -750,7 +648,6 @@ namespace SqlServerStandIn
                     return at != null && at.IsText ? at : SqlType.Parse("nvarchar(4000)");
                 }
             }
-            if (f.Is("EXISTS") || f.Is("NOT")) return SqlType.Parse("bit");
             return null;
         }
 

@@ -1,5 +1,5 @@
 // Stands in for SQL Server's type system and built-in functions: T-SQL types, value conversions
-// (CAST/CONVERT with styles, dates stored as ISO text) and the functions SQLite lacks.
+// (CAST/CONVERT, dates stored as ISO text) and the functions SQLite lacks.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -32,20 +32,14 @@ namespace SqlServerStandIn
             switch (k)
             {
                 case "int": case "integer": t.Kind = "int"; break;
-                case "bigint": case "tinyint": case "smallint": case "bit": case "float": case "real": case "date":
-                case "datetime": case "uniqueidentifier": t.Kind = k; break;
-                case "double": case "double precision": t.Kind = "float"; break;
-                case "smalldatetime": t.Kind = "datetime"; break;
-                case "datetime2": case "datetimeoffset": t.Kind = "datetime2"; break;
+                case "bigint": case "tinyint": case "smallint": case "bit": case "float":
+                case "datetime": t.Kind = k; break;
+                case "datetime2": t.Kind = "datetime2"; break;
                 case "time": t.Kind = "time"; break;
-                case "decimal": case "numeric": t.Kind = "decimal"; t.Precision = a == "" ? 18 : int.Parse(a); t.Scale = b == "" ? 0 : int.Parse(b); break;
-                case "money": t.Kind = "decimal"; t.Precision = 19; t.Scale = 4; break;
-                case "smallmoney": t.Kind = "decimal"; t.Precision = 10; t.Scale = 4; break;
-                case "varbinary": case "binary": case "image": case "blob": case "rowversion": case "timestamp":
-                    t.Kind = "varbinary"; SetLen(t, k == "image" || k == "blob" ? "max" : a, 8000); break;
-                case "nvarchar": case "varchar": case "nchar": case "char": case "text": case "ntext": case "sysname": case "xml": case "sql_variant":
+                case "decimal": t.Kind = "decimal"; t.Precision = a == "" ? 18 : int.Parse(a); t.Scale = b == "" ? 0 : int.Parse(b); break;
+                case "nvarchar": case "nchar":
                     t.Kind = "nvarchar";
-                    SetLen(t, k == "text" || k == "ntext" || k == "xml" ? "max" : k == "sysname" ? "128" : k == "sql_variant" ? "4000" : a == "" ? (k.EndsWith("char") && !k.Contains("var") ? "1" : "4000") : a, 4000);
+                    SetLen(t, a == "" ? (k.EndsWith("char") && !k.Contains("var") ? "1" : "4000") : a, 4000);
                     break;
                 default: return null;
             }
@@ -61,8 +55,7 @@ namespace SqlServerStandIn
         }
 
         public bool IsText => Kind == "nvarchar";
-        public bool IsDate => Kind == "datetime" || Kind == "datetime2" || Kind == "date";
-        public bool IsNumeric => Kind == "int" || Kind == "bigint" || Kind == "smallint" || Kind == "tinyint" || Kind == "bit" || Kind == "float" || Kind == "real" || Kind == "decimal";
+        public bool IsDate => Kind == "datetime" || Kind == "datetime2";
 
         /// <summary>The declared type SQLite keeps for a column of this type.</summary>
         public string SqliteDecl()
@@ -71,12 +64,11 @@ namespace SqlServerStandIn
             {
                 case "decimal": return "decimal(" + Precision + "," + Scale + ")";
                 case "nvarchar": return IsMax ? "nvarchar(1073741823)" : "nvarchar(" + Length + ")";
-                case "varbinary": return IsMax ? "varbinary(1073741823)" : "varbinary(" + Length + ")";
                 default: return Kind;
             }
         }
 
-        static readonly string[] Rank = { "nvarchar", "varbinary", "uniqueidentifier", "bit", "tinyint", "smallint", "int", "bigint", "decimal", "real", "float", "time", "date", "datetime", "datetime2" };
+        static readonly string[] Rank = { "nvarchar", "bit", "tinyint", "smallint", "int", "bigint", "decimal", "float", "time", "datetime", "datetime2" };
         /// <summary>The type of a + b, - b etc. by SQL Server's precedence.</summary>
         public static SqlType Wider(SqlType a, SqlType b)
         {
@@ -133,7 +125,6 @@ namespace SqlServerStandIn
         public static DateTime ToDateTime(object v)
         {
             if (v is DateTime dt) return dt;
-            if (v is double || v is long) return new DateTime(1900, 1, 1).AddDays(ToDouble(v));
             string s = v.ToString().Trim();
             DateTime r;
             if (DateTime.TryParseExact(s, DateFormats, Inv, DateTimeStyles.AllowWhiteSpaces, out r)) return r;
@@ -159,7 +150,7 @@ namespace SqlServerStandIn
         }
 
         /// <summary>CAST/CONVERT to a T-SQL type, giving the value in storage form (ISO text for dates).</summary>
-        public static object Convert(object v, SqlType t, int style)
+        public static object Convert(object v, SqlType t)
         {
             if (v == null || v is DBNull) return null;
             switch (t.Kind)
@@ -168,50 +159,16 @@ namespace SqlServerStandIn
                     if (v is double dd) return (long)Math.Truncate(dd);
                     return ToLong(v);
                 case "bit": return ToLong(v) != 0 ? 1L : 0L;
-                case "float": case "real": return ToDouble(v);
+                case "float": return ToDouble(v);
                 case "decimal": return (double)Math.Round(ToDecimal(v), t.Scale, MidpointRounding.AwayFromZero);
-                case "datetime": case "datetime2": return FormatDateTime(ParseStyled(v, style));
-                case "date": return FormatDateTime(ParseStyled(v, style).Date);
+                case "datetime": case "datetime2": return FormatDateTime(ToDateTime(v));
                 case "time": return FormatTime(ToTime(v));
-                case "varbinary": return v as byte[] ?? Encoding.Unicode.GetBytes(v.ToString());
                 default:
                     {
-                        string s;
-                        if (v is string str && style >= 0 && LooksLikeDate(str)) s = FormatStyled(ToDateTime(str), style);
-                        else s = ToText(v);
+                        string s = ToText(v);
                         if (!t.IsMax && s.Length > t.Length) s = s.Substring(0, t.Length);
                         return s;
                     }
-            }
-        }
-
-        public static bool LooksLikeDate(string s) => Regex.IsMatch(s, @"^\d{4}-\d{2}-\d{2}( \d{2}:\d{2}:\d{2}(\.\d+)?)?$");
-
-        static DateTime ParseStyled(object v, int style)
-        {
-            if (v is string s)
-            {
-                s = s.Trim();
-                string f = style == 102 ? "yyyy.MM.dd" : style == 103 ? "dd/MM/yyyy" : style == 104 ? "dd.MM.yyyy" : style == 112 ? "yyyyMMdd" : null;
-                DateTime r;
-                if (f != null && DateTime.TryParseExact(s, f, Inv, DateTimeStyles.None, out r)) return r;
-            }
-            return ToDateTime(v);
-        }
-
-        static string FormatStyled(DateTime d, int style)
-        {
-            switch (style)
-            {
-                case 102: return d.ToString("yyyy.MM.dd", Inv);
-                case 103: return d.ToString("dd/MM/yyyy", Inv);
-                case 104: return d.ToString("dd.MM.yyyy", Inv);
-                case 108: return d.ToString("HH:mm:ss", Inv);
-                case 112: return d.ToString("yyyyMMdd", Inv);
-                case 120: return d.ToString("yyyy-MM-dd HH:mm:ss", Inv);
-                case 23: return d.ToString("yyyy-MM-dd", Inv);
-                case 126: return d.ToString("yyyy-MM-ddTHH:mm:ss.fff", Inv);
-                default: return d.ToString("yyyy-MM-dd HH:mm:ss.fff", Inv);
             }
         }
 
@@ -220,78 +177,7 @@ namespace SqlServerStandIn
         {
             if (v is long l) return SqlType.Parse(l > int.MaxValue || l < int.MinValue ? "bigint" : "int");
             if (v is double) return SqlType.Parse("float");
-            if (v is byte[]) return SqlType.Parse("varbinary(max)");
             return SqlType.Parse("nvarchar(max)");
-        }
-
-        public static DateTime DateAdd(string part, long n, DateTime d)
-        {
-            switch (Part(part))
-            {
-                case "year": return d.AddYears((int)n);
-                case "quarter": return d.AddMonths((int)n * 3);
-                case "month": return d.AddMonths((int)n);
-                case "week": return d.AddDays(7 * n);
-                case "hour": return d.AddHours(n);
-                case "minute": return d.AddMinutes(n);
-                case "second": return d.AddSeconds(n);
-                case "millisecond": return d.AddMilliseconds(n);
-                default: return d.AddDays(n);
-            }
-        }
-
-        public static long DateDiff(string part, DateTime a, DateTime b)
-        {
-            switch (Part(part))
-            {
-                case "year": return b.Year - a.Year;
-                case "quarter": return (b.Year * 4 + (b.Month - 1) / 3) - (a.Year * 4 + (a.Month - 1) / 3);
-                case "month": return (b.Year * 12 + b.Month) - (a.Year * 12 + a.Month);
-                case "week": return (long)Math.Floor((b.Date.AddDays(-(int)b.DayOfWeek) - a.Date.AddDays(-(int)a.DayOfWeek)).TotalDays / 7);
-                case "hour": return (long)Math.Floor((Trunc(b, TimeSpan.TicksPerHour) - Trunc(a, TimeSpan.TicksPerHour)).TotalHours);
-                case "minute": return (long)Math.Floor((Trunc(b, TimeSpan.TicksPerMinute) - Trunc(a, TimeSpan.TicksPerMinute)).TotalMinutes);
-                case "second": return (long)Math.Floor((Trunc(b, TimeSpan.TicksPerSecond) - Trunc(a, TimeSpan.TicksPerSecond)).TotalSeconds);
-                case "millisecond": return (long)(b - a).TotalMilliseconds;
-                default: return (long)(b.Date - a.Date).TotalDays;
-            }
-        }
-
-        static DateTime Trunc(DateTime d, long unit) => new DateTime(d.Ticks - d.Ticks % unit);
-
-        public static long DatePart(string part, DateTime d)
-        {
-            switch (Part(part))
-            {
-                case "year": return d.Year;
-                case "quarter": return (d.Month - 1) / 3 + 1;
-                case "month": return d.Month;
-                case "dayofyear": return d.DayOfYear;
-                case "week": return CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(d, CalendarWeekRule.FirstDay, DayOfWeek.Sunday);
-                case "weekday": return (int)d.DayOfWeek + 1;
-                case "hour": return d.Hour;
-                case "minute": return d.Minute;
-                case "second": return d.Second;
-                case "millisecond": return d.Millisecond;
-                default: return d.Day;
-            }
-        }
-
-        public static string Part(string p)
-        {
-            switch (p.ToLowerInvariant().Trim('\'', '"'))
-            {
-                case "yy": case "yyyy": case "year": return "year";
-                case "qq": case "q": case "quarter": return "quarter";
-                case "mm": case "m": case "month": return "month";
-                case "dy": case "y": case "dayofyear": return "dayofyear";
-                case "wk": case "ww": case "week": return "week";
-                case "dw": case "w": case "weekday": return "weekday";
-                case "hh": case "hour": return "hour";
-                case "mi": case "n": case "minute": return "minute";
-                case "ss": case "s": case "second": return "second";
-                case "ms": case "millisecond": return "millisecond";
-                default: return "day";
-            }
         }
 
         /// <summary>T-SQL LIKE: %, _, [set], [^set], case-insensitive, optional escape character.</summary>
@@ -338,107 +224,23 @@ namespace SqlServerStandIn
         }
     }
 
-    [SqliteFunction(Name = "ts_convert", Arguments = 3, FuncType = FunctionType.Scalar)]
+    [SqliteFunction(Name = "ts_convert", Arguments = 2, FuncType = FunctionType.Scalar)]
     public class FnConvert : SqliteFunction
     {
         public override object Invoke(object[] a) =>
-            Values.Convert(a[1], SqlType.Parse(a[0].ToString()) ?? new SqlType(), Arg.Null(a[2]) ? -1 : (int)Values.ToLong(a[2]));
+            Values.Convert(a[1], SqlType.Parse(a[0].ToString()) ?? new SqlType());
     }
 
-    [SqliteFunction(Name = "ts_dateadd", Arguments = 3, FuncType = FunctionType.Scalar)]
-    public class FnDateAdd : SqliteFunction
-    {
-        public override object Invoke(object[] a) =>
-            Arg.Null(a[1]) || Arg.Null(a[2]) ? null : Values.FormatDateTime(Values.DateAdd(a[0].ToString(), Values.ToLong(a[1]), Values.ToDateTime(a[2])));
-    }
-
-    [SqliteFunction(Name = "ts_datediff", Arguments = 3, FuncType = FunctionType.Scalar)]
-    public class FnDateDiff : SqliteFunction
-    {
-        public override object Invoke(object[] a) =>
-            Arg.Null(a[1]) || Arg.Null(a[2]) ? null : (object)Values.DateDiff(a[0].ToString(), Values.ToDateTime(a[1]), Values.ToDateTime(a[2]));
-    }
-
-    [SqliteFunction(Name = "ts_datepart", Arguments = 2, FuncType = FunctionType.Scalar)]
-    public class FnDatePart : SqliteFunction
-    {
-        public override object Invoke(object[] a) => Arg.Null(a[1]) ? null : (object)Values.DatePart(a[0].ToString(), Values.ToDateTime(a[1]));
-    }
-
-    [SqliteFunction(Name = "ts_now", Arguments = 0, FuncType = FunctionType.Scalar)]
-    public class FnNow : SqliteFunction { public override object Invoke(object[] a) => Values.FormatDateTime(DateTime.Now); }
-
-    [SqliteFunction(Name = "ts_utcnow", Arguments = 0, FuncType = FunctionType.Scalar)]
-    public class FnUtcNow : SqliteFunction { public override object Invoke(object[] a) => Values.FormatDateTime(DateTime.UtcNow); }
-
-    [SqliteFunction(Name = "ts_charindex", Arguments = -1, FuncType = FunctionType.Scalar)]
-    public class FnCharIndex : SqliteFunction
-    {
-        public override object Invoke(object[] a)
-        {
-            if (Arg.Null(a[0]) || Arg.Null(a[1])) return null;
-            int start = a.Length > 2 && !Arg.Null(a[2]) ? Math.Max(1, (int)Values.ToLong(a[2])) : 1;
-            string s = Values.ToText(a[1]);
-            if (start > s.Length) return 0L;
-            return (long)(s.IndexOf(Values.ToText(a[0]), start - 1, StringComparison.OrdinalIgnoreCase) + 1);
-        }
-    }
-
-    [SqliteFunction(Name = "ts_len", Arguments = 1, FuncType = FunctionType.Scalar)]
-    public class FnLen : SqliteFunction
-    {
-        public override object Invoke(object[] a) => Arg.Null(a[0]) ? null : (object)(long)Values.ToText(a[0]).TrimEnd(' ').Length;
-    }
-
-    [SqliteFunction(Name = "ts_left", Arguments = 2, FuncType = FunctionType.Scalar)]
-    public class FnLeft : SqliteFunction
-    {
-        public override object Invoke(object[] a)
-        {
-            if (Arg.Null(a[0]) || Arg.Null(a[1])) return null;
-            string s = Values.ToText(a[0]); int n = (int)Math.Max(0, Values.ToLong(a[1]));
-            return s.Length <= n ? s : s.Substring(0, n);
-        }
-    }
-
-    [SqliteFunction(Name = "ts_right", Arguments = 2, FuncType = FunctionType.Scalar)]
-    public class FnRight : SqliteFunction
-    {
-        public override object Invoke(object[] a)
-        {
-            if (Arg.Null(a[0]) || Arg.Null(a[1])) return null;
-            string s = Values.ToText(a[0]); int n = (int)Math.Max(0, Values.ToLong(a[1]));
-            return s.Length <= n ? s : s.Substring(s.Length - n);
-        }
-    }
-
-    [SqliteFunction(Name = "ts_quotename", Arguments = -1, FuncType = FunctionType.Scalar)]
+    [SqliteFunction(Name = "ts_quotename", Arguments = 1, FuncType = FunctionType.Scalar)]
     public class FnQuoteName : SqliteFunction
     {
         public override object Invoke(object[] a)
         {
             if (Arg.Null(a[0])) return null;
-            string q = a.Length > 1 && !Arg.Null(a[1]) ? a[1].ToString() : "[";
             string s = Values.ToText(a[0]);
-            if (q == "'") return "'" + s.Replace("'", "''") + "'";
-            if (q == "\"") return "\"" + s.Replace("\"", "\"\"") + "\"";
             return "[" + s.Replace("]", "]]") + "]";
         }
     }
-
-    [SqliteFunction(Name = "ts_str", Arguments = -1, FuncType = FunctionType.Scalar)]
-    public class FnStr : SqliteFunction
-    {
-        public override object Invoke(object[] a)
-        {
-            if (Arg.Null(a[0])) return null;
-            int len = a.Length > 1 ? (int)Values.ToLong(a[1]) : 10, dec = a.Length > 2 ? (int)Values.ToLong(a[2]) : 0;
-            return Values.ToDouble(a[0]).ToString("F" + dec, CultureInfo.InvariantCulture).PadLeft(len);
-        }
-    }
-
-    [SqliteFunction(Name = "ts_newid", Arguments = 0, FuncType = FunctionType.Scalar)]
-    public class FnNewId : SqliteFunction { public override object Invoke(object[] a) => Guid.NewGuid().ToString().ToUpperInvariant(); }
 
     [SqliteFunction(Name = "ts_server", Arguments = -1, FuncType = FunctionType.Scalar)]
     public class FnServer : SqliteFunction
@@ -451,8 +253,8 @@ namespace SqlServerStandIn
     {
         public static void Register()
         {
-            foreach (var t in new[] { typeof(FnLike), typeof(FnConvert), typeof(FnDateAdd), typeof(FnDateDiff), typeof(FnDatePart), typeof(FnNow), typeof(FnUtcNow),
-                typeof(FnCharIndex), typeof(FnLen), typeof(FnLeft), typeof(FnRight), typeof(FnQuoteName), typeof(FnStr), typeof(FnNewId), typeof(FnServer) })
+            foreach (var t in new[] { typeof(FnLike), typeof(FnConvert),
+                typeof(FnQuoteName), typeof(FnServer) })
                 SqliteFunction.RegisterFunction(t);
         }
     }
