@@ -45,7 +45,7 @@ namespace ObtaVel.Tests
         string Yedekle(string db, string dosyaAdi)
         {
             string bak = Path.Combine(f.DataDir, dosyaAdi);
-            Sql("master", "BACKUP DATABASE @db TO DISK = @d WITH INIT", "@db", db, "@d", bak);
+            Sql("master", "BACKUP DATABASE [" + db + "] TO DISK = @d WITH INIT", "@d", bak);
             return bak;
         }
 

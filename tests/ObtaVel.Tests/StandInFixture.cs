@@ -64,9 +64,8 @@ namespace ObtaVel.Tests
         public void SablondanKur(string db)
         {
             using (var c = Open())
-            using (var komut = new SqlCommand(@"RESTORE DATABASE @db FROM DISK = N'C:\SQLYedek\FinaxMatik_Sablon.bak' WITH MOVE N'BarkodDb' TO @mdf, MOVE N'BarkodDb_log' TO @ldf", c))
+            using (var komut = new SqlCommand(@"RESTORE DATABASE [" + db + @"] FROM DISK = N'C:\SQLYedek\FinaxMatik_Sablon.bak' WITH MOVE N'BarkodDb' TO @mdf, MOVE N'BarkodDb_log' TO @ldf", c))
             {
-                komut.Parameters.AddWithValue("@db", db);
                 komut.Parameters.AddWithValue("@mdf", @"C:\SQLData\" + db + ".mdf");
                 komut.Parameters.AddWithValue("@ldf", @"C:\SQLData\" + db + "_log.ldf");
                 komut.ExecuteNonQuery();
