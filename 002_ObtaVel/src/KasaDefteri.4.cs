@@ -296,6 +296,7 @@ namespace ObtaVel
                                 }
 
                                 // maliyet hareketleri
+                                fKasaGelirGider.ProjeBakiyeleriniGeriAl(_db, islmno);
                                 var g = _db.ProjeGiderBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList();
                                 if (g.Any())
                                 {
@@ -334,6 +335,7 @@ namespace ObtaVel
                                 _db.SaveChanges();
 
                                 // maliyet
+                                fKasaGelirGider.ProjeBakiyeleriniGeriAl(_db, islmno);
                                 var g = _db.ProjeGiderBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList();
                                 if (g.Any()) { _db.ProjeGiderBakiye.RemoveRange(g); _db.SaveChanges(); }
                                 var g2 = _db.ProjeGelirBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList();

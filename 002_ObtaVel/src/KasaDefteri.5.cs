@@ -38,8 +38,9 @@ namespace ObtaVel
 
         private void dtBitis_ValueChanged(object sender, EventArgs e)
         {
-            // The end date also sets the start date, making the range a single day.
-            dtBaslangic.Value = dtBitis.Value;
+            // An end date before the start date also moves the start date to it; a later one keeps
+            // the chosen start.
+            if (dtBaslangic.Value > dtBitis.Value) dtBaslangic.Value = dtBitis.Value;
         }
         private void KasaGrid_BosSatirlariCiz(object sender, PaintEventArgs e)
         {

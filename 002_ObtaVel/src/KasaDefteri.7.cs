@@ -188,6 +188,7 @@ namespace ObtaVel
 
         private void ProjeHareketleriniSil(string islmno)
         {
+            fKasaGelirGider.ProjeBakiyeleriniGeriAl(_db, islmno);
             _db.ProjeGiderBakiye.RemoveRange(_db.ProjeGiderBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList());
             _db.ProjeGelirBakiye.RemoveRange(_db.ProjeGelirBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList());
         }

@@ -303,6 +303,7 @@ namespace ObtaVel
                 frm.lKasaNo.Text = lKasaNo.Text;
                 frm.comOdemeAlaniBakiye.Text = tGuncelBakiye.Text;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else
             {

@@ -121,15 +121,16 @@ namespace ObtaVel
             DefaultCellStyle.SelectionBackColor = SystemColors.Highlight;
             DefaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
             DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            ColumnHeadersDefaultCellStyle = DefaultCellStyle;
+            // A copy: the row style set below leaves the headers as they are here.
+            ColumnHeadersDefaultCellStyle = DefaultCellStyle.Clone();
             Dock = DockStyle.Fill;
             // Header colours are ignored unless visual styles are off for headers.
             EnableHeadersVisualStyles = false;
             Location = new Point(3, 103);
             Name = "gridsatislistesi";
             RowHeadersVisible = false;
-            // The font and padding are set again after the header style was taken, so rows get
-            // 9.75pt regular text.
+            // The font and padding are set again after the header style was copied, so rows get
+            // 9.75pt regular text and the headers keep 8.25pt bold.
             DefaultCellStyle.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
             DefaultCellStyle.Padding = new Padding(3);
             RowsDefaultCellStyle = DefaultCellStyle;

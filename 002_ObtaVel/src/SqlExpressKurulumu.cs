@@ -188,6 +188,9 @@ namespace ObtaVel
                 throw new InvalidOperationException(
                     "SQL Server kurulum sihirbazı başlatılamadı.");
             }
+
+            // The setup runs on by itself; only this handle to it is released.
+            process.Dispose();
         }
 
         /// <summary>

@@ -272,7 +272,8 @@ IF ISNULL(IS_ROLEMEMBER(N'db_backupoperator', N'finaxmatik'), 0) <> 1
             if (!firmaAdi.StartsWith("FinaxFirma_", StringComparison.OrdinalIgnoreCase))
                 firmaAdi = "FinaxFirma_" + firmaAdi;
 
-            if (!Regex.IsMatch(
+            // An empty name would pass as the bare prefix.
+            if (gorunenAd == "" || !Regex.IsMatch(
                     firmaAdi,
                     @"^[a-zA-Z][a-zA-Z0-9_]{0,49}$"))
             {

@@ -131,6 +131,12 @@ namespace ObtaVel
         /// </summary>
         private void bSil_Click(object sender, EventArgs e)
         {
+            // As when adding, a warehouse gets no empty name.
+            if (string.IsNullOrWhiteSpace(tUrunGrupAd.Text))
+            {
+                MessageBox.Show("Depo İsmi Boş Olamaz!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             int grupid = Convert.ToInt32(listUrunGrup.SelectedValue);
 
             if (MessageBox.Show(listUrunGrup.Text + " Deposunu Güncellemek İstiyor musunuz?",

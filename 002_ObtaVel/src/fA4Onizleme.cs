@@ -91,8 +91,15 @@ namespace ObtaVel
                 return;
             }
 
-            // Görseli yükle (form kapanınca Dispose yapıyoruz)
-            _img = Image.FromFile(_path);
+            // Görseli yükle (form kapanınca Dispose yapıyoruz). A file that is no image is refused
+            // like a missing one.
+            try { _img = Image.FromFile(_path); }
+            catch (Exception)
+            {
+                MessageBox.Show("Geçerli bir resim yolu bulunamadı.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Close();
+                return;
+            }
 
             // Yazıcı dokümanı
             _doc = new PrintDocument

@@ -783,6 +783,8 @@ public class fKasaGelirGider : Form
 						MessageBox.Show("Kasalar Farklı Olmalıdır...", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						comOdemeAlaniKod.Text = "";
 						comOdemeAlani.Text = "";
+						// Nothing was written, so no project row is written either.
+						return;
 					}
 				}
 				else if (cmbOdemeTuru.Text == "Kasa-Anakasa İşlemi")
@@ -968,8 +970,12 @@ public class fKasaGelirGider : Form
 			// The original entry is reversed and deleted before anything is written again. The
 			// order matters: islemsil removes rows by IslemNo, and for "Kasalar Arası İşlem" it
 			// removes every KasaIslem with that number. If the new rows were written first, they
-			// would be deleted along with the old ones.
-			islemsil();
+			// would be deleted along with the old ones. It runs only when the entry is written again
+			// below: with no type or amount, or a transfer to the same register, the original stays.
+			if (cmbOdemeTuru.Text != "" && tNakit.Text != "0" && tNakit.Text != "" && tNakit.Text != "," && !(cmbOdemeTuru.Text == "Kasalar Arası İşlem" && lKasaNo.Text == comOdemeAlaniKod.Text))
+			{
+				islemsil();
+			}
 			// An edit reuses the original IslemNo instead of drawing a new one. This keeps the
 			// rewritten register, ledger, project and summary rows grouped under the number that
 			// Load and islemsil search by.
@@ -1354,6 +1360,8 @@ public class fKasaGelirGider : Form
 						MessageBox.Show("Kasalar Farklı Olmalıdır...", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						comOdemeAlaniKod.Text = "";
 						comOdemeAlani.Text = "";
+						// Nothing was written, so no project row is written either.
+						return;
 					}
 				}
 				else if (cmbOdemeTuru.Text == "Kasa-Anakasa İşlemi")
@@ -1548,6 +1556,8 @@ public class fKasaGelirGider : Form
 		tAciklama.Text = "";
 		comOdemeOzelAlani.Text = "";
 		comProjeOzelAlani.Text = "";
+		comOdemeAlaniOzelKod.Text = "";
+		comProjeOzelKod.Text = "";
 	}
 
 	private void bprojeInsaatGiderEkle_Click(object sender, EventArgs e)
@@ -1733,6 +1743,7 @@ public class fKasaGelirGider : Form
 					MessageBox.Show("İşlem Kasa ve İlgili Alanlarda Düzenleniyor", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 			}
+			ProjeBakiyeleriniGeriAl(_db, islmno);
 			List<ProjeGiderBakiye> projeGiderListesi = _db.ProjeGiderBakiye.Where((ProjeGiderBakiye x) => x.IslemNo.ToString() == islmno).ToList();
 			if (projeGiderListesi.Any())
 			{
@@ -1764,6 +1775,7 @@ public class fKasaGelirGider : Form
 			}
 			_db.SaveChanges();
 			MessageBox.Show("İşlem Düzenleniyor", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			ProjeBakiyeleriniGeriAl(_db, islmno);
 			List<ProjeGiderBakiye> projeGiderListesi = _db.ProjeGiderBakiye.Where((ProjeGiderBakiye x) => x.IslemNo.ToString() == islmno).ToList();
 			if (projeGiderListesi.Any())
 			{
@@ -2022,6 +2034,26 @@ public class fKasaGelirGider : Form
 				}
 				_db.SaveChanges();
 			}
+		}
+	}
+
+	/// <summary>
+	/// Gives each project item back what the project rows of this IslemNo moved its balance by (the
+	/// save adds income and takes off expense); the caller then removes the rows.
+	/// </summary>
+	internal static void ProjeBakiyeleriniGeriAl(BarkodDbEntities2 db, string islmno)
+	{
+		foreach (ProjeGiderBakiye b in db.ProjeGiderBakiye.Where((ProjeGiderBakiye x) => x.IslemNo.ToString() == islmno).ToList())
+		{
+			string no = b.ProjeGiderNo.ToString();
+			ProjeGider projeGider = db.ProjeGider.FirstOrDefault((ProjeGider a) => a.ProjeGiderNo == no);
+			if (projeGider != null) projeGider.Bakiye = projeGider.Bakiye + b.Borclar;
+		}
+		foreach (ProjeGelirBakiye b in db.ProjeGelirBakiye.Where((ProjeGelirBakiye x) => x.IslemNo.ToString() == islmno).ToList())
+		{
+			string no = b.ProjeGelirNo.ToString();
+			ProjeGelir projeGelir = db.ProjeGelir.FirstOrDefault((ProjeGelir a) => a.ProjeGelirNo == no);
+			if (projeGelir != null) projeGelir.Bakiye = projeGelir.Bakiye - b.Alacaklar;
 		}
 	}
 

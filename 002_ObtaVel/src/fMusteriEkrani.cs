@@ -108,22 +108,22 @@ namespace ObtaVel
                 lBirimFiyat.Text = $"Fiyat: {birimFiyat:N2}";
                 lSatirToplam.Text = $"Satır Toplamı: {satirToplam:N2}";
                 lGenelToplam.Text = $"TOPLAM: {genelToplam:N2}";
+                // Simple-mode labels change only while the overlay is visible. Its price line
+                // shows the line total, not the unit price.
+                if (panelSade?.Visible == true)
+                {
+                    lSadeFiyat.Text = $"Fiyat: {satirToplam:N2}";
+                    lSadeToplam.Text = $"TOPLAM: {genelToplam:N2}";
+                }
             });
-            // Simple-mode labels change only while the overlay is visible. Its price line shows
-            // the line total, not the unit price.
-            if (panelSade?.Visible == true)
-            {
-                lSadeFiyat.Text = $"Fiyat: {satirToplam:N2}";
-                lSadeToplam.Text = $"TOPLAM: {genelToplam:N2}";
-            }
         }
         public void GuncelleGenelToplam(double genelToplam)
         {
             SafeUI(() =>
             {
                 lGenelToplam.Text = $"TOPLAM: {genelToplam:N2}";
+                if (panelSade?.Visible == true) lSadeToplam.Text = $"TOPLAM: {genelToplam:N2}";
             });
-            if (panelSade?.Visible == true) lSadeToplam.Text = $"TOPLAM: {genelToplam:N2}";
         }
         public void GuncelleOdeme(double odenen, double paraUstu)
         {
@@ -143,12 +143,12 @@ namespace ObtaVel
                 GuncelleOdeme(0d, 0d);
                 // Replaces the culture-formatted zero written by GosterSonKalem with fixed text.
                 lGenelToplam.Text = "TOPLAM: 0,00";
+                if (panelSade?.Visible == true)
+                {
+                    lSadeFiyat.Text = "Fiyat: 0,00";
+                    lSadeToplam.Text = "TOPLAM: 0,00";
+                }
             });
-            if (panelSade?.Visible == true)
-            {
-                lSadeFiyat.Text = "Fiyat: 0,00";
-                lSadeToplam.Text = "TOPLAM: 0,00";
-            }
         }
         protected override void OnFormClosing(FormClosingEventArgs e)
         {

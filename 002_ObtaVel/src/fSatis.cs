@@ -9,10 +9,11 @@ namespace ObtaVel
     {
         private void bIskontoUygula_Click(object sender, EventArgs e)
         {
-            // Only empty text and the literal "0" are refused; a formatted "0,00" passes.
-            if (tIskontorakamSon.Text != "" && tIskontorakamSon.Text != "0")
+            // Empty text, the literal "0" and text that is no number are refused; a formatted
+            // "0,00" passes.
+            double ana;
+            if (tIskontorakamSon.Text != "" && tIskontorakamSon.Text != "0" && double.TryParse(tIskontorakamSon.Text, out ana))
             {
-                double ana = double.Parse(tIskontorakamSon.Text);
                 double dd;
 
                 if (!double.TryParse(tgeneltoplam.Text, out dd))
@@ -25,9 +26,10 @@ namespace ObtaVel
                 if (dd >= ana)
                 {
                     // The grand total is replaced with the discounted total before the discount
-                    // line is built.
+                    // line is built. The total before it is the base, also when the final amount
+                    // was typed without calculating.
                     tgeneltoplam.Text = ana.ToString("N2");
-                    double eskitoplam = Islemler.DoubleYap(tIskontorakam.Text);
+                    double eskitoplam = dd;
                     double kalanfark;
                     double iskonto1 = double.Parse(tIskontorakamSon.Text);
 
@@ -112,9 +114,12 @@ namespace ObtaVel
             // no effect on the result.
             tIskontorakam.Text = tgeneltoplam.Text;
 
-            double ana = double.Parse(tIskontorakam.Text);
-            double ana1 = double.Parse(tIskontorakamSon.Text);
-            double iskonto = double.Parse(tIskonto.Text);
+            double ana, ana1, iskonto;
+            if (!double.TryParse(tIskontorakam.Text, out ana) || !double.TryParse(tIskontorakamSon.Text, out ana1) || !double.TryParse(tIskonto.Text, out iskonto))
+            {
+                MessageBox.Show("İndirim Tuttarı Belirtilmemiş", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             if (cmbIskonto.Text == "%")
             {
@@ -190,9 +195,12 @@ namespace ObtaVel
 
                 tIskontorakam.Text = tgeneltoplam.Text;
 
-                double ana = double.Parse(tIskontorakam.Text);
-                double ana1 = double.Parse(tIskontorakamSon.Text);
-                double iskonto = double.Parse(tIskonto.Text);
+                double ana, ana1, iskonto;
+                if (!double.TryParse(tIskontorakam.Text, out ana) || !double.TryParse(tIskontorakamSon.Text, out ana1) || !double.TryParse(tIskonto.Text, out iskonto))
+                {
+                    MessageBox.Show("İndirim Tuttarı Belirtilmemiş", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
                 if (cmbIskonto.Text == "%")
                 {

@@ -316,10 +316,9 @@ namespace ObtaVel
                         gridsatislistesi.Rows[i].Cells["Miktar"].Value = miktar + Convert.ToDouble(gridsatislistesi.Rows[i].Cells["Miktar"].Value);
                         gridsatislistesi.Rows[i].Cells["Toplam"].Value = Math.Round(Convert.ToDouble(gridsatislistesi.Rows[i].Cells["Miktar"].Value) * Convert.ToDouble(gridsatislistesi.Rows[i].Cells["Fiyat"].Value), 2);
                         double kdvyy = (double)urun.KdvTutari;
-                        // On merge this cell holds the line VAT (quantity × the product's VAT
-                        // amount). A new row holds only the per-unit amount. SatisYap multiplies
-                        // this cell by quantity again.
-                        gridsatislistesi.Rows[i].Cells["KdvTutari"].Value = Convert.ToDouble(gridsatislistesi.Rows[i].Cells["Miktar"].Value) * kdvyy;
+                        // As in a new row, this cell holds the per-unit VAT amount; SatisYap
+                        // multiplies it by the quantity.
+                        gridsatislistesi.Rows[i].Cells["KdvTutari"].Value = kdvyy;
 
                         ayniUrunVar = true;
                     }
@@ -486,6 +485,7 @@ namespace ObtaVel
             CariSec.bCariNoOlustur.Visible = true;
             CariSec.KartBankaSec.Text = "5";
             CariSec.ShowDialog();
+            CariSec.Dispose();
         }
 
         private void chsatisiadeislemiIade_CheckedChanged(object sender, EventArgs e)
@@ -703,7 +703,8 @@ namespace ObtaVel
 
         /// <summary>
         /// Both the quote and the order path require a name and a document number. Only the quote
-        /// path also requires a non-zero total, because order mode keeps the totals at zero.
+        /// path also requires a non-zero total, because order mode keeps the totals at zero; the
+        /// order path requires a line instead.
         /// </summary>
         private void bbSatisf_Click(object sender, EventArgs e)
         {
@@ -713,6 +714,8 @@ namespace ObtaVel
 
                 if (chsatisiadeislemi.Checked == true)
                 {
+                    // SatisYap saves nothing for an empty list.
+                    if (gridsatislistesi1.Rows.Count == 0) { MessageBox.Show("Ürün eklenmemiş...", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
                     SatisYap("Alış");
                     tCari.Clear();
                     tCariKod.Clear();
@@ -801,16 +804,18 @@ namespace ObtaVel
                                    Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Alis2"].Value), 2);
                     topaltop += Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Toplam2"].Value);
 
-                    // Per-unit VAT from price × rate / 100, rounded to 2 places. Example: 100.00 ×
-                    // 20 / 100 = 20.00, so the VAT total for 2 units is 40.00.
+                    // Per-unit VAT of a price that includes it: price × rate / (100 + rate),
+                    // rounded to 2 places. Example: 120.00 × 20 / 120 = 20.00, so the VAT total
+                    // for 2 units is 40.00.
                     gridsatislistesi1.Rows[i].Cells["KdvToplam2"].Value =
                         Math.Round((Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Alis2"].Value) *
-                                    Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvOrani2"].Value)) / 100, 2);
+                                    Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvOrani2"].Value)) /
+                                   (100 + Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvOrani2"].Value)), 2);
                     topkdvtop += Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvToplam2"].Value) *
                                  Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Miktar2"].Value);
                 }
 
-                // Subtotal = grand total − VAT. Example: 200.00 − 40.00 = 160.00.
+                // Subtotal = grand total − VAT. Example: 240.00 − 40.00 = 200.00.
                 double arapara = topaltop - topkdvtop;
 
                 // The hidden boxes hold plain ToString text that bGonderimBedeli_Click reads back
@@ -827,9 +832,9 @@ namespace ObtaVel
                 tGenelToplam1.Text = topaltop.ToString("#,##0.00  ''");
                 tIskonto1.Text = 0.ToString("#,##0.00  ''");
 
-                // With full-row selection the clicked row is both the copied row and CurrentRow,
-                // so the line leaves the picking grid.
-                gridsatislistesi.Rows.Remove(gridsatislistesi.CurrentRow);
+                // Every copied row leaves the picking grid, so none can be added twice.
+                foreach (DataGridViewRow row in selectedRows2.Cast<DataGridViewRow>().ToList())
+                    gridsatislistesi.Rows.Remove(row);
 
                 tbarkod.Focus();
                 tmiktar.Text = "1";
@@ -902,7 +907,8 @@ namespace ObtaVel
 
                     gridsatislistesi1.Rows[i].Cells["KdvToplam2"].Value =
                         Math.Round((Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Alis2"].Value) *
-                                    Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvOrani2"].Value)) / 100, 2);
+                                    Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvOrani2"].Value)) /
+                                   (100 + Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvOrani2"].Value)), 2);
                     topkdvtop += Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvToplam2"].Value) *
                                  Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Miktar2"].Value);
                 }
@@ -1120,7 +1126,7 @@ namespace ObtaVel
             {
                 gridsatislistesi1.Rows[i].Cells["Toplam2"].Value = Math.Round(Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Miktar2"].Value) * Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Alis2"].Value), 2);
                 topaltop = topaltop + Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Toplam2"].Value);
-                gridsatislistesi1.Rows[i].Cells["KdvToplam2"].Value = Math.Round((Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Alis2"].Value) * Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvOrani2"].Value) / 100), 2);
+                gridsatislistesi1.Rows[i].Cells["KdvToplam2"].Value = Math.Round((Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Alis2"].Value) * Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvOrani2"].Value) / (100 + Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvOrani2"].Value))), 2);
                 topkdvtop = topkdvtop + Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["KdvToplam2"].Value) * Convert.ToDouble(gridsatislistesi1.Rows[i].Cells["Miktar2"].Value);
 
                 gridsatislistesi1.Columns["Barkod2"].Width = 100;

@@ -344,7 +344,7 @@ namespace ObtaVel
                 // A form that is already showing is only brought forward, because ShowDialog
                 // cannot be called on a visible form.
                 if (ur.Visible) ur.BringToFront();
-                else ur.ShowDialog(this);
+                else { ur.ShowDialog(this); ur.Dispose(); }
             }
             else
             {
@@ -384,6 +384,7 @@ namespace ObtaVel
                 ur.bpAra.Enabled = true;
                 ur.bHizmetEkle.Enabled = true;
                 ur.bUrunEkle.Enabled = true;
+                ur.tBarkod2.Enabled = true;
                 ur.tBarkod2.Text = lBarkod.Text;
                 ur.tUrunAdi.Text = lYeniUrun.Text;
                 ur.tBarkod.Text = lBarkod.Text;
@@ -393,7 +394,7 @@ namespace ObtaVel
                 ur.bAynistok.Text = "Talep Edilen Ürüne Ekle";
                 ur.StartPosition = FormStartPosition.CenterParent;
                 if (ur.Visible) ur.BringToFront();
-                else ur.ShowDialog(this);
+                else { ur.ShowDialog(this); ur.Dispose(); }
             }
         }
 
@@ -450,9 +451,9 @@ namespace ObtaVel
             var birim = gridListe.Rows[e.RowIndex].Cells["Birim"]?.Value?.ToString();
             if (e.Value == null) return;
 
-            // The match is exact and case-sensitive. Kg rows show three decimals and all other
+            // The match ignores case, as elsewhere. Kg rows show three decimals and all other
             // units show whole numbers.
-            if (birim == "Kg")
+            if (string.Equals(birim, "Kg", StringComparison.OrdinalIgnoreCase))
             {
                 e.Value = Convert.ToDecimal(e.Value).ToString("N3");
                 e.FormattingApplied = true;

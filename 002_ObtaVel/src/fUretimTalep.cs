@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ObtaVel
@@ -49,8 +50,11 @@ namespace ObtaVel
 
         private void bKaydet_Click(object sender, EventArgs e)
         {
-            // tMiktar3 starts as "0", so a quantity of zero passes this check.
-            if (tUrunAdi.Text != "" && tMiktar3.Text != "")
+            // tMiktar3 starts as "0", so a quantity of zero passes this check. The key filter
+            // admits only a comma as the decimal separator, so the quantity is read the Turkish way
+            // whatever the machine's culture; text that is no number is refused.
+            double miktari;
+            if (tUrunAdi.Text != "" && tMiktar3.Text != "" && double.TryParse(tMiktar3.Text, NumberStyles.Number, CultureInfo.GetCultureInfo("tr-TR"), out miktari))
             {
                 Recete recete = new Recete();
                 recete.Barkod = tBarkod.Text;
@@ -58,9 +62,7 @@ namespace ObtaVel
                 recete.Grup = cmbUrunGrubu.Text;
                 recete.Depo = cmbDepo.Text;
                 recete.Birim = cmbBirim.Text;
-                // Parses with the current culture; the key filter admits only a comma as the
-                // decimal separator.
-                recete.Miktari = Convert.ToDouble(tMiktar3.Text);
+                recete.Miktari = miktari;
                 recete.Maliyet = Convert.ToDouble(0);
                 // Stored as the "dd.MM.yyyy" text set on load, not as a DateTime.
                 recete.Tarih = tTarih.Text;
@@ -138,6 +140,7 @@ namespace ObtaVel
             f.brenkli.Text = "9";
 
             f.ShowDialog();
+            f.Dispose();
 
         }
 

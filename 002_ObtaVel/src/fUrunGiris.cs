@@ -109,10 +109,11 @@ namespace ObtaVel
             depo.ShowDialog();
         }
 
-        // Per-unit VAT as the quote screen counts it: price × rate / 100, e.g. 100 at 20 is 20.
+        // Per-unit VAT as the quote screen counts it, of a price that includes it: price × rate /
+        // (100 + rate), e.g. 120 at 20 is 20.
         private static double KdvTutari(double satis, double kdvOrani)
         {
-            return Math.Round(satis * kdvOrani / 100, 2);
+            return Math.Round(satis * kdvOrani / (100 + kdvOrani), 2);
         }
 
         private void Fiyat_TextChanged(object sender, EventArgs e)

@@ -258,9 +258,9 @@ namespace ObtaVel.Tests
             var defter = Defter();
             try
             {
-                // The end date also moves the start date, so the start is set after it.
-                Alan<DateTimePicker>(defter, "dtBitis").Value = new DateTime(2025, 2, 28);
+                // A later end date keeps the chosen start.
                 Alan<DateTimePicker>(defter, "dtBaslangic").Value = new DateTime(2025, 2, 1);
+                Alan<DateTimePicker>(defter, "dtBitis").Value = new DateTime(2025, 2, 28);
                 Tikla(defter, "bGoster");
 
                 Assert.Equal(1, defter.gridBankaListe.Rows.Count);
@@ -285,16 +285,21 @@ namespace ObtaVel.Tests
                 int islemNo;
                 using (var db = AppCtx.NewDb()) islemNo = db.KasaIslem.Single().IslemNo.Value;
 
-                defter.gridBankaListe2.CurrentCell = defter.gridBankaListe2.Rows[0].Cells["Aciklama"];
-                Yanitla(() => Cagir(defter, "düzenleToolStripMenuItem_Click", Alan<ToolStripMenuItem>(defter, "düzenleToolStripMenuItem1"), EventArgs.Empty), Hayir,
-                    form =>
-                    {
-                        var kasa = (fKasaGelirGider)form;
-                        Assert.Equal("Kasa-Cari İşlemi", kasa.cmbOdemeTuru.Text);
-                        Assert.Equal("100", kasa.comOdemeAlaniKod.Text);
-                        kasa.tNakit.Text = "60";
-                        Tikla(kasa, "bEkle");
-                    });
+                // An amount of 0 is refused and the entry stays as it was; then 60 rewrites it.
+                foreach (string tutar in new[] { "0", "60" })
+                {
+                    defter.gridBankaListe2.CurrentCell = defter.gridBankaListe2.Rows[0].Cells["Aciklama"];
+                    Yanitla(() => Cagir(defter, "düzenleToolStripMenuItem_Click", Alan<ToolStripMenuItem>(defter, "düzenleToolStripMenuItem1"), EventArgs.Empty), Hayir,
+                        form =>
+                        {
+                            var kasa = (fKasaGelirGider)form;
+                            Assert.Equal("Kasa-Cari İşlemi", kasa.cmbOdemeTuru.Text);
+                            Assert.Equal("100", kasa.comOdemeAlaniKod.Text);
+                            Assert.Equal("100", kasa.tNakit.Text);
+                            kasa.tNakit.Text = tutar;
+                            Tikla(kasa, "bEkle");
+                        });
+                }
 
                 using (var db = AppCtx.NewDb())
                 {
@@ -311,7 +316,7 @@ namespace ObtaVel.Tests
         }
 
         [Fact]
-        public void An_expense_with_a_project_item_writes_the_project_row_after_the_form_has_closed()
+        public void An_expense_with_a_project_item_writes_the_project_row_after_the_form_has_closed_and_an_edit_or_a_delete_moves_the_item_balance_back()
         {
             Firma("KasaProje");
             using (var db = AppCtx.NewDb())
@@ -345,6 +350,49 @@ namespace ObtaVel.Tests
                     Assert.Equal(120.0, proje.Borclar);
                     Assert.Equal("500", proje.ProjeNo);
                     Assert.Equal(-120.0, db.ProjeGider.Single().Bakiye);
+                }
+
+                defter.gridBankaListe2.CurrentCell = defter.gridBankaListe2.Rows[0].Cells["Aciklama"];
+                Yanitla(() => Cagir(defter, "düzenleToolStripMenuItem_Click", Alan<ToolStripMenuItem>(defter, "düzenleToolStripMenuItem1"), EventArgs.Empty), Hayir,
+                    form =>
+                    {
+                        var kasa = (fKasaGelirGider)form;
+                        Assert.Equal("700", kasa.comOdemeAlaniOzelKod.Text);
+                        kasa.tNakit.Text = "150";
+                        Tikla(kasa, "bEkle");
+                    });
+                using (var db = AppCtx.NewDb())
+                {
+                    Assert.Equal(150.0, db.ProjeGiderBakiye.Single().Borclar);
+                    Assert.Equal(-150.0, db.ProjeGider.Single().Bakiye);
+                }
+
+                // Deleting the row gives the item its amount back.
+                SatirSil(defter, defter.gridBankaListe2, "Kira");
+                using (var db = AppCtx.NewDb())
+                {
+                    Assert.Empty(db.ProjeGiderBakiye);
+                    Assert.Equal(0.0, db.ProjeGider.Single().Bakiye);
+                }
+
+                // A project item cleared with Temizle is not written.
+                Yanitla(() => Tikla(defter, "bGiderEkle"), Hayir,
+                    form =>
+                    {
+                        var kasa = (fKasaGelirGider)form;
+                        kasa.comOdemeAlaniOzelKod.Text = "700";
+                        kasa.comOdemeOzelAlani.Text = "Beton";
+                        Tikla(kasa, "bTemizle");
+                        kasa.cmbOdemeTuru.SelectedItem = "Muhtelif İşlemler";
+                        kasa.comOdemeAlani.Text = "Kira";
+                        kasa.tNakit.Text = "40";
+                        Tikla(kasa, "bEkle");
+                    });
+                using (var db = AppCtx.NewDb())
+                {
+                    Assert.Equal(40.0, db.KasaIslem.Single().Cikan);
+                    Assert.Empty(db.ProjeGiderBakiye);
+                    Assert.Equal(0.0, db.ProjeGider.Single().Bakiye);
                 }
             }
             finally { defter.Close(); }

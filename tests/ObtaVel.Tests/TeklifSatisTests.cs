@@ -1,8 +1,10 @@
 extern alias obtavel;
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 using static ObtaVel.Tests.Yardimci;
@@ -56,7 +58,7 @@ namespace ObtaVel.Tests
             using (var db = AppCtx.NewDb())
             {
                 db.Cariler.Add(new Cariler { CariNo = "C7", CariAd = "Deniz Ltd", Telefon = "0212 555 00 07", EPosta = "deniz@ornek.com" });
-                db.Urun.Add(new Urun { Barkod = "8690000000011", UrunAd = "Çay 1 kg", UrunGrup = "Gıda", Birim = "Adet", AlisFiyat = 100, SatisFiyat = 150, KdvOrani = 20, KdvTutari = 30 });
+                db.Urun.Add(new Urun { Barkod = "8690000000011", UrunAd = "Çay 1 kg", UrunGrup = "Gıda", Birim = "Adet", AlisFiyat = 100, SatisFiyat = 150, KdvOrani = 20, KdvTutari = 25 });
                 db.SaveChanges();
                 sayac = db.Islem.First().IslemNo.Value;
             }
@@ -88,11 +90,17 @@ namespace ObtaVel.Tests
                 var satirlar = Alan<DataGridView>(teklif, "gridsatislistesi");
                 Assert.Equal(0, satirlar.Rows.Count);
                 UrunSec("8690000000028");
+                // The second Çay adds to the first one's line.
+                UrunSec("Çay");
                 UrunSec("Çay");
                 Assert.Equal(2, satirlar.Rows.Count);
 
-                SatirlariEkle(teklif);
-                Assert.Equal("180", teklif.tgeneltoplam.Text);
+                // Both lines selected: one Satır Ekle moves both.
+                satirlar.CurrentCell = satirlar.Rows[0].Cells["UrunAdi"];
+                foreach (DataGridViewRow satir in satirlar.Rows) satir.Selected = true;
+                Cagir(teklif, "gridsatislistesi_CellContentClick", satirlar, new DataGridViewCellEventArgs(12, 0));
+                Assert.Equal(0, satirlar.Rows.Count);
+                Assert.Equal("280", teklif.tgeneltoplam.Text);
 
                 Alan<CheckBox>(teklif, "chEvrakNo").Checked = true;
                 Assert.Equal("C7" + (sayac + 1), teklif.tEvrakNo.Text);
@@ -102,13 +110,16 @@ namespace ObtaVel.Tests
 
             using (var db = AppCtx.NewDb())
             {
-                var satis = db.Satis.Where(s => s.IslemNo == sayac).OrderBy(s => s.SatisId).ToList();
-                Assert.Equal(new[] { "Şeker 5 kg", "Çay 1 kg" }, satis.Select(s => s.UrunAd));
-                Assert.Equal(new double?[] { 80, 100 }, satis.Select(s => s.Toplam));
+                var satis = db.Satis.Where(s => s.IslemNo == sayac).ToList().OrderBy(s => s.UrunAd, StringComparer.Ordinal).ToList();
+                Assert.Equal(new[] { "Çay 1 kg", "Şeker 5 kg" }, satis.Select(s => s.UrunAd));
+                Assert.Equal(new double?[] { 200, 80 }, satis.Select(s => s.Toplam));
+                // Each line's VAT is its unit VAT times its quantity: 2 × 25, and 1 × 20,08 (120,50 with 20 % in it).
+                Assert.Equal(new double?[] { 50, 20.08 }, satis.Select(s => s.KdvTutari));
                 string islemNo = sayac.ToString();
                 var baslik = db.Teklifler.Single(t => t.IslemNo == islemNo);
                 Assert.Equal(("C7", "Deniz Ltd", "Verilen Teklif", "C7" + (sayac + 1)), (baslik.CariNo, baslik.CariAd, baslik.TeklifTuru, baslik.EvrakNo));
-                Assert.Equal((144d, 36d, 180d), (baslik.AraToplam.Value, baslik.Kdv.Value, baslik.GenelToplam.Value));
+                // The prices include their VAT: 280 holds 80 × 20/120 + 2 × 100 × 20/120.
+                Assert.Equal((233.33, 46.67, 280d), (baslik.AraToplam.Value, baslik.Kdv.Value, baslik.GenelToplam.Value));
                 Assert.Equal(sayac + 1, db.Islem.First().IslemNo);
                 Assert.Equal(120.5, db.Urun.Single(u => u.Barkod == "8690000000028").SatisFiyat);
             }
@@ -132,6 +143,7 @@ namespace ObtaVel.Tests
                 Assert.False(Alan<DataGridView>(teklif, "gridsatislistesi").Columns["AlisFiyati"].Visible);
                 teklif.tCari.Text = "Perakende";
                 teklif.tEvrakNo.Text = "S-1";
+                Assert.Equal(new[] { "Ürün eklenmemiş..." }, Yanitla(() => Tikla(teklif, "bbSatisf")));
                 teklif.tbarkod.Text = "8690000000035";
                 teklif.bpAra.PerformClick();
                 SatirlariEkle(teklif);
@@ -262,11 +274,24 @@ namespace ObtaVel.Tests
                 Assert.Equal(new[] { "Toplam İndirim Tutarı", "-25", "-25" }, SonSatir(satis));
                 Assert.Equal("200,00", toplam.Text);
                 Assert.False(Alan<GroupBox>(satis, "grIskonto").Visible);
+
+                // A line added while the panel is open, then a final amount typed without calculating: the
+                // discount is what that amount takes off the total as it now is (220).
+                Tikla(satis, "bIskonto");
+                var grid = Alan<DataGridView>(satis, "gridsatislistesi");
+                int i = grid.Rows.Add();
+                grid.Rows[i].Cells["UrunAdi"].Value = "Silgi";
+                grid.Rows[i].Cells["Fiyat"].Value = 20d;
+                Cagir(satis, "gridsatislistesi_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["Fiyat"].Index, i));
+                Alan<TextBox>(satis, "tIskontorakamSon").Text = "180";
+                Tikla(satis, "bIskontoUygula");
+                Assert.Equal(new[] { "Toplam İndirim Tutarı", "-40", "-40" }, SonSatir(satis));
+                Assert.Equal("180,00", toplam.Text);
             }
         }
 
         [Fact]
-        public void Empty_sale_discount_is_zero_and_adds_no_line_and_non_numeric_keys_are_refused()
+        public void Empty_sale_discount_is_zero_and_adds_no_line_and_non_numeric_keys_and_texts_are_refused()
         {
             using (var satis = SatisEkrani())
             {
@@ -275,6 +300,14 @@ namespace ObtaVel.Tests
                 Assert.Equal("250,00", Alan<TextBox>(satis, "tIskontorakamSon").Text);
                 Assert.Equal("Kalem Kutusu", SonSatir(satis)[0]);
                 Assert.True(Alan<GroupBox>(satis, "grIskonto").Visible);
+
+                // A lone minus sign, typed into the discount or the final amount, is no amount.
+                Alan<TextBox>(satis, "tIskonto").Text = "-";
+                Assert.Equal(new[] { "İndirim Tuttarı Belirtilmemiş" }, Yanitla(() => Tikla(satis, "bHesapla")));
+                Alan<TextBox>(satis, "tIskontorakamSon").Text = "-";
+                Assert.Equal(new[] { "İndirim Tuttarı Belirtilmemiş" }, Yanitla(() => Tikla(satis, "bIskontoUygula")));
+                Assert.Equal("Kalem Kutusu", SonSatir(satis)[0]);
+                Assert.Equal("250,00", Alan<TextBox>(satis, "tgeneltoplam").Text);
 
                 foreach (var (tus, reddedilir) in new[] { ('a', true), ('.', true), ('5', false), (',', false) })
                 {
@@ -302,6 +335,16 @@ namespace ObtaVel.Tests
 
                 Alan<ComboBox>(satis, "cmbMusteriEkrani").SelectedIndex = 1;
                 Assert.True(ekran.IsSade());
+                Assert.Equal("TOPLAM: 225,00", Alan<Label>(ekran, "lSadeToplam").Text);
+
+                // Called from another thread, the display changes its simple-mode labels on its own thread.
+                var baskaIsParcacigi = new List<string>();
+                var ui = Thread.CurrentThread;
+                foreach (var ad in new[] { "lSadeFiyat", "lSadeToplam" })
+                    Alan<Label>(ekran, ad).TextChanged += (s, e) => { if (Thread.CurrentThread != ui) baskaIsParcacigi.Add(ad); };
+                Task.Run(() => { ekran.GosterSonKalem("Silgi", 1, 5, 5, 230); ekran.GuncelleGenelToplam(230); ekran.Temizle(); ekran.GuncelleGenelToplam(225); }).Wait();
+                Application.DoEvents();
+                Assert.Empty(baskaIsParcacigi);
                 Assert.Equal("TOPLAM: 225,00", Alan<Label>(ekran, "lSadeToplam").Text);
 
                 var grid = Alan<DataGridView>(satis, "gridsatislistesi");

@@ -3,8 +3,10 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Microsoft.Reporting.WinForms;
@@ -53,14 +55,18 @@ namespace ObtaVel.Tests
                 Assert.Equal(urun.Barkod, talep.tBarkod.Text);
                 Assert.Equal("Adet", talep.cmbBirim.Text);
 
-                talep.tMiktar3.Text = "4";
+                // The quantity box takes a decimal comma, also on a machine whose numbers use a dot.
+                talep.tMiktar3.Text = "2,5";
                 string evrakNo = talep.tEvrakNo.Text;
-                Assert.Equal(new[] { "Üretim Talebi Eklendi..." }, Yanitla(() => talep.bKaydet.PerformClick()));
+                var kultur = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                try { Assert.Equal(new[] { "Üretim Talebi Eklendi..." }, Yanitla(() => talep.bKaydet.PerformClick())); }
+                finally { Thread.CurrentThread.CurrentCulture = kultur; }
 
                 var satir = Alan<DataGridView>(ana, "gridListe").Rows.Cast<DataGridViewRow>()
                     .Single(r => (string)r.Cells["ReceteNo"].Value == evrakNo);
                 Assert.Equal("Talep Masası", satir.Cells["UrunAd"].Value);
-                Assert.Equal(4.0, satir.Cells["Miktari"].Value);
+                Assert.Equal(2.5, satir.Cells["Miktari"].Value);
                 Assert.Equal("admin", satir.Cells["Kullanici"].Value);
                 using (var db = AppCtx.NewDb())
                     Assert.Equal("Hayır", db.Recete.Single(r => r.ReceteNo == evrakNo).Arsiv);
