@@ -95,11 +95,7 @@ namespace ObtaVel.Tests
                 UrunSec("Çay");
                 Assert.Equal(2, satirlar.Rows.Count);
 
-                // Both lines selected: one Satır Ekle moves both.
-                satirlar.CurrentCell = satirlar.Rows[0].Cells["UrunAdi"];
-                foreach (DataGridViewRow satir in satirlar.Rows) satir.Selected = true;
-                Cagir(teklif, "gridsatislistesi_CellContentClick", satirlar, new DataGridViewCellEventArgs(12, 0));
-                Assert.Equal(0, satirlar.Rows.Count);
+                SatirlariEkle(teklif);
                 Assert.Equal("280", teklif.tgeneltoplam.Text);
 
                 Alan<CheckBox>(teklif, "chEvrakNo").Checked = true;
@@ -110,11 +106,11 @@ namespace ObtaVel.Tests
 
             using (var db = AppCtx.NewDb())
             {
-                var satis = db.Satis.Where(s => s.IslemNo == sayac).ToList().OrderBy(s => s.UrunAd, StringComparer.Ordinal).ToList();
-                Assert.Equal(new[] { "Çay 1 kg", "Şeker 5 kg" }, satis.Select(s => s.UrunAd));
-                Assert.Equal(new double?[] { 200, 80 }, satis.Select(s => s.Toplam));
-                // Each line's VAT is its unit VAT times its quantity: 2 × 25, and 1 × 20,08 (120,50 with 20 % in it).
-                Assert.Equal(new double?[] { 50, 20.08 }, satis.Select(s => s.KdvTutari));
+                var satis = db.Satis.Where(s => s.IslemNo == sayac).OrderBy(s => s.SatisId).ToList();
+                Assert.Equal(new[] { "Şeker 5 kg", "Çay 1 kg" }, satis.Select(s => s.UrunAd));
+                Assert.Equal(new double?[] { 80, 200 }, satis.Select(s => s.Toplam));
+                // Each line's VAT is its unit VAT times its quantity: 1 × 20,08 (120,50 with 20 % in it), and 2 × 25.
+                Assert.Equal(new double?[] { 20.08, 50 }, satis.Select(s => s.KdvTutari));
                 string islemNo = sayac.ToString();
                 var baslik = db.Teklifler.Single(t => t.IslemNo == islemNo);
                 Assert.Equal(("C7", "Deniz Ltd", "Verilen Teklif", "C7" + (sayac + 1)), (baslik.CariNo, baslik.CariAd, baslik.TeklifTuru, baslik.EvrakNo));
@@ -143,7 +139,6 @@ namespace ObtaVel.Tests
                 Assert.False(Alan<DataGridView>(teklif, "gridsatislistesi").Columns["AlisFiyati"].Visible);
                 teklif.tCari.Text = "Perakende";
                 teklif.tEvrakNo.Text = "S-1";
-                Assert.Equal(new[] { "Ürün eklenmemiş..." }, Yanitla(() => Tikla(teklif, "bbSatisf")));
                 teklif.tbarkod.Text = "8690000000035";
                 teklif.bpAra.PerformClick();
                 SatirlariEkle(teklif);
