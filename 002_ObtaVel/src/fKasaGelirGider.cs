@@ -972,7 +972,8 @@ public class fKasaGelirGider : Form
 			// removes every KasaIslem with that number. If the new rows were written first, they
 			// would be deleted along with the old ones. It runs only when the entry is written again
 			// below: with no type or amount, or a transfer to the same register, the original stays.
-			if (cmbOdemeTuru.Text != "" && tNakit.Text != "0" && tNakit.Text != "" && tNakit.Text != "," && !(cmbOdemeTuru.Text == "Kasalar Arası İşlem" && lKasaNo.Text == comOdemeAlaniKod.Text))
+			bool tutarVar = cmbOdemeTuru.Text != "" && tNakit.Text != "0" && tNakit.Text != "" && tNakit.Text != ",";
+			if (tutarVar && !(cmbOdemeTuru.Text == "Kasalar Arası İşlem" && lKasaNo.Text == comOdemeAlaniKod.Text))
 			{
 				islemsil();
 			}
@@ -982,7 +983,7 @@ public class fKasaGelirGider : Form
 			int? islemNo = int.Parse(lIslemno.Text);
 			KasalarIslem kasalarIslem = (KasalarIslem)System.Windows.Forms.Application.OpenForms["KasalarIslem"];
 			KasaDefteri kasaDefteri = (KasaDefteri)System.Windows.Forms.Application.OpenForms["KasaDefteri"];
-			if (cmbOdemeTuru.Text != "" && tNakit.Text != "0" && tNakit.Text != "" && tNakit.Text != ",")
+			if (tutarVar)
 			{
 				if (cmbOdemeTuru.Text == "Kasa-Cari İşlemi")
 				{
