@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO.Compression;
-using System.Security.Cryptography;
 using System.Windows.Forms;
-using ObtaVel;
 
 namespace ProgramRestore
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -396,7 +395,7 @@ RESTORE VERIFYONLY FROM DISK = @bak;", conn))
                             {
                                 // Type is trimmed and upper-cased before comparison. The
                                 // multi-user paths compare it exactly as returned.
-                                string type = (row["Type"]?.ToString() ?? "").ToString().Trim().ToUpperInvariant();
+                                string type = (row["Type"]?.ToString() ?? "").Trim().ToUpperInvariant();
 
                                 if (type == "D")
                                 {
@@ -817,8 +816,8 @@ RESTORE VERIFYONLY FROM DISK = @bak;", conn))
                     string logicalMdf = "";
                     string logicalLdf = "";
 
-                    int yediMdfSayisi = 0;
-                    int yediLdfSayisi = 0;
+                    int yedekMdfSayisi = 0;
+                    int yedekLdfSayisi = 0;
                     using (SqlCommand filesCmd = new SqlCommand(
                         "RESTORE FILELISTONLY FROM DISK = @bak",
                         conn))
@@ -838,20 +837,20 @@ RESTORE VERIFYONLY FROM DISK = @bak;", conn))
                                 if (tip == "D")
                                 {
                                     logicalMdf = logicalName;
-                                    yediMdfSayisi++;
+                                    yedekMdfSayisi++;
                                 }
 
                                 if (tip == "L")
                                 {
                                     logicalLdf = logicalName;
-                                    yediLdfSayisi++;
+                                    yedekLdfSayisi++;
                                 }
                             }
                         }
                     }
                     // One data file and one log file are required, because the RESTORE below moves
                     // exactly one of each.
-                    if (yediMdfSayisi != 1 || yediLdfSayisi != 1)
+                    if (yedekMdfSayisi != 1 || yedekLdfSayisi != 1)
                     {
                         MessageBox.Show(
                             "Yedekte beklenmeyen MDF/LDF dosya yapısı var.");
@@ -996,7 +995,7 @@ RESTORE VERIFYONLY FROM DISK = @bak;", conn))
             bYukle.Enabled = false;
             try
             {
-                RestoreFromBak(_bakPath); // <-- sizin ESKİ restore fonksiyonunuz
+                RestoreFromBak(_bakPath);
             }
             finally
             {
