@@ -1,7 +1,3 @@
-using ClosedXML.Excel;
-using System.Drawing.Text;
-using System.Security.Cryptography;
-
 namespace ObtaVel
 {
     /// <summary>

@@ -1,9 +1,3 @@
-using ObtaVel.Database;
-using System.Data.SqlClient;
-using System.Drawing.Text;
-using WinForms = System.Windows.Forms;
-
-
 namespace ObtaVel
 {
     /// <summary>

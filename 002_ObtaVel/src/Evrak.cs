@@ -1,7 +1,3 @@
-using ObtaVel.Database;
-using System.Data.SqlClient;
-using System.Windows.Forms;
-
 namespace ObtaVel
 {
     /// <summary>

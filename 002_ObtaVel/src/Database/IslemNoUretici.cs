@@ -1,8 +1,5 @@
 using System.Linq;
 
-// Evrak.cs and EtiketModel.cs name this namespace; no class of this part lives in it.
-namespace ObtaVel.Database { }
-
 namespace ObtaVel
 {
     /// <summary>
