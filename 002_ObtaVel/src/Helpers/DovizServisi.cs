@@ -13,8 +13,6 @@ namespace ObtaVel.Helpers
     /// </summary>
     internal static class DovizServisi
     {
-        private static readonly CultureInfo Tr = new CultureInfo("tr-TR");
-
         public static (decimal usdTl, decimal eurTl, decimal gbpTl, decimal xauGramTl) BugunKurlariniGetir()
         {
             decimal usdTl = 0, eurTl = 0, gbpTl = 0, xauGramTl = 0;
