@@ -1,4 +1,3 @@
-using DocumentFormat.OpenXml.Office2016.Excel;
 using ICSharpCode.SharpZipLib.Zip;
 using MimeKit;
 using System;

@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Data;
 using System.Threading.Tasks;
 using System.Data.SqlClient;
 using System.Diagnostics;
