@@ -301,7 +301,7 @@ namespace ObtaVel
                     || !SqlExpressKurulumu.Sql1433PortAyariVarMi()
                     || !SqlExpressKurulumu.SqlTumIpAdresleriniDinliyorMu())
                 {
-                    DialogResult aglAyarSorusu = MessageBox.Show(
+                    DialogResult agAyarSorusu = MessageBox.Show(
                         "SQL Server ağ ayarları eksik.\n\n" +
                         "FinaxMatik aşağıdaki ayarları yapılandırabilir:\n\n" +
                         "• TCP/IP bağlantısını etkinleştirme\n" +
@@ -313,7 +313,7 @@ namespace ObtaVel
                         MessageBoxButtons.YesNo,
                         MessageBoxIcon.Question);
 
-                    if (aglAyarSorusu != DialogResult.Yes)
+                    if (agAyarSorusu != DialogResult.Yes)
                     {
                         return;
                     }
