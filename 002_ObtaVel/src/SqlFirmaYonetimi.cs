@@ -199,16 +199,16 @@ d.name IN ('GarsaRex', 'FinaxTestFirma', 'FinaxRestoreTest')    OR d.name LIKE '
             {
                 conn.Open();
 
-                string varsaySql =
+                string varMiSql =
                     "SELECT COUNT(*) FROM sys.databases " +
                     "WHERE name = @ad AND state_desc = 'ONLINE'";
 
-                using (SqlCommand varsayCmd =
-                    new SqlCommand(varsaySql, conn))
+                using (SqlCommand varMiCmd =
+                    new SqlCommand(varMiSql, conn))
                 {
-                    varsayCmd.Parameters.AddWithValue("@ad", firmaDb);
+                    varMiCmd.Parameters.AddWithValue("@ad", firmaDb);
 
-                    if (Convert.ToInt32(varsayCmd.ExecuteScalar()) != 1)
+                    if (Convert.ToInt32(varMiCmd.ExecuteScalar()) != 1)
                         throw new Exception("Firma veritabanı bulunamadı.");
                 }
 
@@ -298,15 +298,15 @@ IF ISNULL(IS_ROLEMEMBER(N'db_backupoperator', N'finaxmatik'), 0) <> 1
 
                 // There is no state filter here, so offline or restoring databases also block the
                 // name.
-                string varsaySql =
+                string varMiSql =
                     "SELECT COUNT(*) FROM sys.databases WHERE name = @ad";
 
-                using (SqlCommand varsayCmd =
-                    new SqlCommand(varsaySql, conn))
+                using (SqlCommand varMiCmd =
+                    new SqlCommand(varMiSql, conn))
                 {
-                    varsayCmd.Parameters.AddWithValue("@ad", firmaAdi);
+                    varMiCmd.Parameters.AddWithValue("@ad", firmaAdi);
 
-                    if (Convert.ToInt32(varsayCmd.ExecuteScalar()) > 0)
+                    if (Convert.ToInt32(varMiCmd.ExecuteScalar()) > 0)
                     {
                         throw new Exception(
                             "Bu isimde bir firma veritabanı zaten mevcut."
