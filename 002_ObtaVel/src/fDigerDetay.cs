@@ -99,8 +99,7 @@ namespace ObtaVel
                             }
 
                             // Member names, order and types must match the bank projection
-                            // exactly, or Concat will not compile. This is why the bank side casts
-                            // Alacaklar and Borclar to double?.
+                            // exactly, or Concat will not compile.
                             return new
                             {
                                 s.IslemNo,
@@ -125,8 +124,8 @@ namespace ObtaVel
                                           IslemTuru = s.IslemTuru,
                                           KarsiTaraf = s.BankaAd,
                                           s.Aciklama,
-                                          Giren = (double?)s.Alacaklar,
-                                          Cikan = (double?)s.Borclar,
+                                          Giren = s.Alacaklar,
+                                          Cikan = s.Borclar,
                                           s.Kullanici
                                       })
                                       .ToList();
