@@ -32,11 +32,11 @@ namespace ObtaVel
         {
             if (tProjeGelirAdi.Text != "")
             {
-                var grupId = Convert.ToInt32(listGelir.SelectedValue);
+                var gelirId = Convert.ToInt32(listGelir.SelectedValue);
                 if (MessageBox.Show(listGelir.Text + " Gelirini Güncellemek İstiyor musunuz?", "Güncelleme",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    var gelir = _db.ProjeGelir.Find(grupId);
+                    var gelir = _db.ProjeGelir.Find(gelirId);
                     if (gelir != null)
                     {
                         gelir.ProjeGelirAd = tProjeGelirAdi.Text;
@@ -58,7 +58,7 @@ namespace ObtaVel
             if (tProjeGelirAdi.Text != "")
             {
                 if (listGelir.SelectedIndex < 0) return;
-                var grupId = Convert.ToInt32(listGelir.SelectedValue);
+                var gelirId = Convert.ToInt32(listGelir.SelectedValue);
                 var gelirAdi = listGelir.Text;
                 if (MessageBox.Show(gelirAdi + " gelirini silmek istiyor musunuz?", "Silme İşlemi",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -67,7 +67,7 @@ namespace ObtaVel
                     // the list through _db.
                     using (var context = AppCtx.NewDb())
                     {
-                        var kayit = context.ProjeGelir.FirstOrDefault(x => x.Id == grupId);
+                        var kayit = context.ProjeGelir.FirstOrDefault(x => x.Id == gelirId);
                         if (kayit == null) return;
                         // ProjeGelirBakiye.ProjeGelirNo = int referans; ProjeGelir.ProjeGelirNo string - int.TryParse ile kontrol
                         int noInt;
@@ -99,10 +99,10 @@ namespace ObtaVel
         {
             if (listGelir.SelectedIndex < 0) return;
             tProjeGelirAdi.Text = listGelir.Text;
-            var grupId = Convert.ToInt32(listGelir.SelectedValue);
+            var gelirId = Convert.ToInt32(listGelir.SelectedValue);
             using (var context = AppCtx.NewDb())
             {
-                var kayit = context.ProjeGelir.Find(grupId);
+                var kayit = context.ProjeGelir.Find(gelirId);
                 if (kayit != null)
                     tProjeGelirNo.Text = kayit.ProjeGelirNo ?? "";
             }
