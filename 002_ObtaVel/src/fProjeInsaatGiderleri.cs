@@ -174,7 +174,7 @@ namespace ObtaVel
 
         private void InitializeComponent()
         {
-            DataGridViewCellStyle basliksStili = new DataGridViewCellStyle();
+            DataGridViewCellStyle baslikStili  = new DataGridViewCellStyle();
             DataGridViewCellStyle hucreStili   = new DataGridViewCellStyle();
             DataGridViewCellStyle satirStili   = new DataGridViewCellStyle();
             lposla          = new Label();
@@ -250,15 +250,15 @@ namespace ObtaVel
             gridSecListe.BackgroundColor       = SystemColors.Control;
             gridSecListe.BorderStyle           = BorderStyle.None;
             gridSecListe.CellBorderStyle       = DataGridViewCellBorderStyle.None;
-            basliksStili.Alignment          = DataGridViewContentAlignment.MiddleCenter;
-            basliksStili.BackColor          = Color.FromArgb(0, 174, 219);
-            basliksStili.Font               = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 162);
-            basliksStili.ForeColor          = Color.White;
-            basliksStili.Padding            = new Padding(3);
-            basliksStili.SelectionBackColor = SystemColors.Highlight;
-            basliksStili.SelectionForeColor = SystemColors.HighlightText;
-            basliksStili.WrapMode           = DataGridViewTriState.True;
-            gridSecListe.ColumnHeadersDefaultCellStyle = basliksStili;
+            baslikStili.Alignment           = DataGridViewContentAlignment.MiddleCenter;
+            baslikStili.BackColor           = Color.FromArgb(0, 174, 219);
+            baslikStili.Font                = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 162);
+            baslikStili.ForeColor           = Color.White;
+            baslikStili.Padding             = new Padding(3);
+            baslikStili.SelectionBackColor  = SystemColors.Highlight;
+            baslikStili.SelectionForeColor  = SystemColors.HighlightText;
+            baslikStili.WrapMode            = DataGridViewTriState.True;
+            gridSecListe.ColumnHeadersDefaultCellStyle = baslikStili;
             gridSecListe.ColumnHeadersHeight = 29;
             hucreStili.Alignment          = DataGridViewContentAlignment.MiddleLeft;
             hucreStili.BackColor          = SystemColors.Window;
