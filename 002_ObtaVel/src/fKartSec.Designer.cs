@@ -137,7 +137,7 @@ namespace ObtaVel
             this.gridKartSecListe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.gridKartSecListe.Size = new System.Drawing.Size(684, 306);
             this.gridKartSecListe.TabIndex = 13;
-            this.gridKartSecListe.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridKartSecListe_CellContentDoubleClick);
+            this.gridKartSecListe.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridKartSecListe_CellDoubleClick);
             this.gridKartSecListe.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.gridKartSecListe_RowPrePaint);
             // 
             // fKartSec

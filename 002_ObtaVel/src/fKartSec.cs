@@ -39,7 +39,7 @@ namespace ObtaVel
             }
         }
 
-        private void gridKartSecListe_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void gridKartSecListe_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Each lookup is null when that form is not open. Only the form for the current
             // KartBankaSec mode has to be open, because only that one is used.
