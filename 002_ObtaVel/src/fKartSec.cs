@@ -34,8 +34,7 @@ namespace ObtaVel
             if (tKartAra.Text != "")
             {
                 string urunad = tKartAra.Text;
-                var query = _db.KKartlar.Where(a => a.KKartAd.Contains(urunad)).ToList();
-                gridKartSecListe.DataSource = query;
+                gridKartSecListe.DataSource = _db.KKartlar.Where(a => a.KKartAd.Contains(urunad)).ToList();
             }
         }
 
