@@ -68,7 +68,7 @@ namespace ObtaVel
         private Label label1;
         private RadioButton rdyuzde;
         private TextBox tToplamIndirim;
-        private Button bGonderimBedeli;
+        private Button bIskontoUygula;
         private TextBox tyuzde;
         private Button button8;
         private Label label8;
@@ -818,7 +818,7 @@ namespace ObtaVel
                 // Subtotal = grand total − VAT. Example: 240.00 − 40.00 = 200.00.
                 double arapara = topaltop - topkdvtop;
 
-                // The hidden boxes hold plain ToString text that bGonderimBedeli_Click reads back
+                // The hidden boxes hold plain ToString text that bIskontoUygula_Click reads back
                 // with double.Parse in the same culture. The visible *1 boxes get the formatted
                 // text.
                 tAraToplsm.Text = arapara.ToString();
@@ -842,7 +842,7 @@ namespace ObtaVel
 
                 // Totals were just rebuilt, so the discount buttons are re-enabled and the
                 // discount inputs zeroed.
-                bGonderimBedeli.Enabled = true;
+                bIskontoUygula.Enabled = true;
                 bIskonto.Enabled = true;
                 tToplamIndirim.Text = "0";
                 tyuzde.Text = "0";
@@ -938,7 +938,7 @@ namespace ObtaVel
                 tmiktar.Text = "1";
                 tbarkod.Clear();
 
-                bGonderimBedeli.Enabled = true;
+                bIskontoUygula.Enabled = true;
                 bIskonto.Enabled = true;
                 tToplamIndirim.Text = "0";
                 tyuzde.Text = "0";
@@ -984,7 +984,7 @@ namespace ObtaVel
         /// Applies the discount once. Both buttons are disabled afterwards so it cannot be stacked;
         /// button8 re-enables them by rebuilding the totals from the grid.
         /// </summary>
-        private void bGonderimBedeli_Click(object sender, EventArgs e)
+        private void bIskontoUygula_Click(object sender, EventArgs e)
         {
             if (rdyuzde.Checked == true)
             {
@@ -1018,7 +1018,7 @@ namespace ObtaVel
                     tKdvToplam1.Text = kdvToplam.ToString("#,##0.00  ''");
                     tGenelToplam1.Text = genelToplam.ToString("#,##0.00  ''");
                     tIskonto1.Text = iskonto.ToString("#,##0.00  ''");
-                    bGonderimBedeli.Enabled = false;
+                    bIskontoUygula.Enabled = false;
                     bIskonto.Enabled = false;
                 }
                 else
@@ -1074,7 +1074,7 @@ namespace ObtaVel
                     tKdvToplam1.Text = kdvToplam.ToString("#,##0.00  ''");
                     tGenelToplam1.Text = genelToplam.ToString("#,##0.00  ''");
                     tIskonto1.Text = toplamIndirim.ToString("#,##0.00  ''");
-                    bGonderimBedeli.Enabled = false;
+                    bIskontoUygula.Enabled = false;
                     bIskonto.Enabled = false;
                 }
                 else
@@ -1113,7 +1113,7 @@ namespace ObtaVel
         /// </summary>
         private void button8_Click(object sender, EventArgs e)
         {
-            bGonderimBedeli.Enabled = true;
+            bIskontoUygula.Enabled = true;
             bIskonto.Enabled = true;
             tToplamIndirim.Text = "0";
             tyuzde.Text = "0";
@@ -1207,7 +1207,7 @@ namespace ObtaVel
 
         /// <summary>
         /// The two radio buttons keep exactly one discount input enabled, matching the mode
-        /// bGonderimBedeli_Click reads.
+        /// bIskontoUygula_Click reads.
         /// </summary>
         private void rdtutar_CheckedChanged(object sender, EventArgs e)
         {
@@ -1529,7 +1529,7 @@ namespace ObtaVel
             this.label1 = new Label();
             this.rdyuzde = new RadioButton();
             this.tToplamIndirim = new TextBox();
-            this.bGonderimBedeli = new Button();
+            this.bIskontoUygula = new Button();
             this.tyuzde = new TextBox();
             this.button8 = new Button();
             this.label8 = new Label();
@@ -2366,7 +2366,7 @@ namespace ObtaVel
             this.grikonto.Controls.Add(this.label1);
             this.grikonto.Controls.Add(this.rdyuzde);
             this.grikonto.Controls.Add(this.tToplamIndirim);
-            this.grikonto.Controls.Add(this.bGonderimBedeli);
+            this.grikonto.Controls.Add(this.bIskontoUygula);
             this.grikonto.Controls.Add(this.tyuzde);
             this.grikonto.Controls.Add(this.button8);
             this.grikonto.Controls.Add(this.label8);
@@ -2433,22 +2433,22 @@ namespace ObtaVel
             this.tToplamIndirim.KeyPress += new KeyPressEventHandler(this.tToplamIndırım_KeyPress);
             this.tToplamIndirim.Leave += new EventHandler(this.tToplamIndırım_Leave);
             // 
-            // bGonderimBedeli
+            // bIskontoUygula
             // 
-            this.bGonderimBedeli.BackColor = Color.DarkOrange;
-            this.bGonderimBedeli.FlatAppearance.BorderColor = Color.DimGray;
-            this.bGonderimBedeli.FlatAppearance.BorderSize = 0;
-            this.bGonderimBedeli.FlatStyle = FlatStyle.Flat;
-            this.bGonderimBedeli.Font = new Font("Microsoft Sans Serif", 11F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
-            this.bGonderimBedeli.ForeColor = Color.White;
-            this.bGonderimBedeli.Location = new Point(201, 40);
-            this.bGonderimBedeli.Margin = new Padding(1);
-            this.bGonderimBedeli.Name = "bGonderimBedeli";
-            this.bGonderimBedeli.Size = new Size(93, 37);
-            this.bGonderimBedeli.TabIndex = 43;
-            this.bGonderimBedeli.Text = "Uygula";
-            this.bGonderimBedeli.UseVisualStyleBackColor = false;
-            this.bGonderimBedeli.Click += new EventHandler(this.bGonderimBedeli_Click);
+            this.bIskontoUygula.BackColor = Color.DarkOrange;
+            this.bIskontoUygula.FlatAppearance.BorderColor = Color.DimGray;
+            this.bIskontoUygula.FlatAppearance.BorderSize = 0;
+            this.bIskontoUygula.FlatStyle = FlatStyle.Flat;
+            this.bIskontoUygula.Font = new Font("Microsoft Sans Serif", 11F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            this.bIskontoUygula.ForeColor = Color.White;
+            this.bIskontoUygula.Location = new Point(201, 40);
+            this.bIskontoUygula.Margin = new Padding(1);
+            this.bIskontoUygula.Name = "bIskontoUygula";
+            this.bIskontoUygula.Size = new Size(93, 37);
+            this.bIskontoUygula.TabIndex = 43;
+            this.bIskontoUygula.Text = "Uygula";
+            this.bIskontoUygula.UseVisualStyleBackColor = false;
+            this.bIskontoUygula.Click += new EventHandler(this.bIskontoUygula_Click);
             // 
             // tyuzde
             // 
