@@ -63,7 +63,7 @@ namespace ObtaVel
         private Button button13;
         public Button button12;
         private Button button14;
-        private GroupBox grikonto;
+        private GroupBox grIskonto;
         private RadioButton rdtutar;
         private Label label1;
         private RadioButton rdyuzde;
@@ -81,7 +81,7 @@ namespace ObtaVel
         public TextBox tgeneltoplam;
         public TextBox tKdvToplam;
         private Button bIskonto;
-        public TextBox tAraToplsm;
+        public TextBox tAraToplam;
         public Label lNakit;
         internal Label lveresiye;
         private GroupBox groupBox1;
@@ -429,7 +429,7 @@ namespace ObtaVel
                             Aciklama = "Teklif",
                             EPosta  = tEposta.Text,
                             Telefon = tTelefon.Text,
-                            AraToplam = Islemler.DoubleYap(tAraToplsm.Text),   // global
+                            AraToplam = Islemler.DoubleYap(tAraToplam.Text),   // global
                             Kdv       = Islemler.DoubleYap(tKdvToplam.Text),
                             GenelToplam = Islemler.DoubleYap(tgeneltoplam.Text),
                             Bilgi = tIskonto1.Text,
@@ -685,7 +685,7 @@ namespace ObtaVel
                     tCariKod.Clear();
                     tEvrakNo.Clear();
                     tgeneltoplam.Text = 0.ToString();
-                    tAraToplsm.Text = 0.ToString();
+                    tAraToplam.Text = 0.ToString();
                     tKdvToplam.Text = 0.ToString();
                     tTelefon.Clear();
                     tEposta.Clear();
@@ -723,7 +723,7 @@ namespace ObtaVel
                     tTelefon.Clear();
                     tEposta.Clear();
                     tgeneltoplam.Text = 0.ToString();
-                    tAraToplsm.Text = 0.ToString();
+                    tAraToplam.Text = 0.ToString();
                     tKdvToplam.Text = 0.ToString();
                     MessageBox.Show("Sipariş Oluşturuldu", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     Close();
@@ -741,7 +741,7 @@ namespace ObtaVel
                         tTelefon.Clear();
                         tEposta.Clear();
                         tgeneltoplam.Text = 0.ToString();
-                        tAraToplsm.Text = 0.ToString();
+                        tAraToplam.Text = 0.ToString();
                         tKdvToplam.Text = 0.ToString();
                         MessageBox.Show("Teklif Oluşturuldu", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Close();
@@ -821,7 +821,7 @@ namespace ObtaVel
                 // The hidden boxes hold plain ToString text that bIskontoUygula_Click reads back
                 // with double.Parse in the same culture. The visible *1 boxes get the formatted
                 // text.
-                tAraToplsm.Text = arapara.ToString();
+                tAraToplam.Text = arapara.ToString();
                 tKdvToplam.Text = topkdvtop.ToString();
                 tgeneltoplam.Text = topaltop.ToString();
 
@@ -926,7 +926,7 @@ namespace ObtaVel
 
                 double arapara = topaltop - topkdvtop;
 
-                tAraToplsm.Text = arapara.ToString();
+                tAraToplam.Text = arapara.ToString();
                 tKdvToplam.Text = topkdvtop.ToString();
                 tgeneltoplam.Text = topaltop.ToString();
 
@@ -989,7 +989,7 @@ namespace ObtaVel
             if (rdyuzde.Checked == true)
             {
                 // All inputs must parse in the current culture or double.Parse throws.
-                double araToplam = double.Parse(tAraToplsm.Text);
+                double araToplam = double.Parse(tAraToplam.Text);
                 double kdvToplam = double.Parse(tKdvToplam.Text);
                 double genelToplam = double.Parse(tgeneltoplam.Text);
                 double toplamIndirim = double.Parse(tToplamIndirim.Text);
@@ -1009,7 +1009,7 @@ namespace ObtaVel
 
                     // UI'ya yaz
                     tToplamIndirim.Text = iskonto.ToString();
-                    tAraToplsm.Text = araToplam.ToString();
+                    tAraToplam.Text = araToplam.ToString();
                     tKdvToplam.Text = kdvToplam.ToString();
                     tgeneltoplam.Text = genelToplam.ToString();
                     tIskonto.Text = iskonto.ToString();
@@ -1030,7 +1030,7 @@ namespace ObtaVel
                     double iskonto = 0.0;
 
                     tIskonto.Text = iskonto.ToString();
-                    tAraToplsm.Text = araToplam.ToString();
+                    tAraToplam.Text = araToplam.ToString();
                     tKdvToplam.Text = kdvToplam.ToString();
                     tgeneltoplam.Text = genelToplam.ToString();
 
@@ -1042,7 +1042,7 @@ namespace ObtaVel
             }
             else
             {
-                double araToplam = double.Parse(tAraToplsm.Text);
+                double araToplam = double.Parse(tAraToplam.Text);
                 double kdvToplam = double.Parse(tKdvToplam.Text);
                 double genelToplam = double.Parse(tgeneltoplam.Text);
                 double toplamIndirim = double.Parse(tToplamIndirim.Text);
@@ -1066,7 +1066,7 @@ namespace ObtaVel
 
                     tyuzde.Text = yuzde.ToString();
                     tIskonto.Text = toplamIndirim.ToString();
-                    tAraToplsm.Text = araToplam.ToString();
+                    tAraToplam.Text = araToplam.ToString();
                     tKdvToplam.Text = kdvToplam.ToString();
                     tgeneltoplam.Text = genelToplam.ToString();
 
@@ -1086,7 +1086,7 @@ namespace ObtaVel
                     toplamIndirim = 0.0;
 
                     tIskonto.Text = toplamIndirim.ToString();
-                    tAraToplsm.Text = araToplam.ToString();
+                    tAraToplam.Text = araToplam.ToString();
                     tKdvToplam.Text = kdvToplam.ToString();
                     tgeneltoplam.Text = genelToplam.ToString();
 
@@ -1097,7 +1097,7 @@ namespace ObtaVel
                 }
             }
 
-            grikonto.Visible = false;
+            grIskonto.Visible = false;
         }
 
         
@@ -1142,7 +1142,7 @@ namespace ObtaVel
 
                 double arapara = topaltop - topkdvtop;
 
-                tAraToplsm.Text = arapara.ToString();
+                tAraToplam.Text = arapara.ToString();
                 tKdvToplam.Text = topkdvtop.ToString();
                 tgeneltoplam.Text = topaltop.ToString();
 
@@ -1190,13 +1190,13 @@ namespace ObtaVel
         {
             if (tgeneltoplam.Text != "0")
             {
-                if (grikonto.Visible == true)
+                if (grIskonto.Visible == true)
                 {
-                    grikonto.Visible = false;
+                    grIskonto.Visible = false;
                 }
                 else
                 {
-                    grikonto.Visible = true;
+                    grIskonto.Visible = true;
                 }
             }
             else
@@ -1236,7 +1236,7 @@ namespace ObtaVel
 
         private void label8_Click(object sender, EventArgs e)
         {
-            grikonto.Visible = false;
+            grIskonto.Visible = false;
         }
 
         /// <summary>
@@ -1524,7 +1524,7 @@ namespace ObtaVel
             this.button13 = new Button();
             this.button12 = new Button();
             this.button14 = new Button();
-            this.grikonto = new GroupBox();
+            this.grIskonto = new GroupBox();
             this.rdtutar = new RadioButton();
             this.label1 = new Label();
             this.rdyuzde = new RadioButton();
@@ -1540,7 +1540,7 @@ namespace ObtaVel
             this.tgeneltoplam = new TextBox();
             this.tKdvToplam = new TextBox();
             this.bIskonto = new Button();
-            this.tAraToplsm = new TextBox();
+            this.tAraToplam = new TextBox();
             this.lNakit = new Label();
             this.lveresiye = new Label();
             this.groupBox1 = new GroupBox();
@@ -1573,7 +1573,7 @@ namespace ObtaVel
             this.tableLayoutPanel9.SuspendLayout();
             ((ISupportInitialize)(this.gridsatislistesi)).BeginInit();
             ((ISupportInitialize)(this.gridsatislistesi1)).BeginInit();
-            this.grikonto.SuspendLayout();
+            this.grIskonto.SuspendLayout();
             this.groupBox1.SuspendLayout();
             ((ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
@@ -2359,26 +2359,26 @@ namespace ObtaVel
             this.button14.Visible = false;
             this.button14.Click += new EventHandler(this.button14_Click);
             // 
-            // grikonto
+            // grIskonto
             // 
-            this.grikonto.BackColor = SystemColors.ScrollBar;
-            this.grikonto.Controls.Add(this.rdtutar);
-            this.grikonto.Controls.Add(this.label1);
-            this.grikonto.Controls.Add(this.rdyuzde);
-            this.grikonto.Controls.Add(this.tToplamIndirim);
-            this.grikonto.Controls.Add(this.bIskontoUygula);
-            this.grikonto.Controls.Add(this.tyuzde);
-            this.grikonto.Controls.Add(this.button8);
-            this.grikonto.Controls.Add(this.label8);
-            this.grikonto.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
-            this.grikonto.Location = new Point(247, 554);
-            this.grikonto.Margin = new Padding(2);
-            this.grikonto.Name = "grikonto";
-            this.grikonto.Padding = new Padding(2);
-            this.grikonto.Size = new Size(404, 91);
-            this.grikonto.TabIndex = 54;
-            this.grikonto.TabStop = false;
-            this.grikonto.Visible = false;
+            this.grIskonto.BackColor = SystemColors.ScrollBar;
+            this.grIskonto.Controls.Add(this.rdtutar);
+            this.grIskonto.Controls.Add(this.label1);
+            this.grIskonto.Controls.Add(this.rdyuzde);
+            this.grIskonto.Controls.Add(this.tToplamIndirim);
+            this.grIskonto.Controls.Add(this.bIskontoUygula);
+            this.grIskonto.Controls.Add(this.tyuzde);
+            this.grIskonto.Controls.Add(this.button8);
+            this.grIskonto.Controls.Add(this.label8);
+            this.grIskonto.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            this.grIskonto.Location = new Point(247, 554);
+            this.grIskonto.Margin = new Padding(2);
+            this.grIskonto.Name = "grIskonto";
+            this.grIskonto.Padding = new Padding(2);
+            this.grIskonto.Size = new Size(404, 91);
+            this.grIskonto.TabIndex = 54;
+            this.grIskonto.TabStop = false;
+            this.grIskonto.Visible = false;
             // 
             // rdtutar
             // 
@@ -2605,21 +2605,21 @@ namespace ObtaVel
             this.bIskonto.Visible = false;
             this.bIskonto.Click += new EventHandler(this.bIskonto_Click);
             // 
-            // tAraToplsm
+            // tAraToplam
             // 
-            this.tAraToplsm.BackColor = SystemColors.GradientInactiveCaption;
-            this.tAraToplsm.BorderStyle = BorderStyle.None;
-            this.tAraToplsm.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
-            this.tAraToplsm.ForeColor = SystemColors.ActiveCaptionText;
-            this.tAraToplsm.Location = new Point(37, 578);
-            this.tAraToplsm.Margin = new Padding(1);
-            this.tAraToplsm.Multiline = true;
-            this.tAraToplsm.Name = "tAraToplsm";
-            this.tAraToplsm.Size = new Size(12, 23);
-            this.tAraToplsm.TabIndex = 8;
-            this.tAraToplsm.Text = "0";
-            this.tAraToplsm.TextAlign = HorizontalAlignment.Right;
-            this.tAraToplsm.Visible = false;
+            this.tAraToplam.BackColor = SystemColors.GradientInactiveCaption;
+            this.tAraToplam.BorderStyle = BorderStyle.None;
+            this.tAraToplam.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            this.tAraToplam.ForeColor = SystemColors.ActiveCaptionText;
+            this.tAraToplam.Location = new Point(37, 578);
+            this.tAraToplam.Margin = new Padding(1);
+            this.tAraToplam.Multiline = true;
+            this.tAraToplam.Name = "tAraToplam";
+            this.tAraToplam.Size = new Size(12, 23);
+            this.tAraToplam.TabIndex = 8;
+            this.tAraToplam.Text = "0";
+            this.tAraToplam.TextAlign = HorizontalAlignment.Right;
+            this.tAraToplam.Visible = false;
             // 
             // lNakit
             // 
@@ -2906,7 +2906,7 @@ namespace ObtaVel
             this.splitContainer1.Panel1.Controls.Add(this.groupBox1);
             this.splitContainer1.Panel1.Controls.Add(this.bbSatisf);
             this.splitContainer1.Panel1.Controls.Add(this.tResimYol);
-            this.splitContainer1.Panel1.Controls.Add(this.grikonto);
+            this.splitContainer1.Panel1.Controls.Add(this.grIskonto);
             this.splitContainer1.Panel1.Controls.Add(this.picLogo);
             this.splitContainer1.Panel1.Controls.Add(this.lDepo);
             this.splitContainer1.Panel1.Controls.Add(this.button7);
@@ -2936,7 +2936,7 @@ namespace ObtaVel
             this.splitContainer1.Panel1.Controls.Add(this.tIskonto);
             this.splitContainer1.Panel1.Controls.Add(this.lveresiye);
             this.splitContainer1.Panel1.Controls.Add(this.lNakit);
-            this.splitContainer1.Panel1.Controls.Add(this.tAraToplsm);
+            this.splitContainer1.Panel1.Controls.Add(this.tAraToplam);
             this.splitContainer1.Panel1.Controls.Add(this.bIskonto);
             this.splitContainer1.Panel1.Controls.Add(this.tKdvToplam);
             this.splitContainer1.Panel1.Controls.Add(this.tgeneltoplam);
@@ -3074,8 +3074,8 @@ namespace ObtaVel
             this.tableLayoutPanel9.PerformLayout();
             ((ISupportInitialize)(this.gridsatislistesi)).EndInit();
             ((ISupportInitialize)(this.gridsatislistesi1)).EndInit();
-            this.grikonto.ResumeLayout(false);
-            this.grikonto.PerformLayout();
+            this.grIskonto.ResumeLayout(false);
+            this.grIskonto.PerformLayout();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.splitContainer1.Panel1.ResumeLayout(false);
