@@ -259,21 +259,21 @@ namespace ObtaVel
                         Console.Beep(900, 2000);
                         // An unknown barcode opens the product entry form prefilled with it.
                         // Nothing is added to the list in that case.
-                        fUrunGiris Form1 = new fUrunGiris();
-                        Form1.lUrunYok.Text = tbarkod.Text;
-                        Form1.lKullanici.Text = lkullanici.Text;
-                        Form1.tBarkod.Text = barkod;
-                        Form1.ShowDialog();
+                        fUrunGiris urunGiris = new fUrunGiris();
+                        urunGiris.lUrunYok.Text = tbarkod.Text;
+                        urunGiris.lKullanici.Text = lkullanici.Text;
+                        urunGiris.tBarkod.Text = barkod;
+                        urunGiris.ShowDialog();
                     }
                 }
                 else
                 {
                     Console.Beep(900, 2000);
-                    fUrunGiris Form2 = new fUrunGiris();
-                    Form2.lUrunYok.Text = tbarkod.Text;
-                    Form2.lKullanici.Text = lkullanici.Text;
-                    Form2.tBarkod.Text = barkod;
-                    Form2.ShowDialog();
+                    fUrunGiris urunGiris = new fUrunGiris();
+                    urunGiris.lUrunYok.Text = tbarkod.Text;
+                    urunGiris.lKullanici.Text = lkullanici.Text;
+                    urunGiris.tBarkod.Text = barkod;
+                    urunGiris.ShowDialog();
                 }
 
 
@@ -363,7 +363,7 @@ namespace ObtaVel
         public void SatisYap(string odemesekli)
         {
             var SatirSayisi1 = gridsatislistesi1.Rows.Count;
-            bool a = chsatisiadeislemi.Checked;
+            bool siparis = chsatisiadeislemi.Checked;
 
             if (SatirSayisi1 > 0)
             {
@@ -400,7 +400,7 @@ namespace ObtaVel
                     EKL.KdvTutari = (double)(KdvTutari * miktar);
 
                     EKL.OdemeSekli = odemesekli;
-                    EKL.Iade       = a;                          // bool & bool?
+                    EKL.Iade       = siparis;                    // bool & bool?
                     EKL.Tarih      = DateTime.Now;               // DateTime & DateTime?
                     EKL.Kullanici  = lkullanici.Text;
 
@@ -415,7 +415,7 @@ namespace ObtaVel
                     // Both callers pass "Alış", so a header is always written. The order checkbox
                     // decides between a quote with totals and an order with zero totals, matching
                     // the hidden totals in order mode.
-                    if (a == false)
+                    if (siparis == false)
                     {
                         // The date is stored as the masked text, not as a DateTime. Bilgi receives
                         // the formatted discount text from tIskonto1.
@@ -642,21 +642,21 @@ namespace ObtaVel
                     else
                     {
                         Console.Beep(900, 2000);
-                        fUrunGiris Form1 = new fUrunGiris();
-                        Form1.lUrunYok.Text = tbarkod.Text;
-                        Form1.lKullanici.Text = lkullanici.Text;
-                        Form1.tBarkod.Text = barkod;
-                        Form1.ShowDialog();
+                        fUrunGiris urunGiris = new fUrunGiris();
+                        urunGiris.lUrunYok.Text = tbarkod.Text;
+                        urunGiris.lKullanici.Text = lkullanici.Text;
+                        urunGiris.tBarkod.Text = barkod;
+                        urunGiris.ShowDialog();
                     }
                 }
                 else
                 {
                     Console.Beep(900, 2000);
-                    fUrunGiris Form2 = new fUrunGiris();
-                    Form2.lUrunYok.Text = tbarkod.Text;
-                    Form2.lKullanici.Text = lkullanici.Text;
-                    Form2.tBarkod.Text = barkod;
-                    Form2.ShowDialog();
+                    fUrunGiris urunGiris = new fUrunGiris();
+                    urunGiris.lUrunYok.Text = tbarkod.Text;
+                    urunGiris.lKullanici.Text = lkullanici.Text;
+                    urunGiris.tBarkod.Text = barkod;
+                    urunGiris.ShowDialog();
                 }
 
                 gridsatislistesi.ClearSelection();
