@@ -315,10 +315,9 @@ namespace ObtaVel
                         // is then recomputed from Fiyat: 5 × 10.00 = 50.00.
                         gridsatislistesi.Rows[i].Cells["Miktar"].Value = miktar + Convert.ToDouble(gridsatislistesi.Rows[i].Cells["Miktar"].Value);
                         gridsatislistesi.Rows[i].Cells["Toplam"].Value = Math.Round(Convert.ToDouble(gridsatislistesi.Rows[i].Cells["Miktar"].Value) * Convert.ToDouble(gridsatislistesi.Rows[i].Cells["Fiyat"].Value), 2);
-                        double kdvyy = (double)urun.KdvTutari;
                         // As in a new row, this cell holds the per-unit VAT amount; SatisYap
                         // multiplies it by the quantity.
-                        gridsatislistesi.Rows[i].Cells["KdvTutari"].Value = kdvyy;
+                        gridsatislistesi.Rows[i].Cells["KdvTutari"].Value = (double)urun.KdvTutari;
 
                         ayniUrunVar = true;
                     }
@@ -334,7 +333,7 @@ namespace ObtaVel
                 gridsatislistesi.Rows[SatirSayisi].Cells["Fiyat"].Value = urun.SatisFiyat;
                 gridsatislistesi.Rows[SatirSayisi].Cells["Miktar"].Value = miktar;
                 // SatisFiyat.Value throws when the product has no sales price.
-                gridsatislistesi.Rows[SatirSayisi].Cells["Toplam"].Value = Math.Round(miktar * (double)urun.SatisFiyat.Value, 2);
+                gridsatislistesi.Rows[SatirSayisi].Cells["Toplam"].Value = Math.Round(miktar * urun.SatisFiyat.Value, 2);
                 gridsatislistesi.Rows[SatirSayisi].Cells["AlisFiyati"].Value = urun.AlisFiyat;
                 gridsatislistesi.Rows[SatirSayisi].Cells["KdvTutari"].Value = urun.KdvTutari;
                 gridsatislistesi.Rows[SatirSayisi].Cells["KdvOrani"].Value = urun.KdvOrani;
