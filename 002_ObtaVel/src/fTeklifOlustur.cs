@@ -387,13 +387,13 @@ namespace ObtaVel
                     EKL.UrunGrup  = Convert.ToString(row.Cells["UrunGrup2"].Value);
                     EKL.Barkod    = barkod;
                     EKL.Birim     = Convert.ToString(row.Cells["Birim2"].Value);
-                    EKL.AlisFiyat = Islemler.DoubleYap(Convert.ToString(row.Cells["Alis2"].Value));     // global
-                    EKL.SatisFiyat= Islemler.DoubleYap(Convert.ToString(row.Cells["Fiyat2"].Value));    // global
+                    EKL.AlisFiyat = Islemler.DoubleYap(Convert.ToString(row.Cells["Alis2"].Value));
+                    EKL.SatisFiyat= Islemler.DoubleYap(Convert.ToString(row.Cells["Fiyat2"].Value));
 
-                    EKL.Toplam    = Islemler.DoubleYap(Convert.ToString(row.Cells["Toplam2"].Value));   // global
+                    EKL.Toplam    = Islemler.DoubleYap(Convert.ToString(row.Cells["Toplam2"].Value));
                     // Quantity and VAT go through decimal first. The saved VAT is the cell value ×
                     // quantity, e.g. 3.60 × 2 = 7.20.
-                    var miktar    = Islemler.DecimalYap(Convert.ToString(row.Cells["Miktar2"].Value));  // global
+                    var miktar    = Islemler.DecimalYap(Convert.ToString(row.Cells["Miktar2"].Value));
                     EKL.Miktar    = (double)miktar;                                                     // double? = double
                     var KdvTutari = Islemler.DecimalYap(Convert.ToString(row.Cells["KdvTutari2"].Value));
                     EKL.KdvTutari = (double)(KdvTutari * miktar);
@@ -428,7 +428,7 @@ namespace ObtaVel
                             Aciklama = "Teklif",
                             EPosta  = tEposta.Text,
                             Telefon = tTelefon.Text,
-                            AraToplam = Islemler.DoubleYap(tAraToplam.Text),   // global
+                            AraToplam = Islemler.DoubleYap(tAraToplam.Text),
                             Kdv       = Islemler.DoubleYap(tKdvToplam.Text),
                             GenelToplam = Islemler.DoubleYap(tgeneltoplam.Text),
                             Bilgi = tIskonto1.Text,
