@@ -85,9 +85,9 @@ namespace ObtaVel
         public Label lNakit;
         internal Label lveresiye;
         private GroupBox groupBox1;
-        private CheckBox checkBox1;
+        private CheckBox chTeklif;
         private Label label9;
-        private CheckBox chsatisiadeislemi;
+        private CheckBox chSiparis;
         public TextBox tIskonto;
         private Button button49;
         public Label lKart;
@@ -362,7 +362,7 @@ namespace ObtaVel
         public void SatisYap(string odemesekli)
         {
             var SatirSayisi1 = gridsatislistesi1.Rows.Count;
-            bool siparis = chsatisiadeislemi.Checked;
+            bool siparis = chSiparis.Checked;
 
             if (SatirSayisi1 > 0)
             {
@@ -487,7 +487,7 @@ namespace ObtaVel
             CariSec.Dispose();
         }
 
-        private void chsatisiadeislemiIade_CheckedChanged(object sender, EventArgs e)
+        private void chSiparisIade_CheckedChanged(object sender, EventArgs e)
         {
 
         }
@@ -497,12 +497,12 @@ namespace ObtaVel
         /// quantity. Unchecking restores widths and buttons but not tableLayoutPanel9, picLogo or
         /// the hidden gridsatislistesi columns.
         /// </summary>
-        private void chsatisiadeislemi_CheckedChanged(object sender, EventArgs e)
+        private void chSiparis_CheckedChanged(object sender, EventArgs e)
         {
-            if (chsatisiadeislemi.Checked)
+            if (chSiparis.Checked)
             {
-                chsatisiadeislemi.Text = "Sipariş / Teklif Al";
-                tTeklifTur.Text = chsatisiadeislemi.Text;
+                chSiparis.Text = "Sipariş / Teklif Al";
+                tTeklifTur.Text = chSiparis.Text;
                 maskTarih.Visible = false;
                 label5.Visible = false;
                 button12.Visible = false;
@@ -525,7 +525,7 @@ namespace ObtaVel
             }
             else
             {
-                chsatisiadeislemi.Text = "Sipariş / Teklif Ver";
+                chSiparis.Text = "Sipariş / Teklif Ver";
                 maskTarih.Visible = true;
                 label5.Visible = true;
                 button12.Visible = true;
@@ -549,7 +549,7 @@ namespace ObtaVel
 
 
 
-            if (chsatisiadeislemi.Checked)
+            if (chSiparis.Checked)
             {
                 gridsatislistesi.Columns["Barkod"].Visible = false;
                 gridsatislistesi.Columns["UrunAdi"].Width = 160;
@@ -711,7 +711,7 @@ namespace ObtaVel
             if (tCari.Text != "" && tEvrakNo.Text != "")
             {
 
-                if (chsatisiadeislemi.Checked == true)
+                if (chSiparis.Checked == true)
                 {
                     // SatisYap saves nothing for an empty list.
                     if (gridsatislistesi1.Rows.Count == 0) { MessageBox.Show("Ürün eklenmemiş...", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
@@ -847,7 +847,7 @@ namespace ObtaVel
                 tyuzde.Text = "0";
                 tIskonto.Text = "0";
 
-                if (chsatisiadeislemi.Checked == true)
+                if (chSiparis.Checked == true)
                 {
                     gridsatislistesi1.Columns["Barkod2"].Visible = false;
                     gridsatislistesi1.Columns["UrunAdi2"].Width = 160;
@@ -1239,10 +1239,10 @@ namespace ObtaVel
         }
 
         /// <summary>
-        /// Quote mode. tTeklifTur is display only; the saved type is decided from chsatisiadeislemi
+        /// Quote mode. tTeklifTur is display only; the saved type is decided from chSiparis
         /// in SatisYap.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chTeklif_CheckedChanged(object sender, EventArgs e)
         {
             groupBox1.Visible = false;
             tTeklifTur.Text = "Teklif Ver";
@@ -1543,9 +1543,9 @@ namespace ObtaVel
             this.lNakit = new Label();
             this.lveresiye = new Label();
             this.groupBox1 = new GroupBox();
-            this.checkBox1 = new CheckBox();
+            this.chTeklif = new CheckBox();
             this.label9 = new Label();
-            this.chsatisiadeislemi = new CheckBox();
+            this.chSiparis = new CheckBox();
             this.tIskonto = new TextBox();
             this.button49 = new Button();
             this.lKart = new Label();
@@ -2644,9 +2644,9 @@ namespace ObtaVel
             // groupBox1
             // 
             this.groupBox1.BackColor = SystemColors.ControlLight;
-            this.groupBox1.Controls.Add(this.checkBox1);
+            this.groupBox1.Controls.Add(this.chTeklif);
             this.groupBox1.Controls.Add(this.label9);
-            this.groupBox1.Controls.Add(this.chsatisiadeislemi);
+            this.groupBox1.Controls.Add(this.chSiparis);
             this.groupBox1.Font = new Font("Microsoft Sans Serif", 10F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
             this.groupBox1.Location = new Point(0, 2);
             this.groupBox1.Margin = new Padding(2);
@@ -2656,24 +2656,24 @@ namespace ObtaVel
             this.groupBox1.TabIndex = 57;
             this.groupBox1.TabStop = false;
             // 
-            // checkBox1
+            // chTeklif
             // 
-            this.checkBox1.Appearance = Appearance.Button;
-            this.checkBox1.BackColor = Color.CadetBlue;
-            this.checkBox1.Cursor = Cursors.Hand;
-            this.checkBox1.FlatAppearance.BorderColor = Color.SteelBlue;
-            this.checkBox1.FlatAppearance.BorderSize = 0;
-            this.checkBox1.FlatStyle = FlatStyle.Flat;
-            this.checkBox1.Font = new Font("Microsoft Sans Serif", 14F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
-            this.checkBox1.ForeColor = Color.White;
-            this.checkBox1.Location = new Point(166, 241);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new Size(300, 111);
-            this.checkBox1.TabIndex = 54;
-            this.checkBox1.Text = "Teklif";
-            this.checkBox1.TextAlign = ContentAlignment.MiddleCenter;
-            this.checkBox1.UseVisualStyleBackColor = false;
-            this.checkBox1.CheckedChanged += new EventHandler(this.checkBox1_CheckedChanged);
+            this.chTeklif.Appearance = Appearance.Button;
+            this.chTeklif.BackColor = Color.CadetBlue;
+            this.chTeklif.Cursor = Cursors.Hand;
+            this.chTeklif.FlatAppearance.BorderColor = Color.SteelBlue;
+            this.chTeklif.FlatAppearance.BorderSize = 0;
+            this.chTeklif.FlatStyle = FlatStyle.Flat;
+            this.chTeklif.Font = new Font("Microsoft Sans Serif", 14F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+            this.chTeklif.ForeColor = Color.White;
+            this.chTeklif.Location = new Point(166, 241);
+            this.chTeklif.Name = "chTeklif";
+            this.chTeklif.Size = new Size(300, 111);
+            this.chTeklif.TabIndex = 54;
+            this.chTeklif.Text = "Teklif";
+            this.chTeklif.TextAlign = ContentAlignment.MiddleCenter;
+            this.chTeklif.UseVisualStyleBackColor = false;
+            this.chTeklif.CheckedChanged += new EventHandler(this.chTeklif_CheckedChanged);
             // 
             // label9
             // 
@@ -2685,24 +2685,24 @@ namespace ObtaVel
             this.label9.Size = new Size(0, 20);
             this.label9.TabIndex = 53;
             // 
-            // chsatisiadeislemi
+            // chSiparis
             // 
-            this.chsatisiadeislemi.Appearance = Appearance.Button;
-            this.chsatisiadeislemi.BackColor = Color.Teal;
-            this.chsatisiadeislemi.Cursor = Cursors.Hand;
-            this.chsatisiadeislemi.FlatAppearance.BorderColor = Color.ForestGreen;
-            this.chsatisiadeislemi.FlatAppearance.BorderSize = 0;
-            this.chsatisiadeislemi.FlatStyle = FlatStyle.Flat;
-            this.chsatisiadeislemi.Font = new Font("Microsoft Sans Serif", 14F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
-            this.chsatisiadeislemi.ForeColor = Color.White;
-            this.chsatisiadeislemi.Location = new Point(467, 241);
-            this.chsatisiadeislemi.Name = "chsatisiadeislemi";
-            this.chsatisiadeislemi.Size = new Size(300, 111);
-            this.chsatisiadeislemi.TabIndex = 4;
-            this.chsatisiadeislemi.Text = "Sipariş ";
-            this.chsatisiadeislemi.TextAlign = ContentAlignment.MiddleCenter;
-            this.chsatisiadeislemi.UseVisualStyleBackColor = false;
-            this.chsatisiadeislemi.CheckedChanged += new EventHandler(this.chsatisiadeislemi_CheckedChanged);
+            this.chSiparis.Appearance = Appearance.Button;
+            this.chSiparis.BackColor = Color.Teal;
+            this.chSiparis.Cursor = Cursors.Hand;
+            this.chSiparis.FlatAppearance.BorderColor = Color.ForestGreen;
+            this.chSiparis.FlatAppearance.BorderSize = 0;
+            this.chSiparis.FlatStyle = FlatStyle.Flat;
+            this.chSiparis.Font = new Font("Microsoft Sans Serif", 14F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+            this.chSiparis.ForeColor = Color.White;
+            this.chSiparis.Location = new Point(467, 241);
+            this.chSiparis.Name = "chSiparis";
+            this.chSiparis.Size = new Size(300, 111);
+            this.chSiparis.TabIndex = 4;
+            this.chSiparis.Text = "Sipariş ";
+            this.chSiparis.TextAlign = ContentAlignment.MiddleCenter;
+            this.chSiparis.UseVisualStyleBackColor = false;
+            this.chSiparis.CheckedChanged += new EventHandler(this.chSiparis_CheckedChanged);
             // 
             // tIskonto
             // 

@@ -66,7 +66,7 @@ namespace ObtaVel.Tests
             using (var teklif = new fTeklifOlustur { lkullanici = { Text = "admin" } })
             {
                 teklif.Show();
-                Alan<CheckBox>(teklif, "checkBox1").Checked = true;
+                Alan<CheckBox>(teklif, "chTeklif").Checked = true;
 
                 var cariSec = new fCariSec();
                 cariSec.KartBankaSec.Text = "5";
@@ -135,7 +135,7 @@ namespace ObtaVel.Tests
             using (var teklif = new fTeklifOlustur { lkullanici = { Text = "admin" } })
             {
                 teklif.Show();
-                Alan<CheckBox>(teklif, "chsatisiadeislemi").Checked = true;
+                Alan<CheckBox>(teklif, "chSiparis").Checked = true;
                 Assert.False(Alan<DataGridView>(teklif, "gridsatislistesi").Columns["AlisFiyati"].Visible);
                 teklif.tCari.Text = "Perakende";
                 teklif.tEvrakNo.Text = "S-1";
