@@ -35,7 +35,7 @@ namespace ObtaVel
             this.gridBankaListe = new System.Windows.Forms.DataGridView();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.işlemDetayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.detayGösterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gelirSilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.düzenleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gridBankaListe2 = new System.Windows.Forms.DataGridView();
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -362,7 +362,7 @@ namespace ObtaVel
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.işlemDetayToolStripMenuItem,
             this.düzenleToolStripMenuItem,
-            this.detayGösterToolStripMenuItem});
+            this.gelirSilToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(137, 70);
             this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
@@ -381,12 +381,12 @@ namespace ObtaVel
             this.düzenleToolStripMenuItem.Text = "Düzenle";
             this.düzenleToolStripMenuItem.Click += new System.EventHandler(this.düzenleToolStripMenuItem_Click);
             // 
-            // detayGösterToolStripMenuItem
+            // gelirSilToolStripMenuItem
             // 
-            this.detayGösterToolStripMenuItem.Name = "detayGösterToolStripMenuItem";
-            this.detayGösterToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
-            this.detayGösterToolStripMenuItem.Text = "Sil";
-            this.detayGösterToolStripMenuItem.Click += new System.EventHandler(this.detayGösterToolStripMenuItem_Click);
+            this.gelirSilToolStripMenuItem.Name = "gelirSilToolStripMenuItem";
+            this.gelirSilToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.gelirSilToolStripMenuItem.Text = "Sil";
+            this.gelirSilToolStripMenuItem.Click += new System.EventHandler(this.gelirSilToolStripMenuItem_Click);
             // 
             // gridBankaListe2
             // 
@@ -647,7 +647,7 @@ namespace ObtaVel
         internal System.Windows.Forms.DataGridView gridBankaListe2;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem işlemDetayToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem detayGösterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gelirSilToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
         private System.Windows.Forms.ToolStripMenuItem işlemDetayToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem silToolStripMenuItem;

@@ -13,7 +13,7 @@ namespace ObtaVel
         /// cheque rows; a transfer removes both register rows, any other type removes its register
         /// row and undoes its ledger row; the register balance is then rebuilt from its rows.
         /// </summary>
-        private void detayGösterToolStripMenuItem_Click(object sender, EventArgs e)
+        private void gelirSilToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (this.lKasaNo.Text != this.lKasamNo.Text)
             { MessageBox.Show(this.lKasam.Text + " Kasa Kullanıcısı Değilsiniz.Bu Kasada Silme işlemi Yapamazsınız...", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }

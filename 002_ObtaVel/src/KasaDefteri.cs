@@ -283,7 +283,7 @@ namespace ObtaVel
             dgv.CurrentCell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
             if (dgv == gridBankaListe)
-                detayGösterToolStripMenuItem_Click(sender, EventArgs.Empty);
+                gelirSilToolStripMenuItem_Click(sender, EventArgs.Empty);
             else if (dgv == gridBankaListe2)
                 silToolStripMenuItem_Click(sender, EventArgs.Empty);
         }
