@@ -26,32 +26,32 @@ namespace ObtaVel
                 return;
             }
 
-            int cbx = Convert.ToInt32(row.Cells["Id"].Value.ToString());
+            int kasaIslemId = Convert.ToInt32(row.Cells["Id"].Value.ToString());
             string islmno = row.Cells["IslemNo"].Value.ToString();
-            string cby = row.Cells["OdemeSekli"].Value.ToString().Trim();
+            string islemTuru = row.Cells["OdemeSekli"].Value.ToString().Trim();
 
             // Linked account types: exactly one ledger row must carry this IslemNo and the account
             // it names must still exist, or nothing is written.
             bool eksik = false;
-            if (cby == "Kasa-Cari İşlemi")
+            if (islemTuru == "Kasa-Cari İşlemi")
             {
                 var l = _db.CariBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList();
                 string no = l.Count == 1 ? Convert.ToString(l[0].CariNo) : "";
                 eksik = l.Count != 1 || !_db.Cariler.Any(x => x.CariNo == no);
             }
-            else if (cby == "Kasa-Banka İşlemi")
+            else if (islemTuru == "Kasa-Banka İşlemi")
             {
                 var l = _db.BankaBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList();
                 string no = l.Count == 1 ? Convert.ToString(l[0].BankaNo) : "";
                 eksik = l.Count != 1 || !_db.Bankalar.Any(x => x.BankaNo == no);
             }
-            else if (cby == "Kasa-Kart İşlemi")
+            else if (islemTuru == "Kasa-Kart İşlemi")
             {
                 var l = _db.KKBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList();
                 string no = l.Count == 1 ? Convert.ToString(l[0].KartKodNo) : "";
                 eksik = l.Count != 1 || !_db.KKartlar.Any(x => x.KKartKodNo == no);
             }
-            else if (cby == "Kasa-Personel İşlemi")
+            else if (islemTuru == "Kasa-Personel İşlemi")
             {
                 var l = _db.PersBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList();
                 string no = l.Count == 1 ? Convert.ToString(l[0].PersNo) : "";
@@ -60,25 +60,25 @@ namespace ObtaVel
             if (eksik)
             { MessageBox.Show("İşleme ait hesap hareketi veya hesap eksik. Silme iptal edildi.", "FinaxMatik - Güvenli Silme", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
-            if (cby == "Nakit İşlemi" || cby == "Kart-Nakit İşlemi" || cby == "Nakit İade İşlemi" || cby == "Kart-Nakit İade İşlemi")
+            if (islemTuru == "Nakit İşlemi" || islemTuru == "Kart-Nakit İşlemi" || islemTuru == "Nakit İade İşlemi" || islemTuru == "Kart-Nakit İade İşlemi")
             { MessageBox.Show("Satışa bağlı kasa hareketleri buradan silinemez.\n\nLütfen ilgili işlemi Satış ekranından siliniz.", "FinaxMatik - Güvenli Silme", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
-            if (cby == "Ödeme Listesi" || cby == "Taksitlendirme")
+            if (islemTuru == "Ödeme Listesi" || islemTuru == "Taksitlendirme")
             { MessageBox.Show("Bu işlem başka hesaplarla bağlantılıdır.\n\nKasa Defteri üzerinden silinemez.", "FinaxMatik - Güvenli Silme", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
-            if (cby == "Çek-Senet")
+            if (islemTuru == "Çek-Senet")
             { MessageBox.Show("Çek/Senet işlemleri Kasadan silinemez.\nLütfen Çek/Senet ekranından siliniz.", "FinaxMatik - Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
 
             string acik = Convert.ToString(row.Cells["Aciklama"].Value);
             double tutar = Convert.ToDouble(row.Cells["Giren"].Value ?? 0);
             DialogResult Soru = MessageBox.Show(
-                $"İşlem Türü: {cby}\nAçıklama: {acik}\nTutar: {tutar:N2} TL\n\nBu işlemi silmek istiyor musunuz?",
+                $"İşlem Türü: {islemTuru}\nAçıklama: {acik}\nTutar: {tutar:N2} TL\n\nBu işlemi silmek istiyor musunuz?",
                 "FinaxMatik - İşlem Silme Onayı", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             if (Soru == DialogResult.Yes)
             {
-                string hBarkodNo = "";
+                string hHesapNo = "";
                 string hUnvan = "";
 
-                if (cby == "Kasalar Arası İşlem")
+                if (islemTuru == "Kasalar Arası İşlem")
                 {
                     using (var tx = _db.Database.BeginTransaction())
                     {
@@ -114,7 +114,7 @@ namespace ObtaVel
                 {
                     using (var tx = _db.Database.BeginTransaction())
                     {
-                        _db.KasaIslem.Remove(_db.KasaIslem.Find(cbx));
+                        _db.KasaIslem.Remove(_db.KasaIslem.Find(kasaIslemId));
 
                         var tk = _db.TakvimNot.FirstOrDefault(x => x.IslemNo.ToString() == islmno);
                         if (tk != null) _db.TakvimNot.Remove(tk);
@@ -122,40 +122,40 @@ namespace ObtaVel
 
                         // Each ledger row is undone by its direction: a credit (Alacaklar) is
                         // taken back off the account, a debit (Borclar) is added back.
-                        if (cby == "Kasa-Anakasa İşlemi")
+                        if (islemTuru == "Kasa-Anakasa İşlemi")
                         {
                             var oz = _db.IslemOzet.FirstOrDefault(x => x.IslemNo.ToString() == islmno);
                             if (oz != null) _db.IslemOzet.Remove(oz);
                         }
-                        else if (cby == "Kasa-Cari İşlemi")
+                        else if (islemTuru == "Kasa-Cari İşlemi")
                         {
                             var b = _db.CariBakiye.First(x => x.IslemNo.ToString() == islmno);
-                            hBarkodNo = Convert.ToString(b.CariNo); hUnvan = b.CariAd;
-                            var h = _db.Cariler.FirstOrDefault(a => a.CariNo == hBarkodNo);
+                            hHesapNo = Convert.ToString(b.CariNo); hUnvan = b.CariAd;
+                            var h = _db.Cariler.FirstOrDefault(a => a.CariNo == hHesapNo);
                             if (h != null) h.Bakiye = h.Bakiye - b.Alacaklar.GetValueOrDefault() + b.Borclar.GetValueOrDefault();
                             _db.CariBakiye.Remove(b);
                         }
-                        else if (cby == "Kasa-Banka İşlemi")
+                        else if (islemTuru == "Kasa-Banka İşlemi")
                         {
                             var b = _db.BankaBakiye.First(x => x.IslemNo.ToString() == islmno);
-                            hBarkodNo = Convert.ToString(b.BankaNo); hUnvan = b.BankaAd;
-                            var h = _db.Bankalar.FirstOrDefault(a => a.BankaNo == hBarkodNo);
+                            hHesapNo = Convert.ToString(b.BankaNo); hUnvan = b.BankaAd;
+                            var h = _db.Bankalar.FirstOrDefault(a => a.BankaNo == hHesapNo);
                             if (h != null) h.Bakiye = h.Bakiye - b.Alacaklar.GetValueOrDefault() + b.Borclar.GetValueOrDefault();
                             _db.BankaBakiye.Remove(b);
                         }
-                        else if (cby == "Kasa-Kart İşlemi")
+                        else if (islemTuru == "Kasa-Kart İşlemi")
                         {
                             var b = _db.KKBakiye.First(x => x.IslemNo.ToString() == islmno);
-                            hBarkodNo = Convert.ToString(b.KartKodNo); hUnvan = b.KartAd;
-                            var h = _db.KKartlar.FirstOrDefault(a => a.KKartKodNo == hBarkodNo);
+                            hHesapNo = Convert.ToString(b.KartKodNo); hUnvan = b.KartAd;
+                            var h = _db.KKartlar.FirstOrDefault(a => a.KKartKodNo == hHesapNo);
                             if (h != null) h.Bakiye = h.Bakiye - b.Alacaklar.GetValueOrDefault() + b.Borclar.GetValueOrDefault();
                             _db.KKBakiye.Remove(b);
                         }
-                        else if (cby == "Kasa-Personel İşlemi")
+                        else if (islemTuru == "Kasa-Personel İşlemi")
                         {
                             var b = _db.PersBakiye.First(x => x.IslemNo.ToString() == islmno);
-                            hBarkodNo = Convert.ToString(b.PersNo); hUnvan = b.PersAd;
-                            var h = _db.Personeller.FirstOrDefault(a => a.PersNo == hBarkodNo);
+                            hHesapNo = Convert.ToString(b.PersNo); hUnvan = b.PersAd;
+                            var h = _db.Personeller.FirstOrDefault(a => a.PersNo == hHesapNo);
                             if (h != null) h.Bakiye = h.Bakiye - b.Alacaklar.GetValueOrDefault() + b.Borclar.GetValueOrDefault();
                             _db.PersBakiye.Remove(b);
                         }
@@ -164,7 +164,7 @@ namespace ObtaVel
                     }
                     MessageBox.Show("İşlem Silindi", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                SilmeSonrasiHesapAc(cby, hBarkodNo, hUnvan);
+                SilmeSonrasiHesapAc(islemTuru, hHesapNo, hUnvan);
             }
 
             // As on the expense side: reload the list up to today and rebuild the register

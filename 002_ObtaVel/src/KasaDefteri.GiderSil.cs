@@ -33,17 +33,17 @@ namespace ObtaVel
 
                     // These cells are read before any type check. A null cell value in any of them
                     // throws at ToString.
-                    int cbx = Convert.ToInt32(currentRow.Cells["Id"].Value.ToString());
-                    string kasacbx = currentRow.Cells["KasaAd"].Value.ToString();
+                    int kasaIslemId = Convert.ToInt32(currentRow.Cells["Id"].Value.ToString());
+                    string kasaAd = currentRow.Cells["KasaAd"].Value.ToString();
                     string kasano = currentRow.Cells["KasaNo"].Value.ToString();
                     string islmno = currentRow.Cells["IslemNo"].Value.ToString();
-                    string cby = currentRow.Cells["OdemeSekli"].Value.ToString();
+                    string islemTuru = currentRow.Cells["OdemeSekli"].Value.ToString();
 
                     // Pre-checks for linked account types: exactly one balance row must carry this
                     // IslemNo, and the account it names must still exist. Otherwise the delete
                     // stops before any write. Only the exact untrimmed type strings reach these
                     // checks.
-                    if (cby == "Kasa-Cari İşlemi")
+                    if (islemTuru == "Kasa-Cari İşlemi")
                     {
                         // IslemNo is compared as text so it matches the string read from the grid
                         // cell.
@@ -52,21 +52,21 @@ namespace ObtaVel
                         if (_cariBak.Count != 1 || !_db.Cariler.Any(x => x.CariNo == _hedefNo))
                         { MessageBox.Show("Cari hareketi veya cari hesabı eksik. Silme iptal edildi."); return; }
                     }
-                    else if (cby == "Kasa-Banka İşlemi")
+                    else if (islemTuru == "Kasa-Banka İşlemi")
                     {
                         var _bnkBak = _db.BankaBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList();
                         string _hedefNo = _bnkBak.Count == 1 ? Convert.ToString(_bnkBak[0].BankaNo) : "";
                         if (_bnkBak.Count != 1 || !_db.Bankalar.Any(x => x.BankaNo == _hedefNo))
                         { MessageBox.Show("Banka hareketi veya banka hesabı eksik. Silme iptal edildi."); return; }
                     }
-                    else if (cby == "Kasa-Kart İşlemi")
+                    else if (islemTuru == "Kasa-Kart İşlemi")
                     {
                         var _krtBak = _db.KKBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList();
                         string _hedefNo = _krtBak.Count == 1 ? Convert.ToString(_krtBak[0].KartKodNo) : "";
                         if (_krtBak.Count != 1 || !_db.KKartlar.Any(x => x.KKartKodNo == _hedefNo))
                         { MessageBox.Show("Kart hareketi veya kart hesabı eksik. Silme iptal edildi."); return; }
                     }
-                    else if (cby == "Kasa-Personel İşlemi")
+                    else if (islemTuru == "Kasa-Personel İşlemi")
                     {
                         var _prsBak = _db.PersBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList();
                         string _hedefNo = _prsBak.Count == 1 ? Convert.ToString(_prsBak[0].PersNo) : "";
@@ -76,7 +76,7 @@ namespace ObtaVel
 
                     // This compares after Trim. A Cari type with surrounding spaces that missed
                     // the untrimmed check above is therefore still held to exactly one linked row.
-                    if (cby.Trim() == "Kasa-Cari İşlemi")
+                    if (islemTuru.Trim() == "Kasa-Cari İşlemi")
                     {
                         var _tumCariBak = _db.CariBakiye.Where(x => x.IslemNo.ToString() == islmno).ToList();
 
@@ -91,10 +91,10 @@ namespace ObtaVel
                     }
 
                     // 🔒 Satışla bağlantılı nakit hareketi güvenli silinemez
-                    if (cby.Trim() == "Nakit İşlemi" ||
-                        cby.Trim() == "Kart-Nakit İşlemi" ||
-                        cby.Trim() == "Nakit İade İşlemi" ||
-                        cby.Trim() == "Kart-Nakit İade İşlemi")
+                    if (islemTuru.Trim() == "Nakit İşlemi" ||
+                        islemTuru.Trim() == "Kart-Nakit İşlemi" ||
+                        islemTuru.Trim() == "Nakit İade İşlemi" ||
+                        islemTuru.Trim() == "Kart-Nakit İade İşlemi")
                     {
                         MessageBox.Show("Satışa bağlı kasa hareketleri buradan silinemez.\n\nLütfen ilgili işlemi Satış ekranından siliniz.",
                             "FinaxMatik - Güvenli Silme",
@@ -104,7 +104,7 @@ namespace ObtaVel
                     }
 
                     // Çok kayıtlı / başka modülle bağlı özel akışlar
-                    if (cby.Trim() == "Ödeme Listesi" || cby.Trim() == "Taksitlendirme")
+                    if (islemTuru.Trim() == "Ödeme Listesi" || islemTuru.Trim() == "Taksitlendirme")
                     {
                         MessageBox.Show("Bu işlem başka hesaplarla bağlantılıdır.\n\nKasa Defteri üzerinden silinemez.",
                             "FinaxMatik - Güvenli Silme",
@@ -112,7 +112,7 @@ namespace ObtaVel
                             MessageBoxIcon.Warning);
                         return;
                     }
-                    if (cby.Trim() == "Çek-Senet")
+                    if (islemTuru.Trim() == "Çek-Senet")
                     {
                         MessageBox.Show("Çek/Senet işlemleri Kasadan silinemez.\nLütfen Çek/Senet ekranından siliniz.", "FinaxMatik - Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -129,7 +129,7 @@ namespace ObtaVel
 
                     DialogResult Soru =
                         MessageBox.Show(
-                            $"İşlem Türü: {cby}\n" +
+                            $"İşlem Türü: {islemTuru}\n" +
                             $"Açıklama: {acik}\n" +
                             $"Tutar: {tutar:N2} TL\n\n" +
                             $"Bu işlemi silmek istiyor musunuz?",
@@ -142,15 +142,15 @@ namespace ObtaVel
                         // The account number and name are captured before the delete. The balance
                         // rows that hold them are removed later. They stay empty when the type has
                         // no linked account or no row is found.
-                        string hBarkodNo = "";
+                        string hHesapNo = "";
                         string hUnvan = "";
-                        switch (cby.Trim())
+                        switch (islemTuru.Trim())
                         {
                             case "Kasa-Cari İşlemi":
                                 {
                                     var c = _db.CariBakiye.FirstOrDefault(x => x.IslemNo.ToString() == islmno);
                                     if (c == null) break;
-                                    hBarkodNo = Convert.ToString(c.CariNo);
+                                    hHesapNo = Convert.ToString(c.CariNo);
                                     hUnvan = c.CariAd;
                                     break;
                                 }
@@ -158,7 +158,7 @@ namespace ObtaVel
                                 {
                                     var b = _db.BankaBakiye.FirstOrDefault(x => x.IslemNo.ToString() == islmno);
                                     if (b == null) break;
-                                    hBarkodNo = Convert.ToString(b.BankaNo);
+                                    hHesapNo = Convert.ToString(b.BankaNo);
                                     hUnvan = b.BankaAd;
                                     break;
                                 }
@@ -166,7 +166,7 @@ namespace ObtaVel
                                 {
                                     var p = _db.PersBakiye.FirstOrDefault(x => x.IslemNo.ToString() == islmno);
                                     if (p == null) break;
-                                    hBarkodNo = Convert.ToString(p.PersNo);
+                                    hHesapNo = Convert.ToString(p.PersNo);
                                     hUnvan = p.PersAd;
                                     break;
                                 }
@@ -174,13 +174,13 @@ namespace ObtaVel
                                 {
                                     var k = _db.KKBakiye.FirstOrDefault(x => x.IslemNo.ToString() == islmno);
                                     if (k == null) break;
-                                    hBarkodNo = Convert.ToString(k.KartKodNo);
+                                    hHesapNo = Convert.ToString(k.KartKodNo);
                                     hUnvan = k.KartAd;
                                     break;
                                 }
                         }
                         // ---------------- KASALAR ARASI (TRANSFER) ----------------
-                        if (cby == "Kasalar Arası İşlem")
+                        if (islemTuru == "Kasalar Arası İşlem")
                         {
                             // All transfer writes share one database transaction. Any return
                             // before Commit disposes it uncommitted, so nothing saved inside is
@@ -322,7 +322,7 @@ namespace ObtaVel
                             using (var tx = _db.Database.BeginTransaction())
                             {
                                 // Silinecek satırı veritabanından çek
-                                var silinecek = _db.KasaIslem.Find(cbx);
+                                var silinecek = _db.KasaIslem.Find(kasaIslemId);
 
                                 _db.KasaIslem.Remove(silinecek);
                                 _db.SaveChanges();
@@ -343,7 +343,7 @@ namespace ObtaVel
 
                                 // For main-register transfers, one IslemOzet row is removed: the
                                 // current row of gridSil, which is the first row bound.
-                                if (cby == "Kasa-Anakasa İşlemi")
+                                if (islemTuru == "Kasa-Anakasa İşlemi")
                                 {
                                     gridSil.DataSource = _db.IslemOzet
                                         .Where(y => y.IslemNo.ToString() == islmno)
@@ -357,7 +357,7 @@ namespace ObtaVel
                                         _db.SaveChanges();
                                     }
                                 }
-                                else if (cby == "Kasa-Cari İşlemi")
+                                else if (islemTuru == "Kasa-Cari İşlemi")
                                 {
                                     // gridSil is bound only to read the linked row. CurrentRow is
                                     // its first row, and the pre-check above allowed exactly one.
@@ -406,7 +406,7 @@ namespace ObtaVel
                                         _db.SaveChanges();
                                     }
                                 }
-                                else if (cby == "Kasa-Kart İşlemi")
+                                else if (islemTuru == "Kasa-Kart İşlemi")
                                 {
                                     gridSil.DataSource = _db.KKBakiye
                                         .Where(y => y.IslemNo.ToString() == islmno)
@@ -444,7 +444,7 @@ namespace ObtaVel
                                         _db.SaveChanges();
                                     }
                                 }
-                                else if (cby == "Kasa-Banka İşlemi")
+                                else if (islemTuru == "Kasa-Banka İşlemi")
                                 {
                                     gridSil.DataSource = _db.BankaBakiye
                                         .Where(y => y.IslemNo.ToString() == islmno)
@@ -482,7 +482,7 @@ namespace ObtaVel
                                         _db.SaveChanges();
                                     }
                                 }
-                                else if (cby == "Kasa-Personel İşlemi")
+                                else if (islemTuru == "Kasa-Personel İşlemi")
                                 {
                                     gridSil.DataSource = _db.PersBakiye
                                         .Where(y => y.IslemNo.ToString() == islmno)
@@ -520,10 +520,10 @@ namespace ObtaVel
                                         _db.SaveChanges();
                                     }
                                 }
-                                else if (cby.Trim() == "Nakit İşlemi" ||
-                                         cby.Trim() == "Kart-Nakit İşlemi" ||
-                                         cby.Trim() == "Nakit İade İşlemi" ||
-                                         cby.Trim() == "Kart-Nakit İade İşlemi")
+                                else if (islemTuru.Trim() == "Nakit İşlemi" ||
+                                         islemTuru.Trim() == "Kart-Nakit İşlemi" ||
+                                         islemTuru.Trim() == "Nakit İade İşlemi" ||
+                                         islemTuru.Trim() == "Kart-Nakit İade İşlemi")
                                 {
                                     _db.Satis.Where(y => y.IslemNo.ToString() == islmno).Load();
                                     gridSil.DataSource = _db.Satis.Local.ToBindingList();
@@ -537,11 +537,11 @@ namespace ObtaVel
                                     }
                                 }
 
-                                else if (cby == "Taksitlendirme")
+                                else if (islemTuru == "Taksitlendirme")
                                 {
                                     MessageBox.Show("İşlemin Sadece Kasaya Yansıyan Kısmı Buradan Silinmektedir", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 }
-                                else if (cby == "Ödeme Listesi")
+                                else if (islemTuru == "Ödeme Listesi")
                                 {
                                     // 1) KK Bakiye satırı
                                     var kk = _db.KKBakiye.FirstOrDefault(x => x.IslemNo.ToString() == islmno);
@@ -627,31 +627,31 @@ namespace ObtaVel
                         }
                         // This runs after either branch, once its transaction has ended, and
                         // receives the trimmed type together with the captured account values.
-                        SilmeSonrasiHesapAc(cby.Trim(), hBarkodNo, hUnvan);
+                        SilmeSonrasiHesapAc(islemTuru.Trim(), hHesapNo, hUnvan);
                     }
 
                     // Everything from here on runs whether or not the user confirmed the delete,
                     // because it sits outside the Yes block.
-                    double i = 0;
-                    double cik = 0;
-                    double n = 0;
+                    double girenToplam = 0;
+                    double cikanToplam = 0;
+                    double bakiye = 0;
 
-                    // n is still zero at this point, so the current-balance box shows 0.00 in
+                    // bakiye is still zero at this point, so the current-balance box shows 0.00 in
                     // OliveDrab.
-                    this.tGuncelBakiye.Text = n.ToString("N2");
-                    if (n >= 0) this.tGuncelBakiye.BackColor = Color.OliveDrab;
+                    this.tGuncelBakiye.Text = bakiye.ToString("N2");
+                    if (bakiye >= 0) this.tGuncelBakiye.BackColor = Color.OliveDrab;
                     else this.tGuncelBakiye.BackColor = Color.Red;
 
                     // The totals come from the rows currently in the grid. A null cell value
                     // converts to 0. For example, Giren 300 and 200 with Cikan 150 give totals of
                     // 500 and 150 and a balance of 350.
-                    for (int x = 0; x < gridBankaListe2.Rows.Count; x++) i += Convert.ToDouble(gridBankaListe2.Rows[x].Cells["Giren"].Value);
-                    for (int x = 0; x < gridBankaListe2.Rows.Count; x++) cik += Convert.ToDouble(gridBankaListe2.Rows[x].Cells["Cikan"].Value);
+                    for (int x = 0; x < gridBankaListe2.Rows.Count; x++) girenToplam += Convert.ToDouble(gridBankaListe2.Rows[x].Cells["Giren"].Value);
+                    for (int x = 0; x < gridBankaListe2.Rows.Count; x++) cikanToplam += Convert.ToDouble(gridBankaListe2.Rows[x].Cells["Cikan"].Value);
 
-                    n = i - cik;
-                    this.tAlacakToplam.Text = i.ToString("N2");
-                    this.tBorcToplam.Text = cik.ToString("N2");
-                    this.tBakiye.Text = n.ToString("N2");
+                    bakiye = girenToplam - cikanToplam;
+                    this.tAlacakToplam.Text = girenToplam.ToString("N2");
+                    this.tBorcToplam.Text = cikanToplam.ToString("N2");
+                    this.tBakiye.Text = bakiye.ToString("N2");
                     button1.PerformClick();
                     // The end date is set to today before the refresh, so the reloaded list runs
                     // up to today.

@@ -62,7 +62,7 @@ namespace ObtaVel
                             .OrderByDescending(x => x.Tarih)
                             .FirstOrDefault();
 
-                double bakiye_ = 0;
+                double bakiye = 0;
                 // If the register has no entries, or its latest entry has no date, the balance
                 // stays 0.
                 if (son != null && son.Tarih != null)
@@ -75,10 +75,10 @@ namespace ObtaVel
 
                     // Null amounts count as 0. A missing Giren adds nothing to the sum, and a
                     // missing Cikan subtracts nothing.
-                    bakiye_ = ara.Where(x => x.Tarih <= tarihSinir).Sum(x => x.Giren ?? 0)
+                    bakiye = ara.Where(x => x.Tarih <= tarihSinir).Sum(x => x.Giren ?? 0)
                             - ara.Where(x => x.Tarih <= tarihSinir).Sum(x => x.Cikan ?? 0);
                 }
-                tBakiye.Text = bakiye_.ToString("N2");
+                tBakiye.Text = bakiye.ToString("N2");
             }
 
             // Toplamlar

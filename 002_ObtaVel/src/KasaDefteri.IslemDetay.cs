@@ -39,9 +39,9 @@ namespace ObtaVel
                     MessageBox.Show("Lütfen Bir Satır Seçin!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                int islemnox = Convert.ToInt32(gridBankaListe.CurrentRow.Cells["IslemNo"].Value.ToString());
+                int islemNo = Convert.ToInt32(gridBankaListe.CurrentRow.Cells["IslemNo"].Value.ToString());
                 // A row whose IslemNo is 0 opens no detail.
-                if (islemnox != 0 && gridBankaListe.Rows.Count > 0)
+                if (islemNo != 0 && gridBankaListe.Rows.Count > 0)
                 {
                     string odm = gridBankaListe.CurrentRow.Cells["OdemeSekli"].Value.ToString();
                     // Payment types are compared exactly after trimming. Only these four cash-type
@@ -50,14 +50,14 @@ namespace ObtaVel
                     {
 
                         fDetayGöster fDetay = new fDetayGöster();
-                        fDetay.islemno = islemnox;
+                        fDetay.islemno = islemNo;
                         fDetay.ShowDialog();
                     }
                     else
                     {
 
                         fDigerDetay fDetay = new fDigerDetay();
-                        fDetay.islemno = islemnox;
+                        fDetay.islemno = islemNo;
                         fDetay.lDty.Text = "GelirGider";
                         fDetay.ShowDialog();
                     }
@@ -150,22 +150,22 @@ namespace ObtaVel
                 }
                 // This works the same way as the received-money handler, but reads the paid-out
                 // grid.
-                int islemnox = Convert.ToInt32(gridBankaListe2.CurrentRow.Cells["IslemNo"].Value.ToString());
-                if (islemnox != 0 && gridBankaListe2.Rows.Count > 0)
+                int islemNo = Convert.ToInt32(gridBankaListe2.CurrentRow.Cells["IslemNo"].Value.ToString());
+                if (islemNo != 0 && gridBankaListe2.Rows.Count > 0)
                 {
                     string odm = gridBankaListe2.CurrentRow.Cells["OdemeSekli"].Value.ToString();
                     if (odm.Trim() == "Nakit İşlemi" || odm.Trim() == "Kart-Nakit İşlemi" || odm.Trim() == "Nakit İade İşlemi" || odm.Trim() == "Kart-Nakit İade İşlemi")
                     {
 
                         fDetayGöster fDetay = new fDetayGöster();
-                        fDetay.islemno = islemnox;
+                        fDetay.islemno = islemNo;
                         fDetay.ShowDialog();
                     }
                     else
                     {
 
                         fDigerDetay fDetay = new fDigerDetay();
-                        fDetay.islemno = islemnox;
+                        fDetay.islemno = islemNo;
                         fDetay.lDty.Text = "GelirGider";
                         fDetay.ShowDialog();
                     }
