@@ -1,7 +1,5 @@
-using Microsoft.Reporting.WinForms;
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 

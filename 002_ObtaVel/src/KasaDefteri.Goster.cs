@@ -1,7 +1,4 @@
 using System;
-using System.Data;
-using System.Data.Entity;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 namespace ObtaVel

@@ -1,9 +1,6 @@
-using ExcelDataReader;
 using System;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Diagnostics.Eventing.Reader;
 using System.Data.Entity;
 using System.Linq;
 using System.Reflection;
