@@ -33,8 +33,8 @@ namespace ObtaVel
             // LIKE '%text%' match on the card name, so each keystroke runs a new query.
             if (tKartAra.Text != "")
             {
-                string urunad = tKartAra.Text;
-                gridKartSecListe.DataSource = _db.KKartlar.Where(a => a.KKartAd.Contains(urunad)).ToList();
+                string kartAd = tKartAra.Text;
+                gridKartSecListe.DataSource = _db.KKartlar.Where(a => a.KKartAd.Contains(kartAd)).ToList();
             }
         }
 

@@ -71,15 +71,15 @@ namespace ObtaVel
             // An empty box runs no query, so the grid keeps the list it last showed.
             if (tAra.Text != "")
             {
-                string urunad = tAra.Text;
+                string giderAd = tAra.Text;
                 // Unlike the first load, this has no 30-row cap; Contains becomes a SQL LIKE, so
                 // case matching follows the database collation.
-                var aranan = from a in _db.ProjeGider where a.ProjeGiderAd.Contains(urunad) select a;
+                var aranan = from a in _db.ProjeGider where a.ProjeGiderAd.Contains(giderAd) select a;
                 gridSecListe.DataSource = aranan.ToList();
             }
         }
 
-        private void gridSecListe_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void gridSecListe_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A lookup is null when that screen isn't open; only the one chosen by lposla is used.
             fKasaGelirGider   fkg = (fKasaGelirGider)Application.OpenForms["fKasaGelirGider"];
@@ -284,7 +284,7 @@ namespace ObtaVel
             gridSecListe.Size                    = new Size(434, 415);
             gridSecListe.TabIndex                = 9;
             gridSecListe.CellContentClick       += gridSecListe_CellContentClick;
-            gridSecListe.CellDoubleClick        += gridSecListe_CellContentDoubleClick;
+            gridSecListe.CellDoubleClick        += gridSecListe_CellDoubleClick;
             gridSecListe.RowPrePaint            += gridSecListe_RowPrePaint;
 
             AutoScaleDimensions = new SizeF(6F, 13F);

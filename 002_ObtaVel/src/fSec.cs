@@ -93,15 +93,15 @@ namespace ObtaVel
             // OpenForms is looked up by each form's Name and cast to its type. An absent form
             // gives null and a different type under that name throws. Only the branch picked by
             // KartBankaSec dereferences its form, so only that form must be open.
-            var CariIslem = (fCariGelirGider)Application.OpenForms["fCariGelirGider"];
-            var KKart = (fKKart)Application.OpenForms["fKKart"];
-            var BankaIslem = (fBankaGelirGider)Application.OpenForms["fBankaGelirGider"];
-            var PersIslem = (fPersGelirGider)Application.OpenForms["fPersGelirGider"];
-            var CekEkle = (fCekSenetEkle)Application.OpenForms["fCekSenetEkle"];
-            var TaksitIslem = (fTaksitIslem)Application.OpenForms["fTaksitIslem"];
-            var KasaIslem = (fKasaGelirGider)Application.OpenForms["fKasaGelirGider"];
-            var KKartIslem = (fKKartGelirGider)Application.OpenForms["fKKartGelirGider"];
-            var Takvim = (fTakvimNotEkle)Application.OpenForms["fTakvimNotEkle"];
+            var cariGelirGider = (fCariGelirGider)Application.OpenForms["fCariGelirGider"];
+            var kKart = (fKKart)Application.OpenForms["fKKart"];
+            var bankaGelirGider = (fBankaGelirGider)Application.OpenForms["fBankaGelirGider"];
+            var persGelirGider = (fPersGelirGider)Application.OpenForms["fPersGelirGider"];
+            var cekSenetEkle = (fCekSenetEkle)Application.OpenForms["fCekSenetEkle"];
+            var taksitIslem = (fTaksitIslem)Application.OpenForms["fTaksitIslem"];
+            var kasaGelirGider = (fKasaGelirGider)Application.OpenForms["fKasaGelirGider"];
+            var kKartGelirGider = (fKKartGelirGider)Application.OpenForms["fKKartGelirGider"];
+            var takvimNotEkle = (fTakvimNotEkle)Application.OpenForms["fTakvimNotEkle"];
 
             #region KayitAcilirKen
 
@@ -111,7 +111,7 @@ namespace ObtaVel
             if (KartBankaSec.Text == "1")
             {
 
-                if (CariIslem.cmbCariOdemeTuru2.Text == "Cari-Banka İşlemi")
+                if (cariGelirGider.cmbCariOdemeTuru2.Text == "Cari-Banka İşlemi")
                 {
                     // On open, the grid's current row is copied to the target form, so the caller
                     // is filled before the user picks. An empty list leaves the target untouched.
@@ -126,10 +126,10 @@ namespace ObtaVel
                         // ToString() text, not the two-decimal display text.
                         var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                        CariIslem.comOdemeAlaniKod.Text = kod;
-                        CariIslem.comOdemeAlani.Text = ad;
-                        CariIslem.comOdemeAlaniBakiye.Text = bakiye;
-                        CariIslem.tCariNakit.Focus();
+                        cariGelirGider.comOdemeAlaniKod.Text = kod;
+                        cariGelirGider.comOdemeAlani.Text = ad;
+                        cariGelirGider.comOdemeAlaniBakiye.Text = bakiye;
+                        cariGelirGider.tCariNakit.Focus();
                     }
                 }
 
@@ -144,9 +144,9 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
 
 
-                    KKart.tBankaKod.Text = kod;
-                    KKart.tBankaAd.Text = ad;
-                    KKart.tKKartTuru.Focus();
+                    kKart.tBankaKod.Text = kod;
+                    kKart.tBankaAd.Text = ad;
+                    kKart.tKKartTuru.Focus();
                 }
 
             }
@@ -159,9 +159,9 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    PersIslem.comOdemeAlaniKod.Text = kod;
-                    PersIslem.comOdemeAlani.Text = ad;
-                    PersIslem.comOdemeAlaniBakiye.Text = bakiye;
+                    persGelirGider.comOdemeAlaniKod.Text = kod;
+                    persGelirGider.comOdemeAlani.Text = ad;
+                    persGelirGider.comOdemeAlaniBakiye.Text = bakiye;
                 }
 
             }
@@ -174,9 +174,9 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    CekEkle.tBankaNo.Text = kod;
-                    CekEkle.tBankaAdi.Text = ad;
-                    CekEkle.lBankaBakiye.Text = bakiye;
+                    cekSenetEkle.tBankaNo.Text = kod;
+                    cekSenetEkle.tBankaAdi.Text = ad;
+                    cekSenetEkle.lBankaBakiye.Text = bakiye;
                 }
 
             }
@@ -190,9 +190,9 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    TaksitIslem.txtCariNo.Text = kod;
-                    TaksitIslem.txtCariAd.Text = ad;
-                    TaksitIslem.lBankaBakiye.Text = bakiye;
+                    taksitIslem.txtCariNo.Text = kod;
+                    taksitIslem.txtCariAd.Text = ad;
+                    taksitIslem.lBankaBakiye.Text = bakiye;
                 }
 
             }
@@ -206,8 +206,8 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    TaksitIslem.tBankaKod.Text = kod;
-                    TaksitIslem.tBankaAd.Text = ad;
+                    taksitIslem.tBankaKod.Text = kod;
+                    taksitIslem.tBankaAd.Text = ad;
                 }
             }
 
@@ -220,9 +220,9 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    KasaIslem.comOdemeAlaniKod.Text = kod;
-                    KasaIslem.comOdemeAlani.Text = ad;
-                    KasaIslem.comOdemeAlaniBakiye.Text = bakiye;
+                    kasaGelirGider.comOdemeAlaniKod.Text = kod;
+                    kasaGelirGider.comOdemeAlani.Text = ad;
+                    kasaGelirGider.comOdemeAlaniBakiye.Text = bakiye;
                 }
             }
 
@@ -235,9 +235,9 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    KKartIslem.comOdemeAlaniKod.Text = kod;
-                    KKartIslem.comOdemeAlani.Text = ad;
-                    KKartIslem.comOdemeAlaniBakiye.Text = bakiye;
+                    kKartGelirGider.comOdemeAlaniKod.Text = kod;
+                    kKartGelirGider.comOdemeAlani.Text = ad;
+                    kKartGelirGider.comOdemeAlaniBakiye.Text = bakiye;
                 }
             }
 
@@ -250,8 +250,8 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    Takvim.tNo.Text = "";
-                    Takvim.tAd.Text = "";
+                    takvimNotEkle.tNo.Text = "";
+                    takvimNotEkle.tAd.Text = "";
                 }
             }
 
@@ -264,9 +264,9 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    Takvim.tNo2.Text = "";
-                    Takvim.tAd2.Text = "";
-                    Takvim.tAciklama.Text = "";
+                    takvimNotEkle.tNo2.Text = "";
+                    takvimNotEkle.tAd2.Text = "";
+                    takvimNotEkle.tAciklama.Text = "";
                 }
             }
             else
@@ -277,9 +277,9 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    BankaIslem.comOdemeAlaniKod.Text = kod;
-                    BankaIslem.comOdemeAlani.Text = ad;
-                    BankaIslem.comOdemeAlaniBakiye.Text = bakiye;
+                    bankaGelirGider.comOdemeAlaniKod.Text = kod;
+                    bankaGelirGider.comOdemeAlani.Text = ad;
+                    bankaGelirGider.comOdemeAlaniBakiye.Text = bakiye;
                 }
             }
             #endregion
@@ -299,17 +299,17 @@ namespace ObtaVel
         /// CellContentDoubleClick). The row is read from CurrentRow rather than e.RowIndex; the
         /// clicks have already made the clicked row current.
         /// </summary>
-        private void gridSecListe_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void gridSecListe_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            var CariIslem = (fCariGelirGider)Application.OpenForms["fCariGelirGider"];
-            var KKart = (fKKart)Application.OpenForms["fKKart"];
-            var BankaIslem = (fBankaGelirGider)Application.OpenForms["fBankaGelirGider"];
-            var PersIslem = (fPersGelirGider)Application.OpenForms["fPersGelirGider"];
-            var CekEkle = (fCekSenetEkle)Application.OpenForms["fCekSenetEkle"];
-            var TaksitIslem = (fTaksitIslem)Application.OpenForms["fTaksitIslem"];
-            var KasaIslem = (fKasaGelirGider)Application.OpenForms["fKasaGelirGider"];
-            var KKartIslem = (fKKartGelirGider)Application.OpenForms["fKKartGelirGider"];
-            var Takvim = (fTakvimNotEkle)Application.OpenForms["fTakvimNotEkle"];
+            var cariGelirGider = (fCariGelirGider)Application.OpenForms["fCariGelirGider"];
+            var kKart = (fKKart)Application.OpenForms["fKKart"];
+            var bankaGelirGider = (fBankaGelirGider)Application.OpenForms["fBankaGelirGider"];
+            var persGelirGider = (fPersGelirGider)Application.OpenForms["fPersGelirGider"];
+            var cekSenetEkle = (fCekSenetEkle)Application.OpenForms["fCekSenetEkle"];
+            var taksitIslem = (fTaksitIslem)Application.OpenForms["fTaksitIslem"];
+            var kasaGelirGider = (fKasaGelirGider)Application.OpenForms["fKasaGelirGider"];
+            var kKartGelirGider = (fKKartGelirGider)Application.OpenForms["fKKartGelirGider"];
+            var takvimNotEkle = (fTakvimNotEkle)Application.OpenForms["fTakvimNotEkle"];
 
             #region KayitAcilirKen
 
@@ -318,7 +318,7 @@ namespace ObtaVel
 
                 // If the payment type is anything other than "Cari-Banka İşlemi", a double-click
                 // neither fills the form nor closes this dialog.
-                if (CariIslem.cmbCariOdemeTuru2.Text == "Cari-Banka İşlemi")
+                if (cariGelirGider.cmbCariOdemeTuru2.Text == "Cari-Banka İşlemi")
                 {
                     if (gridSecListe.Rows.Count > 0)
                     {
@@ -326,14 +326,14 @@ namespace ObtaVel
                         var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                         var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                        CariIslem.comOdemeAlaniKod.Text = kod;
-                        CariIslem.comOdemeAlani.Text = ad;
-                        CariIslem.comOdemeAlaniBakiye.Text = bakiye;
+                        cariGelirGider.comOdemeAlaniKod.Text = kod;
+                        cariGelirGider.comOdemeAlani.Text = ad;
+                        cariGelirGider.comOdemeAlaniBakiye.Text = bakiye;
                     }
                     // Close comes before Focus so that the field on the still-open caller gets
                     // focus after this dialog goes away.
                     this.Close();
-                    CariIslem.tCariAciklama.Focus();
+                    cariGelirGider.tCariAciklama.Focus();
                 }
 
             }
@@ -347,9 +347,9 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
 
 
-                    KKart.tBankaKod.Text = kod;
-                    KKart.tBankaAd.Text = ad;
-                    KKart.tKKartTuru.Focus();
+                    kKart.tBankaKod.Text = kod;
+                    kKart.tBankaAd.Text = ad;
+                    kKart.tKKartTuru.Focus();
                 }
                 // This closes even when the list is empty, leaving the target form as it was.
                 this.Close();
@@ -364,12 +364,12 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    PersIslem.comOdemeAlaniKod.Text = kod;
-                    PersIslem.comOdemeAlani.Text = ad;
-                    PersIslem.comOdemeAlaniBakiye.Text = bakiye;
+                    persGelirGider.comOdemeAlaniKod.Text = kod;
+                    persGelirGider.comOdemeAlani.Text = ad;
+                    persGelirGider.comOdemeAlaniBakiye.Text = bakiye;
                 }
                 this.Close();
-                PersIslem.tPersAciklama.Focus();
+                persGelirGider.tPersAciklama.Focus();
             }
 
             else if (KartBankaSec.Text == "4")
@@ -380,9 +380,9 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    CekEkle.tBankaNo.Text = kod;
-                    CekEkle.tBankaAdi.Text = ad;
-                    CekEkle.lBankaBakiye.Text = bakiye;
+                    cekSenetEkle.tBankaNo.Text = kod;
+                    cekSenetEkle.tBankaAdi.Text = ad;
+                    cekSenetEkle.lBankaBakiye.Text = bakiye;
                 }
                 this.Close();
             }
@@ -396,9 +396,9 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    TaksitIslem.txtCariNo.Text = kod;
-                    TaksitIslem.txtCariAd.Text = ad;
-                    TaksitIslem.lBankaBakiye.Text = bakiye;
+                    taksitIslem.txtCariNo.Text = kod;
+                    taksitIslem.txtCariAd.Text = ad;
+                    taksitIslem.lBankaBakiye.Text = bakiye;
                 }
                 this.Close();
             }
@@ -414,9 +414,9 @@ namespace ObtaVel
 
                     // Only the double-click path fills lYatanBankaBakiye for this mode; opening
                     // fills code and name only.
-                    TaksitIslem.tBankaKod.Text = kod;
-                    TaksitIslem.tBankaAd.Text = ad;
-                    TaksitIslem.lYatanBankaBakiye.Text = bakiye;
+                    taksitIslem.tBankaKod.Text = kod;
+                    taksitIslem.tBankaAd.Text = ad;
+                    taksitIslem.lYatanBankaBakiye.Text = bakiye;
                 }
                 this.Close();
             }
@@ -430,12 +430,12 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    KasaIslem.comOdemeAlaniKod.Text = kod;
-                    KasaIslem.comOdemeAlani.Text = ad;
-                    KasaIslem.comOdemeAlaniBakiye.Text = bakiye;
+                    kasaGelirGider.comOdemeAlaniKod.Text = kod;
+                    kasaGelirGider.comOdemeAlani.Text = ad;
+                    kasaGelirGider.comOdemeAlaniBakiye.Text = bakiye;
                 }
                 this.Close();
-                KasaIslem.tAciklama.Focus();
+                kasaGelirGider.tAciklama.Focus();
             }
 
             else if (KartBankaSec.Text == "8")
@@ -447,12 +447,12 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    KKartIslem.comOdemeAlaniKod.Text = kod;
-                    KKartIslem.comOdemeAlani.Text = ad;
-                    KKartIslem.comOdemeAlaniBakiye.Text = bakiye;
+                    kKartGelirGider.comOdemeAlaniKod.Text = kod;
+                    kKartGelirGider.comOdemeAlani.Text = ad;
+                    kKartGelirGider.comOdemeAlaniBakiye.Text = bakiye;
                 }
                 this.Close();
-                KKartIslem.tBankaAciklama.Focus();
+                kKartGelirGider.tBankaAciklama.Focus();
             }
 
             else if (KartBankaSec.Text == "9")
@@ -464,8 +464,8 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    Takvim.tNo.Text = kod;
-                    Takvim.tAd.Text = ad;
+                    takvimNotEkle.tNo.Text = kod;
+                    takvimNotEkle.tAd.Text = ad;
                 }
                 this.Close();
             }
@@ -479,11 +479,11 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    Takvim.tNo2.Text = kod;
-                    Takvim.tAd2.Text = ad;
+                    takvimNotEkle.tNo2.Text = kod;
+                    takvimNotEkle.tAd2.Text = ad;
                     // The calendar note's description is copied from the just-set name, so it
                     // starts as the bank name.
-                    Takvim.tAciklama.Text = Takvim.tAd2.Text;
+                    takvimNotEkle.tAciklama.Text = takvimNotEkle.tAd2.Text;
                 }
                 this.Close();
             }
@@ -495,32 +495,32 @@ namespace ObtaVel
                     var ad = gridSecListe.CurrentRow.Cells["BankaAd"].Value.ToString();
                     var bakiye = gridSecListe.CurrentRow.Cells["Bakiye"].Value.ToString();
 
-                    BankaIslem.comOdemeAlaniKod.Text = kod;
-                    BankaIslem.comOdemeAlani.Text = ad;
-                    BankaIslem.comOdemeAlaniBakiye.Text = bakiye;
+                    bankaGelirGider.comOdemeAlaniKod.Text = kod;
+                    bankaGelirGider.comOdemeAlani.Text = ad;
+                    bankaGelirGider.comOdemeAlaniBakiye.Text = bakiye;
                 }
                 this.Close();
                 // Activation and focus are posted to run after this dialog has finished closing.
                 // This keeps the focus change that comes with closing from overriding them.
-                BankaIslem.BeginInvoke(new Action(() =>
+                bankaGelirGider.BeginInvoke(new Action(() =>
                 {
-                    BankaIslem.Activate();
-                    BankaIslem.tBankaAciklama.Focus();
+                    bankaGelirGider.Activate();
+                    bankaGelirGider.tBankaAciklama.Focus();
                 }));
             }
             #endregion
         }
 
-        private void tUrunAra_TextChanged(object sender, EventArgs e)
+        private void tBankaAra_TextChanged(object sender, EventArgs e)
         {
             // An emptied box leaves the last result in place, and the initial 20-row list is not
             // reloaded.
-            if (tUrunAra.Text != "")
+            if (tBankaAra.Text != "")
             {
-                string urunad = tUrunAra.Text;
+                string bankaAd = tBankaAra.Text;
                 // Contains is sent to the database as a pattern match, so case handling follows
                 // the column's collation. Each keystroke runs one query on this form's context.
-                var liste = _db.Bankalar.Where(a => a.BankaAd.Contains(urunad)).ToList();
+                var liste = _db.Bankalar.Where(a => a.BankaAd.Contains(bankaAd)).ToList();
                 gridSecListe.DataSource = liste;
             }
         }
@@ -597,7 +597,7 @@ namespace ObtaVel
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.KartBankaSec = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.tUrunAra = new System.Windows.Forms.TextBox();
+            this.tBankaAra = new System.Windows.Forms.TextBox();
             this.gridSecListe = new ObtaVel.gridOzel();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
@@ -618,7 +618,7 @@ namespace ObtaVel
             this.splitContainer1.Panel1.BackColor = System.Drawing.Color.LightGray;
             this.splitContainer1.Panel1.Controls.Add(this.KartBankaSec);
             this.splitContainer1.Panel1.Controls.Add(this.label6);
-            this.splitContainer1.Panel1.Controls.Add(this.tUrunAra);
+            this.splitContainer1.Panel1.Controls.Add(this.tBankaAra);
             // 
             // splitContainer1.Panel2
             // 
@@ -650,14 +650,14 @@ namespace ObtaVel
             this.label6.Text = "Ara";
             this.label6.Click += new System.EventHandler(this.label6_Click);
             // 
-            // tUrunAra
+            // tBankaAra
             // 
-            this.tUrunAra.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.tUrunAra.Location = new System.Drawing.Point(50, 13);
-            this.tUrunAra.Name = "tUrunAra";
-            this.tUrunAra.Size = new System.Drawing.Size(225, 26);
-            this.tUrunAra.TabIndex = 7;
-            this.tUrunAra.TextChanged += new System.EventHandler(this.tUrunAra_TextChanged);
+            this.tBankaAra.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.tBankaAra.Location = new System.Drawing.Point(50, 13);
+            this.tBankaAra.Name = "tBankaAra";
+            this.tBankaAra.Size = new System.Drawing.Size(225, 26);
+            this.tBankaAra.TabIndex = 7;
+            this.tBankaAra.TextChanged += new System.EventHandler(this.tBankaAra_TextChanged);
             // 
             // gridSecListe
             // 
@@ -703,7 +703,7 @@ namespace ObtaVel
             this.gridSecListe.TabIndex = 3;
             this.gridSecListe.TabStop = false;
             this.gridSecListe.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSecListe_CellContentClick);
-            this.gridSecListe.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSecListe_CellContentDoubleClick);
+            this.gridSecListe.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSecListe_CellDoubleClick);
             this.gridSecListe.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.gridSecListe_RowPrePaint);
             // 
             // fSec
@@ -731,7 +731,7 @@ namespace ObtaVel
         private System.Windows.Forms.SplitContainer splitContainer1;
         private gridOzel gridSecListe;
         private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.TextBox tUrunAra;
+        private System.Windows.Forms.TextBox tBankaAra;
         /// <summary>
         /// It is internal so calling forms in the same assembly can set the mode before the dialog
         /// opens. It stays hidden and only carries the mode text.
