@@ -9,15 +9,15 @@ namespace ObtaVel
     {
 
 
-        private void gridBankaListe_RowPrePaint_1(object sender, DataGridViewRowPrePaintEventArgs e)
+        private void gridGirenListe_RowPrePaint_1(object sender, DataGridViewRowPrePaintEventArgs e)
         {
             if (e.RowIndex % 2 == 0)
             {
-                gridBankaListe.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.LightGray;
+                gridGirenListe.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.LightGray;
             }
             else
             {
-                gridBankaListe.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.White;
+                gridGirenListe.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.White;
             }
         }
 

@@ -32,12 +32,12 @@ namespace ObtaVel
             this.gridListe = new System.Windows.Forms.DataGridView();
             this.gridSil = new System.Windows.Forms.DataGridView();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
-            this.gridBankaListe = new System.Windows.Forms.DataGridView();
+            this.gridGirenListe = new System.Windows.Forms.DataGridView();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.işlemDetayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gelirSilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.düzenleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.gridBankaListe2 = new System.Windows.Forms.DataGridView();
+            this.gridCikanListe = new System.Windows.Forms.DataGridView();
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.işlemDetayToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.silToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -68,9 +68,9 @@ namespace ObtaVel
             this.splitContainer2.Panel1.SuspendLayout();
             this.splitContainer2.Panel2.SuspendLayout();
             this.splitContainer2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gridBankaListe)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridGirenListe)).BeginInit();
             this.contextMenuStrip1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gridBankaListe2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridCikanListe)).BeginInit();
             this.contextMenuStrip2.SuspendLayout();
             this.pAlt.SuspendLayout();
             this.SuspendLayout();
@@ -312,50 +312,50 @@ namespace ObtaVel
             // 
             // splitContainer2.Panel1
             // 
-            this.splitContainer2.Panel1.Controls.Add(this.gridBankaListe);
+            this.splitContainer2.Panel1.Controls.Add(this.gridGirenListe);
             // 
             // splitContainer2.Panel2
             // 
-            this.splitContainer2.Panel2.Controls.Add(this.gridBankaListe2);
+            this.splitContainer2.Panel2.Controls.Add(this.gridCikanListe);
             this.splitContainer2.Panel2.Paint += new System.Windows.Forms.PaintEventHandler(this.splitContainer2_Panel2_Paint);
             this.splitContainer2.Size = new System.Drawing.Size(1184, 467);
             this.splitContainer2.SplitterDistance = 590;
             this.splitContainer2.TabIndex = 0;
             // 
-            // gridBankaListe
+            // gridGirenListe
             // 
-            this.gridBankaListe.AllowUserToAddRows = false;
-            this.gridBankaListe.AllowUserToDeleteRows = false;
-            this.gridBankaListe.BackgroundColor = System.Drawing.SystemColors.ControlLight;
-            this.gridBankaListe.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.gridGirenListe.AllowUserToAddRows = false;
+            this.gridGirenListe.AllowUserToDeleteRows = false;
+            this.gridGirenListe.BackgroundColor = System.Drawing.SystemColors.ControlLight;
+            this.gridGirenListe.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(174)))), ((int)(((byte)(219)))));
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             dataGridViewCellStyle1.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle1.Padding = new System.Windows.Forms.Padding(3);
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.gridBankaListe.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.gridBankaListe.ColumnHeadersHeight = 29;
-            this.gridBankaListe.ContextMenuStrip = this.contextMenuStrip1;
+            this.gridGirenListe.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.gridGirenListe.ColumnHeadersHeight = 29;
+            this.gridGirenListe.ContextMenuStrip = this.contextMenuStrip1;
             dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             dataGridViewCellStyle2.Padding = new System.Windows.Forms.Padding(3);
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.Silver;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.Black;
-            this.gridBankaListe.DefaultCellStyle = dataGridViewCellStyle2;
-            this.gridBankaListe.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridBankaListe.EnableHeadersVisualStyles = false;
-            this.gridBankaListe.Location = new System.Drawing.Point(0, 0);
-            this.gridBankaListe.MultiSelect = false;
-            this.gridBankaListe.Name = "gridBankaListe";
-            this.gridBankaListe.ReadOnly = true;
-            this.gridBankaListe.RowHeadersVisible = false;
-            this.gridBankaListe.RowTemplate.Height = 32;
-            this.gridBankaListe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridBankaListe.Size = new System.Drawing.Size(590, 467);
-            this.gridBankaListe.TabIndex = 0;
-            this.gridBankaListe.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.gridBankaListe_RowPrePaint);
-            this.gridBankaListe.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.gridBankaListe_RowPrePaint_1);
+            this.gridGirenListe.DefaultCellStyle = dataGridViewCellStyle2;
+            this.gridGirenListe.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridGirenListe.EnableHeadersVisualStyles = false;
+            this.gridGirenListe.Location = new System.Drawing.Point(0, 0);
+            this.gridGirenListe.MultiSelect = false;
+            this.gridGirenListe.Name = "gridGirenListe";
+            this.gridGirenListe.ReadOnly = true;
+            this.gridGirenListe.RowHeadersVisible = false;
+            this.gridGirenListe.RowTemplate.Height = 32;
+            this.gridGirenListe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.gridGirenListe.Size = new System.Drawing.Size(590, 467);
+            this.gridGirenListe.TabIndex = 0;
+            this.gridGirenListe.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.gridGirenListe_RowPrePaint);
+            this.gridGirenListe.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.gridGirenListe_RowPrePaint_1);
             // 
             // contextMenuStrip1
             // 
@@ -388,33 +388,33 @@ namespace ObtaVel
             this.gelirSilToolStripMenuItem.Text = "Sil";
             this.gelirSilToolStripMenuItem.Click += new System.EventHandler(this.gelirSilToolStripMenuItem_Click);
             // 
-            // gridBankaListe2
+            // gridCikanListe
             // 
-            this.gridBankaListe2.AllowUserToAddRows = false;
-            this.gridBankaListe2.AllowUserToDeleteRows = false;
-            this.gridBankaListe2.BackgroundColor = System.Drawing.SystemColors.ControlLight;
-            this.gridBankaListe2.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.gridBankaListe2.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.gridBankaListe2.ColumnHeadersHeight = 29;
-            this.gridBankaListe2.ContextMenuStrip = this.contextMenuStrip2;
+            this.gridCikanListe.AllowUserToAddRows = false;
+            this.gridCikanListe.AllowUserToDeleteRows = false;
+            this.gridCikanListe.BackgroundColor = System.Drawing.SystemColors.ControlLight;
+            this.gridCikanListe.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.gridCikanListe.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.gridCikanListe.ColumnHeadersHeight = 29;
+            this.gridCikanListe.ContextMenuStrip = this.contextMenuStrip2;
             dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             dataGridViewCellStyle3.Padding = new System.Windows.Forms.Padding(3);
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.Silver;
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.Color.Black;
-            this.gridBankaListe2.DefaultCellStyle = dataGridViewCellStyle3;
-            this.gridBankaListe2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridBankaListe2.EnableHeadersVisualStyles = false;
-            this.gridBankaListe2.Location = new System.Drawing.Point(0, 0);
-            this.gridBankaListe2.MultiSelect = false;
-            this.gridBankaListe2.Name = "gridBankaListe2";
-            this.gridBankaListe2.ReadOnly = true;
-            this.gridBankaListe2.RowHeadersVisible = false;
-            this.gridBankaListe2.RowTemplate.Height = 32;
-            this.gridBankaListe2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridBankaListe2.Size = new System.Drawing.Size(590, 467);
-            this.gridBankaListe2.TabIndex = 0;
-            this.gridBankaListe2.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.gridBankaListe2_RowPrePaint);
+            this.gridCikanListe.DefaultCellStyle = dataGridViewCellStyle3;
+            this.gridCikanListe.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridCikanListe.EnableHeadersVisualStyles = false;
+            this.gridCikanListe.Location = new System.Drawing.Point(0, 0);
+            this.gridCikanListe.MultiSelect = false;
+            this.gridCikanListe.Name = "gridCikanListe";
+            this.gridCikanListe.ReadOnly = true;
+            this.gridCikanListe.RowHeadersVisible = false;
+            this.gridCikanListe.RowTemplate.Height = 32;
+            this.gridCikanListe.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.gridCikanListe.Size = new System.Drawing.Size(590, 467);
+            this.gridCikanListe.TabIndex = 0;
+            this.gridCikanListe.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.gridCikanListe_RowPrePaint);
             // 
             // contextMenuStrip2
             // 
@@ -612,9 +612,9 @@ namespace ObtaVel
             this.splitContainer2.Panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer2)).EndInit();
             this.splitContainer2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.gridBankaListe)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridGirenListe)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.gridBankaListe2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridCikanListe)).EndInit();
             this.contextMenuStrip2.ResumeLayout(false);
             this.pAlt.ResumeLayout(false);
             this.pAlt.PerformLayout();
@@ -643,8 +643,8 @@ namespace ObtaVel
         private tStandart tResimYol;
         private System.Windows.Forms.DataGridView gridListe;
         private System.Windows.Forms.DataGridView gridSil;
-        internal System.Windows.Forms.DataGridView gridBankaListe;
-        internal System.Windows.Forms.DataGridView gridBankaListe2;
+        internal System.Windows.Forms.DataGridView gridGirenListe;
+        internal System.Windows.Forms.DataGridView gridCikanListe;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem işlemDetayToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem gelirSilToolStripMenuItem;

@@ -13,7 +13,7 @@ namespace ObtaVel
         /// </summary>
         private void düzenleToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataGridView grid = sender == düzenleToolStripMenuItem ? gridBankaListe : gridBankaListe2;
+            DataGridView grid = sender == düzenleToolStripMenuItem ? gridGirenListe : gridCikanListe;
             if (lKasaNo.Text != lKasamNo.Text)
             {
                 MessageBox.Show(lKasam.Text + " Kasa Kullanıcısı Değilsiniz...", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -25,7 +25,7 @@ namespace ObtaVel
                 return;
             }
             fKasaGelirGider frm = new fKasaGelirGider();
-            frm.gelirgider = grid == gridBankaListe ? "Kasa Giren" : "Kasa Çıkan";
+            frm.gelirgider = grid == gridGirenListe ? "Kasa Giren" : "Kasa Çıkan";
             frm.lkasadefter.Text = "2";
             frm.lKullanici.Text = lKullanici.Text; frm.kullanici = lKullanici.Text;
             frm.lKasa.Text = lKasa.Text; frm.lKasaNo.Text = lKasaNo.Text;

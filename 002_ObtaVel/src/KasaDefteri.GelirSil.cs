@@ -7,7 +7,7 @@ namespace ObtaVel
     public partial class KasaDefteri : Form
     {
         /// <summary>
-        /// Deletes the selected income (Giren) row of gridBankaListe: the income-side twin of
+        /// Deletes the selected income (Giren) row of gridGirenListe: the income-side twin of
         /// silToolStripMenuItem_Click. The same checks refuse sale-linked, multi-account and
         /// cheque rows; a transfer removes both register rows, any other type removes its register
         /// row and undoes its ledger row; the register balance is then rebuilt from its rows.
@@ -16,9 +16,9 @@ namespace ObtaVel
         {
             if (this.lKasaNo.Text != this.lKasamNo.Text)
             { MessageBox.Show(this.lKasam.Text + " Kasa Kullanıcısı Değilsiniz.Bu Kasada Silme işlemi Yapamazsınız...", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
-            if (gridBankaListe.Rows.Count == 0) return;
+            if (gridGirenListe.Rows.Count == 0) return;
 
-            DataGridViewRow row = gridBankaListe.CurrentRow;
+            DataGridViewRow row = gridGirenListe.CurrentRow;
             if (row == null)
             {
                 MessageBox.Show("Lütfen Bir Satır Seçin!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -180,7 +180,7 @@ namespace ObtaVel
                     db.SaveChanges();
                 }
             }
-            GridDuzenle(gridBankaListe);
+            GridDuzenle(gridGirenListe);
             gridSirala();
             gridSirala2();
         }

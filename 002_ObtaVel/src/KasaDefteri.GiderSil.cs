@@ -17,11 +17,11 @@ namespace ObtaVel
             {
                 // With an empty grid, the method does nothing at all, including the total
                 // recalculation below.
-                if (gridBankaListe2.Rows.Count > 0)
+                if (gridCikanListe.Rows.Count > 0)
                 {
                     
 
-                    var currentRow = gridBankaListe2.CurrentRow;
+                    var currentRow = gridCikanListe.CurrentRow;
                     if (currentRow == null)
                     {
                         MessageBox.Show("Lütfen Bir Satır Seçin!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -116,7 +116,7 @@ namespace ObtaVel
                     }
 
                     // seçili satır
-                    DataGridViewRow row = gridBankaListe2.CurrentRow;
+                    DataGridViewRow row = gridCikanListe.CurrentRow;
 
                     // kullanıcıya göster
                     string acik = Convert.ToString(row.Cells["Aciklama"].Value); //açıklama
@@ -642,8 +642,8 @@ namespace ObtaVel
                     // The totals come from the rows currently in the grid. A null cell value
                     // converts to 0. For example, Giren 300 and 200 with Cikan 150 give totals of
                     // 500 and 150 and a balance of 350.
-                    for (int x = 0; x < gridBankaListe2.Rows.Count; x++) girenToplam += Convert.ToDouble(gridBankaListe2.Rows[x].Cells["Giren"].Value);
-                    for (int x = 0; x < gridBankaListe2.Rows.Count; x++) cikanToplam += Convert.ToDouble(gridBankaListe2.Rows[x].Cells["Cikan"].Value);
+                    for (int x = 0; x < gridCikanListe.Rows.Count; x++) girenToplam += Convert.ToDouble(gridCikanListe.Rows[x].Cells["Giren"].Value);
+                    for (int x = 0; x < gridCikanListe.Rows.Count; x++) cikanToplam += Convert.ToDouble(gridCikanListe.Rows[x].Cells["Cikan"].Value);
 
                     bakiye = girenToplam - cikanToplam;
                     this.tAlacakToplam.Text = girenToplam.ToString("N2");
@@ -680,7 +680,7 @@ namespace ObtaVel
                     }
                     // The grids are re-laid out and re-sorted last, after the balance has been
                     // stored and the list reloaded.
-                    GridDuzenle(gridBankaListe);
+                    GridDuzenle(gridGirenListe);
                     gridSirala();
                     gridSirala2();
                 }

@@ -33,7 +33,7 @@ namespace ObtaVel
                             .ToList();
 
                 // Grid: Nesne listesi olarak
-                gridBankaListe.DataSource = rows;
+                gridGirenListe.DataSource = rows;
                 foreach (var r in rows) giren += Convert.ToDouble(r.Giren);
             }
 
@@ -47,7 +47,7 @@ namespace ObtaVel
                             .OrderBy(x => x.Tarih)
                             .ToList();
 
-                gridBankaListe2.DataSource = rows2;
+                gridCikanListe.DataSource = rows2;
                 foreach (var r in rows2) cikan += Convert.ToDouble(r.Cikan);
             }
 
@@ -82,18 +82,18 @@ namespace ObtaVel
             decimal toplam = 0;
             // These totals are read back from the grid. The new-row placeholder and cells that do
             // not parse as decimal are skipped.
-            foreach (DataGridViewRow item in gridBankaListe.Rows)
+            foreach (DataGridViewRow item in gridGirenListe.Rows)
                 if (!item.IsNewRow && item.Cells["Giren"].Value != null && decimal.TryParse(item.Cells["Giren"].Value.ToString(), out var x))
                     toplam += x;
             tAlacak.Text = toplam.ToString("N2");
 
             decimal toplam2 = 0;
-            foreach (DataGridViewRow item in gridBankaListe2.Rows)
+            foreach (DataGridViewRow item in gridCikanListe.Rows)
                 if (!item.IsNewRow && item.Cells["Cikan"].Value != null && decimal.TryParse(item.Cells["Cikan"].Value.ToString(), out var x))
                     toplam2 += x;
             tBorc.Text = toplam2.ToString("N2");
 
-            GridDuzenle(gridBankaListe);
+            GridDuzenle(gridGirenListe);
 
             gridSirala();
             gridSirala2();
@@ -127,8 +127,8 @@ namespace ObtaVel
 
             }
 
-            gridBankaListe.ClearSelection(); gridBankaListe.CurrentCell = null;
-            gridBankaListe2.ClearSelection(); gridBankaListe2.CurrentCell = null;
+            gridGirenListe.ClearSelection(); gridGirenListe.CurrentCell = null;
+            gridCikanListe.ClearSelection(); gridCikanListe.CurrentCell = null;
 
             Cursor.Current = Cursors.Default;
         }

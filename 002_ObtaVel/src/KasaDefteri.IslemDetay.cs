@@ -13,33 +13,33 @@ namespace ObtaVel
             bGoster.PerformClick();
         }
 
-        private void gridBankaListe_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        private void gridGirenListe_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
             // Row indexes start at 0, so the first row is gray and the rows alternate from there.
             if (e.RowIndex % 2 == 0)
             {
-                gridBankaListe.Rows[e.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.LightGray;
+                gridGirenListe.Rows[e.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.LightGray;
             }
             else
             {
-                this.gridBankaListe.Rows[e.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.White;
+                this.gridGirenListe.Rows[e.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.White;
             }
         }
 
         private void işlemDetayToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (gridBankaListe.Rows.Count > 0)
+            if (gridGirenListe.Rows.Count > 0)
             {
-                if (gridBankaListe.CurrentRow == null)
+                if (gridGirenListe.CurrentRow == null)
                 {
                     MessageBox.Show("Lütfen Bir Satır Seçin!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                int islemNo = Convert.ToInt32(gridBankaListe.CurrentRow.Cells["IslemNo"].Value.ToString());
+                int islemNo = Convert.ToInt32(gridGirenListe.CurrentRow.Cells["IslemNo"].Value.ToString());
                 // A row whose IslemNo is 0 opens no detail.
-                if (islemNo != 0 && gridBankaListe.Rows.Count > 0)
+                if (islemNo != 0 && gridGirenListe.Rows.Count > 0)
                 {
-                    string odm = gridBankaListe.CurrentRow.Cells["OdemeSekli"].Value.ToString();
+                    string odm = gridGirenListe.CurrentRow.Cells["OdemeSekli"].Value.ToString();
                     // Payment types are compared exactly after trimming. Only these four cash-type
                     // texts open the sale detail. Any other text opens the income/expense detail.
                     if (odm.Trim() == "Nakit İşlemi" || odm.Trim() == "Kart-Nakit İşlemi" || odm.Trim() == "Nakit İade İşlemi" || odm.Trim() == "Kart-Nakit İade İşlemi")
@@ -81,13 +81,13 @@ namespace ObtaVel
                         .Where(x => x.Giren != 0 && x.KasaNo == lKasamNo.Text && x.Tarih >= baslangic && x.Tarih < bitis)
                         .OrderBy(x => x.Tarih)
                         .ToList();
-            gridBankaListe.DataSource = islemler;
+            gridGirenListe.DataSource = islemler;
 
             var cikanIslemler = _db.KasaIslem
                         .Where(x => x.Cikan != 0 && x.KasaNo == lKasamNo.Text && x.Tarih >= baslangic && x.Tarih < bitis)
                         .OrderBy(x => x.Tarih)
                         .ToList();
-            gridBankaListe2.DataSource = cikanIslemler;
+            gridCikanListe.DataSource = cikanIslemler;
 
             // A null amount counts as 0 in the totals.
             double Alacak = islemler.Sum(x => x.Giren.GetValueOrDefault());
@@ -117,15 +117,15 @@ namespace ObtaVel
             this.Close();
         }
 
-        private void gridBankaListe2_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        private void gridCikanListe_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
             if (e.RowIndex % 2 == 0)
             {
-                gridBankaListe2.Rows[e.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.LightGray;
+                gridCikanListe.Rows[e.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.LightGray;
             }
             else
             {
-                this.gridBankaListe2.Rows[e.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.White;
+                this.gridCikanListe.Rows[e.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.White;
             }
         }
 
@@ -137,19 +137,19 @@ namespace ObtaVel
         private void işlemDetayToolStripMenuItem1_Click(object sender, EventArgs e)
         {
 
-            if (gridBankaListe2.Rows.Count > 0)
+            if (gridCikanListe.Rows.Count > 0)
             {
-                if (gridBankaListe2.CurrentRow == null)
+                if (gridCikanListe.CurrentRow == null)
                 {
                     MessageBox.Show("Lütfen Bir Satır Seçin!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 // This works the same way as the received-money handler, but reads the paid-out
                 // grid.
-                int islemNo = Convert.ToInt32(gridBankaListe2.CurrentRow.Cells["IslemNo"].Value.ToString());
-                if (islemNo != 0 && gridBankaListe2.Rows.Count > 0)
+                int islemNo = Convert.ToInt32(gridCikanListe.CurrentRow.Cells["IslemNo"].Value.ToString());
+                if (islemNo != 0 && gridCikanListe.Rows.Count > 0)
                 {
-                    string odm = gridBankaListe2.CurrentRow.Cells["OdemeSekli"].Value.ToString();
+                    string odm = gridCikanListe.CurrentRow.Cells["OdemeSekli"].Value.ToString();
                     if (odm.Trim() == "Nakit İşlemi" || odm.Trim() == "Kart-Nakit İşlemi" || odm.Trim() == "Nakit İade İşlemi" || odm.Trim() == "Kart-Nakit İade İşlemi")
                     {
 

@@ -86,21 +86,21 @@ namespace ObtaVel
         private void KasaDefteri_Load(object sender, EventArgs e)
         {
             UiPrefs.Apply(this);
-            GridMouseEfektiEkle(gridBankaListe);
-            GridMouseEfektiEkle(gridBankaListe2);
+            GridMouseEfektiEkle(gridGirenListe);
+            GridMouseEfektiEkle(gridCikanListe);
 
             // Removing before adding keeps exactly one subscription if Load runs more than once.
             // Removing a handler that was never added does nothing.
-            gridBankaListe.CellDoubleClick -= KasaGrid_CellDoubleClick;
-            gridBankaListe.CellDoubleClick += KasaGrid_CellDoubleClick;
+            gridGirenListe.CellDoubleClick -= KasaGrid_CellDoubleClick;
+            gridGirenListe.CellDoubleClick += KasaGrid_CellDoubleClick;
 
-            gridBankaListe2.CellDoubleClick -= KasaGrid_CellDoubleClick;
-            gridBankaListe2.CellDoubleClick += KasaGrid_CellDoubleClick;
+            gridCikanListe.CellDoubleClick -= KasaGrid_CellDoubleClick;
+            gridCikanListe.CellDoubleClick += KasaGrid_CellDoubleClick;
 
-            gridBankaListe.Paint -= KasaGrid_BosSatirlariCiz;
-            gridBankaListe.Paint += KasaGrid_BosSatirlariCiz;
-            gridBankaListe2.Paint -= KasaGrid_BosSatirlariCiz;
-            gridBankaListe2.Paint += KasaGrid_BosSatirlariCiz;
+            gridGirenListe.Paint -= KasaGrid_BosSatirlariCiz;
+            gridGirenListe.Paint += KasaGrid_BosSatirlariCiz;
+            gridCikanListe.Paint -= KasaGrid_BosSatirlariCiz;
+            gridCikanListe.Paint += KasaGrid_BosSatirlariCiz;
 
             var resimyol = _db.Sabit.FirstOrDefault();
 
@@ -110,8 +110,8 @@ namespace ObtaVel
             dtBitis.Value = DateTime.Today; // Bugünün Tarihi
             // Receipts (Giren) and payments (Cikan) go to separate grids, each sorted by date. A
             // row with both amounts non-zero appears in both.
-            gridBankaListe.DataSource = (from x in _db.KasaIslem where x.Giren != 0 select x).OrderBy(x => x.Tarih).ToList();
-            gridBankaListe2.DataSource = (from x in _db.KasaIslem where x.Cikan != 0 select x).OrderBy(x => x.Tarih).ToList();
+            gridGirenListe.DataSource = (from x in _db.KasaIslem where x.Giren != 0 select x).OrderBy(x => x.Tarih).ToList();
+            gridCikanListe.DataSource = (from x in _db.KasaIslem where x.Cikan != 0 select x).OrderBy(x => x.Tarih).ToList();
             _db.Kasalar.Where(y => y.KasaNo == lKasamNo.Text).Load();
             // Load fills the context's Local cache first, and the binding list then tracks those
             // entities.
@@ -124,8 +124,8 @@ namespace ObtaVel
                 lKasamNo.Text = gridListe.CurrentRow.Cells["KasaNo"].Value.ToString();
             }
 
-            GridDuzenle(gridBankaListe);
-            // gridSirala reads totals from gridBankaListe2 and expects it to be bound already. It
+            GridDuzenle(gridGirenListe);
+            // gridSirala reads totals from gridCikanListe and expects it to be bound already. It
             // must stay after both DataSource assignments.
             gridSirala();
             gridSirala2();
@@ -181,9 +181,9 @@ namespace ObtaVel
         private void GridMouseEfektiEkle(DataGridView grid)
         {
             // Önce eski event'leri temizle
-            grid.RowPrePaint -= gridBankaListe_RowPrePaint;
-            grid.RowPrePaint -= gridBankaListe2_RowPrePaint;
-            grid.RowPrePaint -= gridBankaListe_RowPrePaint_1;
+            grid.RowPrePaint -= gridGirenListe_RowPrePaint;
+            grid.RowPrePaint -= gridCikanListe_RowPrePaint;
+            grid.RowPrePaint -= gridGirenListe_RowPrePaint_1;
 
             grid.RowsDefaultCellStyle.BackColor = Color.Gainsboro;
             grid.AlternatingRowsDefaultCellStyle.BackColor = Color.White;
@@ -237,7 +237,7 @@ namespace ObtaVel
         // =========================================================================
         private void SilButonlariniEkle()
         {
-            foreach (DataGridView dgv in new[] { gridBankaListe, gridBankaListe2 })
+            foreach (DataGridView dgv in new[] { gridGirenListe, gridCikanListe })
             {
                 // The button column is added only once. On every call it is moved to the last
                 // display position.
@@ -257,16 +257,16 @@ namespace ObtaVel
                 dgv.Columns["SilButton"].DisplayIndex = dgv.Columns.Count - 1;
             }
 
-            gridBankaListe.CellContentClick -= KasaSil_CellContentClick;
-            gridBankaListe2.CellContentClick -= KasaSil_CellContentClick;
-            gridBankaListe.CellContentClick += KasaSil_CellContentClick;
-            gridBankaListe2.CellContentClick += KasaSil_CellContentClick;
+            gridGirenListe.CellContentClick -= KasaSil_CellContentClick;
+            gridCikanListe.CellContentClick -= KasaSil_CellContentClick;
+            gridGirenListe.CellContentClick += KasaSil_CellContentClick;
+            gridCikanListe.CellContentClick += KasaSil_CellContentClick;
 
-            gridBankaListe.Columns["Giren"].Width = 130;
-            gridBankaListe2.Columns["Cikan"].Width = 130;
+            gridGirenListe.Columns["Giren"].Width = 130;
+            gridCikanListe.Columns["Cikan"].Width = 130;
 
-            gridBankaListe.Columns["Giren"].MinimumWidth = 130;
-            gridBankaListe2.Columns["Cikan"].MinimumWidth = 130;
+            gridGirenListe.Columns["Giren"].MinimumWidth = 130;
+            gridCikanListe.Columns["Cikan"].MinimumWidth = 130;
         }
 
         private void KasaSil_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -279,9 +279,9 @@ namespace ObtaVel
             // Setting CurrentCell makes the clicked row the current row before the handler runs.
             dgv.CurrentCell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
-            if (dgv == gridBankaListe)
+            if (dgv == gridGirenListe)
                 gelirSilToolStripMenuItem_Click(sender, EventArgs.Empty);
-            else if (dgv == gridBankaListe2)
+            else if (dgv == gridCikanListe)
                 silToolStripMenuItem_Click(sender, EventArgs.Empty);
         }
 
@@ -328,41 +328,41 @@ namespace ObtaVel
 
         private void gridSirala()
         {
-            gridBankaListe.Columns["IslemNo"].Visible = false;
-            gridBankaListe.Columns["Id"].Visible = false;
+            gridGirenListe.Columns["IslemNo"].Visible = false;
+            gridGirenListe.Columns["Id"].Visible = false;
 
             // Visible order is date, transaction type, description, then amount.
-            gridBankaListe.Columns["Tarih"].DisplayIndex = 0;
-            gridBankaListe.Columns["OdemeSekli"].DisplayIndex = 1;
-            gridBankaListe.Columns["Aciklama"].DisplayIndex = 2;
-            gridBankaListe.Columns["Giren"].DisplayIndex = 3;
+            gridGirenListe.Columns["Tarih"].DisplayIndex = 0;
+            gridGirenListe.Columns["OdemeSekli"].DisplayIndex = 1;
+            gridGirenListe.Columns["Aciklama"].DisplayIndex = 2;
+            gridGirenListe.Columns["Giren"].DisplayIndex = 3;
 
-            gridBankaListe.Columns["KasaNo"].Visible = false;
-            gridBankaListe.Columns["KasaAd"].Visible = false;
-            gridBankaListe.Columns["Cikan"].Visible = false;
-            gridBankaListe.Columns["Kullanici"].Visible = false;
-            gridBankaListe.Columns["Arsiv"].Visible = false;
-            gridBankaListe.Columns["ArsivTarihi"].Visible = false;
+            gridGirenListe.Columns["KasaNo"].Visible = false;
+            gridGirenListe.Columns["KasaAd"].Visible = false;
+            gridGirenListe.Columns["Cikan"].Visible = false;
+            gridGirenListe.Columns["Kullanici"].Visible = false;
+            gridGirenListe.Columns["Arsiv"].Visible = false;
+            gridGirenListe.Columns["ArsivTarihi"].Visible = false;
 
-            gridBankaListe.Columns["OdemeSekli"].HeaderText = "İşlem Türü";
-            gridBankaListe.Columns["Aciklama"].HeaderText = "Açıklama";
+            gridGirenListe.Columns["OdemeSekli"].HeaderText = "İşlem Türü";
+            gridGirenListe.Columns["Aciklama"].HeaderText = "Açıklama";
 
-            gridBankaListe.Columns["Tarih"].Width = 110;
-            gridBankaListe.Columns["OdemeSekli"].Width = 150;
-            gridBankaListe.Columns["Aciklama"].Width = 250;
-            gridBankaListe.Columns["Giren"].Width = 90;
+            gridGirenListe.Columns["Tarih"].Width = 110;
+            gridGirenListe.Columns["OdemeSekli"].Width = 150;
+            gridGirenListe.Columns["Aciklama"].Width = 250;
+            gridGirenListe.Columns["Giren"].Width = 90;
 
-            GridDuzenle(gridBankaListe);
+            GridDuzenle(gridGirenListe);
 
-            if (gridBankaListe.Columns.Contains("Giren"))
+            if (gridGirenListe.Columns.Contains("Giren"))
             {
-                gridBankaListe.Columns["Giren"].DefaultCellStyle.Format = "N2";
-                gridBankaListe.Columns["Giren"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                gridGirenListe.Columns["Giren"].DefaultCellStyle.Format = "N2";
+                gridGirenListe.Columns["Giren"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
 
-            gridBankaListe.CellBorderStyle = DataGridViewCellBorderStyle.Single;
-            gridBankaListe.GridColor = Color.DarkGray;
-            gridBankaListe.EnableHeadersVisualStyles = false;
+            gridGirenListe.CellBorderStyle = DataGridViewCellBorderStyle.Single;
+            gridGirenListe.GridColor = Color.DarkGray;
+            gridGirenListe.EnableHeadersVisualStyles = false;
 
 
             // Both totals come from the rows already in the two grids, so both DataSources must be
@@ -370,17 +370,17 @@ namespace ObtaVel
             decimal toplamGiren = 0;
             decimal toplamCikan = 0;
 
-            for (int i = 0; i < gridBankaListe.Rows.Count; i++)
+            for (int i = 0; i < gridGirenListe.Rows.Count; i++)
             {
-                var val = gridBankaListe.Rows[i].Cells["Giren"].Value;
+                var val = gridGirenListe.Rows[i].Cells["Giren"].Value;
                 // Empty or DBNull cells count as zero.
                 if (val != null && val != DBNull.Value)
                     toplamGiren += Convert.ToDecimal(val);
             }
 
-            for (int i = 0; i < gridBankaListe2.Rows.Count; i++)
+            for (int i = 0; i < gridCikanListe.Rows.Count; i++)
             {
-                var val = gridBankaListe2.Rows[i].Cells["Cikan"].Value;
+                var val = gridCikanListe.Rows[i].Cells["Cikan"].Value;
                 if (val != null && val != DBNull.Value)
                     toplamCikan += Convert.ToDecimal(val);
             }
@@ -410,40 +410,40 @@ namespace ObtaVel
 
         private void gridSirala2()
         {
-            gridBankaListe2.Columns["IslemNo"].Visible = false;
-            gridBankaListe2.Columns["Id"].Visible = false;
+            gridCikanListe.Columns["IslemNo"].Visible = false;
+            gridCikanListe.Columns["Id"].Visible = false;
 
-            gridBankaListe2.Columns["Tarih"].DisplayIndex = 0;
-            gridBankaListe2.Columns["KasaNo"].Visible = false;
-            gridBankaListe2.Columns["KasaAd"].Visible = false;
-            gridBankaListe2.Columns["OdemeSekli"].DisplayIndex = 1;
-            gridBankaListe2.Columns["Aciklama"].DisplayIndex = 2;
-            gridBankaListe2.Columns["Giren"].Visible = false;
-            gridBankaListe2.Columns["Cikan"].DisplayIndex = 3;
+            gridCikanListe.Columns["Tarih"].DisplayIndex = 0;
+            gridCikanListe.Columns["KasaNo"].Visible = false;
+            gridCikanListe.Columns["KasaAd"].Visible = false;
+            gridCikanListe.Columns["OdemeSekli"].DisplayIndex = 1;
+            gridCikanListe.Columns["Aciklama"].DisplayIndex = 2;
+            gridCikanListe.Columns["Giren"].Visible = false;
+            gridCikanListe.Columns["Cikan"].DisplayIndex = 3;
 
-            gridBankaListe2.Columns["Kullanici"].Visible = false;
-            gridBankaListe2.Columns["Arsiv"].Visible = false;
-            gridBankaListe2.Columns["ArsivTarihi"].Visible = false;
+            gridCikanListe.Columns["Kullanici"].Visible = false;
+            gridCikanListe.Columns["Arsiv"].Visible = false;
+            gridCikanListe.Columns["ArsivTarihi"].Visible = false;
 
-            gridBankaListe2.Columns["OdemeSekli"].HeaderText = "İşlem Türü";
-            gridBankaListe2.Columns["Aciklama"].HeaderText = "Açıklama";
+            gridCikanListe.Columns["OdemeSekli"].HeaderText = "İşlem Türü";
+            gridCikanListe.Columns["Aciklama"].HeaderText = "Açıklama";
 
-            gridBankaListe2.Columns["Tarih"].Width = 110;
-            gridBankaListe2.Columns["OdemeSekli"].Width = 150;
-            gridBankaListe2.Columns["Aciklama"].Width = 250;
-            gridBankaListe2.Columns["Cikan"].Width = 90;
+            gridCikanListe.Columns["Tarih"].Width = 110;
+            gridCikanListe.Columns["OdemeSekli"].Width = 150;
+            gridCikanListe.Columns["Aciklama"].Width = 250;
+            gridCikanListe.Columns["Cikan"].Width = 90;
 
-            GridDuzenle(gridBankaListe2);
+            GridDuzenle(gridCikanListe);
 
-            if (gridBankaListe2.Columns.Contains("Cikan"))
+            if (gridCikanListe.Columns.Contains("Cikan"))
             {
-                gridBankaListe2.Columns["Cikan"].DefaultCellStyle.Format = "N2";
-                gridBankaListe2.Columns["Cikan"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                gridCikanListe.Columns["Cikan"].DefaultCellStyle.Format = "N2";
+                gridCikanListe.Columns["Cikan"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
 
-            gridBankaListe2.CellBorderStyle = DataGridViewCellBorderStyle.Single;
-            gridBankaListe2.GridColor = Color.DarkGray;
-            gridBankaListe2.EnableHeadersVisualStyles = false;
+            gridCikanListe.CellBorderStyle = DataGridViewCellBorderStyle.Single;
+            gridCikanListe.GridColor = Color.DarkGray;
+            gridCikanListe.EnableHeadersVisualStyles = false;
         }
     }
 }

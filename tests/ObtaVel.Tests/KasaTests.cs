@@ -100,8 +100,8 @@ namespace ObtaVel.Tests
                     Assert.Equal(defterSatirlari.Select(k => k.IslemNo), cariSatirlari.Select(k => k.IslemNo));
                     Assert.All(cariSatirlari, c => Assert.Equal(100, c.CariNo));
                 }
-                Assert.Equal(1, defter.gridBankaListe.Rows.Count);
-                Assert.Equal(1, defter.gridBankaListe2.Rows.Count);
+                Assert.Equal(1, defter.gridGirenListe.Rows.Count);
+                Assert.Equal(1, defter.gridCikanListe.Rows.Count);
                 Assert.Equal(150m.ToString("N2"), defter.tGuncelBakiye.Text);
             }
             finally { defter.Close(); }
@@ -117,14 +117,14 @@ namespace ObtaVel.Tests
                 CariKaydi(defter, "bGelirEkle", "250");
                 CariKaydi(defter, "bGiderEkle", "100");
 
-                Assert.Contains(SatirSil(defter, defter.gridBankaListe, "Kasa-Cari İşlemi"), m => m.EndsWith("Bu işlemi silmek istiyor musunuz?"));
+                Assert.Contains(SatirSil(defter, defter.gridGirenListe, "Kasa-Cari İşlemi"), m => m.EndsWith("Bu işlemi silmek istiyor musunuz?"));
                 using (var db = AppCtx.NewDb())
                 {
                     Assert.Equal(-100.0, db.Kasalar.Single(k => k.KasaNo == "1").Bakiye);
                     Assert.Equal(-100.0, db.Cariler.Single().Bakiye);
                     Assert.Equal(100.0, db.CariBakiye.Single().Borclar);
                 }
-                SatirSil(defter, defter.gridBankaListe2, "Kasa-Cari İşlemi");
+                SatirSil(defter, defter.gridCikanListe, "Kasa-Cari İşlemi");
 
                 using (var db = AppCtx.NewDb())
                 {
@@ -181,7 +181,7 @@ namespace ObtaVel.Tests
                 CariKaydi(defter, "bGiderEkle", "100", null, null, h => gorulen = Hareketler(h));
                 Assert.Equal("Ahmet Yılmaz   Bakiye: " + 150.0.ToString("N2") + "   Kullanıcı: admin | Kasa-Cari İşlemi 0/250, Kasa-Cari İşlemi 100/0", gorulen);
 
-                SatirSil(defter, defter.gridBankaListe, "Kasa-Cari İşlemi", null, h => gorulen = Hareketler(h));
+                SatirSil(defter, defter.gridGirenListe, "Kasa-Cari İşlemi", null, h => gorulen = Hareketler(h));
                 Assert.Equal("Ahmet Yılmaz   Bakiye: " + (-100.0).ToString("N2") + "   Kullanıcı: admin | Kasa-Cari İşlemi 100/0", gorulen);
             }
             finally { defter.Close(); }
@@ -263,8 +263,8 @@ namespace ObtaVel.Tests
                 Alan<DateTimePicker>(defter, "dtBitis").Value = new DateTime(2025, 2, 28);
                 Tikla(defter, "bGoster");
 
-                Assert.Equal(1, defter.gridBankaListe.Rows.Count);
-                Assert.Equal(1, defter.gridBankaListe2.Rows.Count);
+                Assert.Equal(1, defter.gridGirenListe.Rows.Count);
+                Assert.Equal(1, defter.gridCikanListe.Rows.Count);
                 Assert.Equal(700m.ToString("N2"), Alan<TextBox>(defter, "tDevir").Text);
                 Assert.Equal(500m.ToString("N2"), Alan<TextBox>(defter, "tAlacak").Text);
                 Assert.Equal(200m.ToString("N2"), Alan<TextBox>(defter, "tBorc").Text);
@@ -288,7 +288,7 @@ namespace ObtaVel.Tests
                 // An amount of 0 is refused and the entry stays as it was; then 60 rewrites it.
                 foreach (string tutar in new[] { "0", "60" })
                 {
-                    defter.gridBankaListe2.CurrentCell = defter.gridBankaListe2.Rows[0].Cells["Aciklama"];
+                    defter.gridCikanListe.CurrentCell = defter.gridCikanListe.Rows[0].Cells["Aciklama"];
                     Yanitla(() => Cagir(defter, "düzenleToolStripMenuItem_Click", Alan<ToolStripMenuItem>(defter, "düzenleToolStripMenuItem1"), EventArgs.Empty), Hayir,
                         form =>
                         {
@@ -352,7 +352,7 @@ namespace ObtaVel.Tests
                     Assert.Equal(-120.0, db.ProjeGider.Single().Bakiye);
                 }
 
-                defter.gridBankaListe2.CurrentCell = defter.gridBankaListe2.Rows[0].Cells["Aciklama"];
+                defter.gridCikanListe.CurrentCell = defter.gridCikanListe.Rows[0].Cells["Aciklama"];
                 Yanitla(() => Cagir(defter, "düzenleToolStripMenuItem_Click", Alan<ToolStripMenuItem>(defter, "düzenleToolStripMenuItem1"), EventArgs.Empty), Hayir,
                     form =>
                     {
@@ -368,7 +368,7 @@ namespace ObtaVel.Tests
                 }
 
                 // Deleting the row gives the item its amount back.
-                SatirSil(defter, defter.gridBankaListe2, "Kira");
+                SatirSil(defter, defter.gridCikanListe, "Kira");
                 using (var db = AppCtx.NewDb())
                 {
                     Assert.Empty(db.ProjeGiderBakiye);
@@ -421,7 +421,7 @@ namespace ObtaVel.Tests
                     Assert.Equal(30.0, db.Kasalar.Single(k => k.KasaNo == "2").Bakiye);
                 }
 
-                SatirSil(defter, defter.gridBankaListe2, "Kasalar Arası İşlem");
+                SatirSil(defter, defter.gridCikanListe, "Kasalar Arası İşlem");
                 using (var db = AppCtx.NewDb())
                 {
                     Assert.Empty(db.KasaIslem);
@@ -445,7 +445,7 @@ namespace ObtaVel.Tests
             var defter = Defter();
             try
             {
-                var grid = defter.gridBankaListe;
+                var grid = defter.gridGirenListe;
                 var urunler = new List<object>();
                 string baslik = null;
                 Yanitla(() => Cagir(defter, "KasaGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["Aciklama"].Index, 0)), Hayir,
@@ -476,7 +476,7 @@ namespace ObtaVel.Tests
             try
             {
                 CariKaydi(defter, "bGelirEkle", "250");
-                var grid = defter.gridBankaListe;
+                var grid = defter.gridGirenListe;
                 var satirlar = new List<string>();
                 Yanitla(() => Cagir(defter, "KasaGrid_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["Aciklama"].Index, 0)), Hayir,
                     detay =>
