@@ -1,506 +1,204 @@
-using System;
-using System.Data.SqlClient;
-using System.Linq;
-using System.Text.RegularExpressions;
+using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace ObtaVel
 {
-    public partial class fSqlVeritabaniKurulum : Form
+    partial class fSqlVeritabaniKurulum
     {
-        private bool kurulumDevamEdiyor;
+        private System.ComponentModel.IContainer components = null;
 
-        public fSqlVeritabaniKurulum()
+        private System.Windows.Forms.Label lblBaslik;
+        private System.Windows.Forms.Label lblYoneticiParola;
+        private System.Windows.Forms.Label lblUygulamaParola;
+        private System.Windows.Forms.Label lblVeritabani;
+
+        private System.Windows.Forms.TextBox txtYoneticiParola;
+        private System.Windows.Forms.TextBox txtUygulamaParola;
+        private System.Windows.Forms.TextBox txtVeritabani;
+        private System.Windows.Forms.Button btnKurulumuTamamla;
+
+        protected override void Dispose(bool disposing)
         {
-            InitializeComponent();
-            FormClosing -= fSqlVeritabaniKurulum_FormClosing;
-            FormClosing += fSqlVeritabaniKurulum_FormClosing;
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
         }
 
-        public string KurulanVeritabaniAdi { get; private set; }
-        public string KurulanUygulamaParolasi { get; private set; }
-
-        private void btnKurulumuTamamla_Click(
-            object sender,
-            EventArgs e)
+        /// <summary>
+        /// The default database name "FinaxFirma_AnaFirma" passes the click handler's name check:
+        /// it starts with a letter and has only letters, digits and underscores.
+        /// </summary>
+        private void InitializeComponent()
         {
-            string yoneticiParola = txtYoneticiParola.Text;
-            string uygulamaParola = txtUygulamaParola.Text;
-            string veritabaniAdi = txtVeritabani.Text.Trim();
-
-            if (string.IsNullOrWhiteSpace(yoneticiParola) ||
-                string.IsNullOrWhiteSpace(uygulamaParola))
-            {
-                MessageBox.Show(
-                    "Lütfen SQL yönetici ve uygulama parolalarını girin.");
-                return;
-            }
-
-            if (uygulamaParola.Length < 12 ||
-                !uygulamaParola.Any(char.IsUpper) ||
-                !uygulamaParola.Any(char.IsLower) ||
-                !uygulamaParola.Any(char.IsDigit) ||
-                !uygulamaParola.Any(c =>
-                    !char.IsLetterOrDigit(c)))
-            {
-                MessageBox.Show(
-                    "FinaxMatik SQL bağlantı parolası:\n\n" +
-                    "• En az 12 karakter olmalı.\n" +
-                    "• Büyük harf içermeli.\n" +
-                    "• Küçük harf içermeli.\n" +
-                    "• Rakam içermeli.\n" +
-                    "• Özel karakter içermeli.",
-                    "FinaxMatik - Parola Güvenliği",
-                    MessageBoxButtons.OK,
-                    MessageBoxIcon.Warning);
-
-                return;
-            }
-
-            if (string.Equals(
-                yoneticiParola,
-                uygulamaParola,
-                StringComparison.Ordinal))
-            {
-                MessageBox.Show(
-                    "SQL Server yönetici parolası ile FinaxMatik " +
-                    "bağlantı parolası farklı olmalıdır.",
-                    "FinaxMatik - Parola Güvenliği",
-                    MessageBoxButtons.OK,
-                    MessageBoxIcon.Warning);
-
-                return;
-            }
-
-            if (!Regex.IsMatch(
-                veritabaniAdi,
-                @"^[A-Za-z][A-Za-z0-9_]{0,100}$"))
-            {
-                MessageBox.Show(
-                    "Veritabanı adı yalnızca İngilizce harf, rakam " +
-                    "ve alt çizgi içerebilir. Harfle başlamalıdır.");
-                return;
-            }
-
-            try
-            {
-                string mevcutDurum =
-                    SqlKullaniciKurulumu.KurulumDurumunuKontrolEt(
-                        yoneticiParola,
-                        veritabaniAdi);
-
-                if (mevcutDurum != "YENI_KURULUM")
-                {
-                    string durumAciklamasi;
-
-                    switch (mevcutDurum)
-                    {
-                        case "KULLANICI_VAR_VERITABANI_YOK":
-                        {
-                            bool uygulamaParolasiDogru =
-                                SqlKullaniciKurulumu
-                                    .MevcutKullaniciParolasiniDogrula(
-                                        uygulamaParola);
-
-                            if (!uygulamaParolasiDogru)
-                            {
-                                durumAciklamasi =
-                                    "SQL kullanıcısı mevcut, ancak " +
-                                    "veritabanı yok.\n\n" +
-                                    "Girilen FinaxMatik SQL parolası " +
-                                    "doğrulanamadı.\nMevcut kullanıcı " +
-                                    "değiştirilmeyecek.";
-
-                                break;
-                            }
-
-                            DialogResult devamCevap =
-                                MessageBox.Show(
-                                    "Önceki SQL kurulumu yarım kalmış " +
-                                    "olabilir.\n\n" +
-                                    "Mevcut FinaxMatik SQL kullanıcısının " +
-                                    "parolası doğrulandı.\n" +
-                                    "Veritabanı henüz bulunmuyor.\n\n" +
-                                    "Veritabanı: " + veritabaniAdi + "\n\n" +
-                                    "Mevcut SQL kullanıcısı korunarak " +
-                                    "yeni veritabanı oluşturulsun mu?",
-                                    "FinaxMatik - Kuruluma Devam",
-                                    MessageBoxButtons.YesNo,
-                                    MessageBoxIcon.Question,
-                                    MessageBoxDefaultButton.Button2);
-
-                            if (devamCevap != DialogResult.Yes)
-                                return;
-
-                            btnKurulumuTamamla.Enabled = false;
-                            kurulumDevamEdiyor = true;
-
-                            try
-                            {
-                                SqlKullaniciKurulumu
-                                    .YarimKalanKurulumuTamamla(
-                                        yoneticiParola,
-                                        uygulamaParola,
-                                        veritabaniAdi);
-
-                                KurulanVeritabaniAdi =
-                                    veritabaniAdi;
-
-                                KurulanUygulamaParolasi =
-                                    uygulamaParola;
-
-                                MessageBox.Show(
-                                    "Yarım kalan veritabanı kurulumu " +
-                                    "tamamlandı.\n\n" +
-                                    "FinaxMatik bağlantısı doğrulandı.",
-                                    "FinaxMatik",
-                                    MessageBoxButtons.OK,
-                                    MessageBoxIcon.Information);
-
-                                kurulumDevamEdiyor = false;
-                                DialogResult =
-                                    DialogResult.OK;
-                            }
-                            catch (Exception ex)
-                            {
-                                MessageBox.Show(
-                                    "Yarım kalan SQL kurulumu " +
-                                    "tamamlanamadı.\n\n" +
-                                    ex.Message + "\n\n" +
-                                    "Mevcut SQL kullanıcısını veya " +
-                                    "veritabanını silmeyin.",
-                                    "FinaxMatik - Kurulum Hatası",
-                                    MessageBoxButtons.OK,
-                                    MessageBoxIcon.Error);
-                            }
-                            finally
-                            {
-                                kurulumDevamEdiyor = false;
-
-                                txtYoneticiParola.Clear();
-                                txtUygulamaParola.Clear();
-
-                                btnKurulumuTamamla.Enabled =
-                                    true;
-                            }
-
-                            return;
-                        }
-
-                        case "VERITABANI_VAR_KULLANICI_YOK":
-                        {
-                            string mevcutDurm =
-                                SqlKullaniciKurulumu
-                                    .VeritabaniDurumunuGetir(
-                                        yoneticiParola,
-                                        veritabaniAdi);
-
-                            if (mevcutDurm != "ONLINE")
-                            {
-                                durumAciklamasi =
-                                    "Veritabanı mevcut ancak çevrimiçi " +
-                                    "değil.\n\n" +
-                                    "Veritabanı durumu: " + mevcutDurm +
-                                    "\n\nMevcut veritabanına müdahale " +
-                                    "edilmeyecek.";
-
-                                break;
-                            }
-
-                            if (SqlKullaniciKurulumu
-                                    .TemelTablolarVarMi(
-                                        yoneticiParola,
-                                        veritabaniAdi))
-                            {
-                                DialogResult eksikKullaniciCevap =
-                                    MessageBox.Show(
-                                        "FinaxMatik veritabanı " +
-                                        "mevcut ve tablolar sağlam.\n\n" +
-                                        "Ancak SQL bağlantı kullanıcısı " +
-                                        "eksik.\n\n" +
-                                        "Veritabanı: " + veritabaniAdi +
-                                        "\n\nMevcut veriler korunarak " +
-                                        "SQL kullanıcısı oluşturulsun mu?",
-                                        "FinaxMatik - Kurulumu Tamamla",
-                                        MessageBoxButtons.YesNo,
-                                        MessageBoxIcon.Question,
-                                        MessageBoxDefaultButton.Button2);
-
-                                if (eksikKullaniciCevap !=
-                                    DialogResult.Yes)
-                                {
-                                    return;
-                                }
-
-                                btnKurulumuTamamla.Enabled =
-                                    false;
-
-                                kurulumDevamEdiyor =
-                                    true;
-
-                                try
-                                {
-                                    SqlKullaniciKurulumu
-                                        .EksikKullaniciyiTamamla(
-                                            yoneticiParola,
-                                            uygulamaParola,
-                                            veritabaniAdi);
-
-                                    KurulanVeritabaniAdi =
-                                        veritabaniAdi;
-
-                                    KurulanUygulamaParolasi =
-                                        uygulamaParola;
-
-                                    MessageBox.Show(
-                                        "SQL kullanıcısı oluşturuldu.\n\n" +
-                                        "FinaxMatik bağlantısı başarıyla " +
-                                        "doğrulandı.",
-                                        "FinaxMatik",
-                                        MessageBoxButtons.OK,
-                                        MessageBoxIcon.Information);
-
-                                    this.DialogResult =
-                                        DialogResult.OK;
-                                }
-                                catch (Exception ex)
-                                {
-                                    MessageBox.Show(
-                                        "SQL kullanıcısı oluşturulamadı.\n\n" +
-                                        ex.Message,
-                                        "FinaxMatik - Kurulum Hatası",
-                                        MessageBoxButtons.OK,
-                                        MessageBoxIcon.Error);
-                                }
-                                finally
-                                {
-                                    kurulumDevamEdiyor =
-                                        false;
-
-                                    btnKurulumuTamamla.Enabled =
-                                        true;
-
-                                    txtYoneticiParola.Clear();
-                                    txtUygulamaParola.Clear();
-                                }
-
-                                return;
-                            }
-
-                            durumAciklamasi =
-                                "Veritabanı mevcut ancak temel " +
-                                "FinaxMatik tabloları eksik.\n\n" +
-                                "Otomatik kullanıcı oluşturma veya " +
-                                "geri yükleme yapılmayacak.";
-
-                            break;
-                        }
-
-                        default:
-                        {
-                            string durum =
-                                SqlKullaniciKurulumu
-                                    .VeritabaniDurumunuGetir(
-                                        yoneticiParola,
-                                        veritabaniAdi);
-
-                            if (durum != "ONLINE")
-                            {
-                                durumAciklamasi =
-                                    "SQL kullanıcısı ve veritabanı " +
-                                    "mevcut.\n\n" +
-                                    "Veritabanı durumu: " + durum +
-                                    "\n\nVeritabanı çevrimiçi olmadığı için " +
-                                    "bağlantı testi yapılmadı.\n" +
-                                    "Mevcut veritabanına müdahale " +
-                                    "edilmeyecek.";
-
-                                break;
-                            }
-
-                            bool uygulamaBaglantisiBasarili =
-                                false;
-
-                            try
-                            {
-                                uygulamaBaglantisiBasarili =
-                                    SqlKullaniciKurulumu
-                                        .UygulamaBaglantisiniDogrula(
-                                            uygulamaParola,
-                                            veritabaniAdi);
-                            }
-                            catch (SqlException)
-                            {
-                                // Parola muhtemelen farklı.
-                            }
-
-                            if (uygulamaBaglantisiBasarili)
-                            {
-                                KurulanVeritabaniAdi =
-                                    veritabaniAdi;
-
-                                KurulanUygulamaParolasi =
-                                    uygulamaParola;
-
-                                MessageBox.Show(
-                                    "Mevcut FinaxMatik veritabanı " +
-                                    "doğrulandı.\n\n" +
-                                    "Veritabanı: " + veritabaniAdi +
-                                    "\n\nSQL bağlantısı ve temel tablo " +
-                                    "kontrolleri başarılı.\n" +
-                                    "Mevcut veriler korunarak kuruluma " +
-                                    "devam edilecek.",
-                                    "FinaxMatik - Kurulum Kontrolü",
-                                    MessageBoxButtons.OK,
-                                    MessageBoxIcon.Information);
-
-                                this.DialogResult =
-                                    DialogResult.OK;
-
-                                return;
-                            }
-
-                            durumAciklamasi =
-                                "SQL kullanıcısı ve veritabanı " +
-                                "mevcut.\n\n" +
-                                "FinaxMatik bağlantısı veya temel " +
-                                "tablo kontrolü başarısız.\n" +
-                                "Bağlantı parolası ya da kullanıcı " +
-                                "yetkileri farklı olabilir.";
-
-                            break;
-                        }
-                    }
-
-                    MessageBox.Show(
-                        durumAciklamasi +
-                        "\n\nMevcut bilgiler korunacak. Otomatik " +
-                        "değişiklik yapılmayacak.",
-                        "FinaxMatik - Kurulum Durumu",
-                        MessageBoxButtons.OK,
-                        MessageBoxIcon.Warning);
-
-                    return;
-                }
-
-                if (!SqlKullaniciKurulumu.SablonYedekVarMi())
-                {
-                    MessageBox.Show(
-                        "FinaxMatik veritabanı şablonu bulunamadı.",
-                        "Kurulum Hatası",
-                        MessageBoxButtons.OK,
-                        MessageBoxIcon.Error);
-
-                    return;
-                }
-
-                DialogResult cevap =
-                    MessageBox.Show(
-                        "Yeni veritabanı oluşturulmaya hazır.\n\n" +
-                        "Veritabanı: " + veritabaniAdi + "\n\n" +
-                        "Mevcut veritabanları değiştirilmeyecek.\n\n" +
-                        "Yeni veritabanını oluşturmak istiyor musunuz?",
-                        "FinaxMatik - Kurulum Onayı",
-                        MessageBoxButtons.YesNo,
-                        MessageBoxIcon.Question,
-                        MessageBoxDefaultButton.Button2);
-
-                if (cevap != DialogResult.Yes)
-                    return;
-
-                if (SqlKullaniciKurulumu
-                        .KullaniciVarMi(yoneticiParola))
-                {
-                    MessageBox.Show(
-                        "SQL Server üzerinde 'finaxmatik' kullanıcısı " +
-                        "zaten mevcut.\n\n" +
-                        "Mevcut kullanıcının parolası değiştirilmeyecek.\n\n" +
-                        "Bu sunucuda daha önce FinaxMatik kurulmuş " +
-                        "olabilir. Yeni kurulum için mevcut bağlantı " +
-                        "bilgilerinin ayrıca kontrol edilmesi gerekiyor.",
-                        "FinaxMatik - Mevcut SQL Kullanıcısı",
-                        MessageBoxButtons.OK,
-                        MessageBoxIcon.Warning);
-
-                    return;
-                }
-
-                btnKurulumuTamamla.Enabled = false;
-                kurulumDevamEdiyor = true;
-
-                try
-                {
-                    SqlKullaniciKurulumu.IlkKurulumuTamamla(
-                        yoneticiParola,
-                        uygulamaParola,
-                        veritabaniAdi);
-
-                    KurulanVeritabaniAdi = veritabaniAdi;
-                    KurulanUygulamaParolasi = uygulamaParola;
-
-                    MessageBox.Show(
-                        "SQL veritabanı oluşturuldu.\n\n" +
-                        "FinaxMatik bağlantısı ve temel tablo kontrolleri " +
-                        "başarılı.\n\n" +
-                        "Veritabanı: " + veritabaniAdi,
-                        "FinaxMatik - Kurulum Başarılı",
-                        MessageBoxButtons.OK,
-                        MessageBoxIcon.Information);
-
-                    kurulumDevamEdiyor = false;
-                    DialogResult = DialogResult.OK;
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(
-                        "Veritabanı kurulumu tamamlanamadı.\n\n" +
-                        ex.Message + "\n\n" +
-                        "Bazı işlemler gerçekleşmiş olabilir. Mevcut " +
-                        "SQL kullanıcısını veya veritabanını silmeyin.",
-                        "FinaxMatik - Kurulum Hatası",
-                        MessageBoxButtons.OK,
-                        MessageBoxIcon.Error);
-                }
-                finally
-                {
-                    kurulumDevamEdiyor = false;
-                    txtYoneticiParola.Clear();
-                    txtUygulamaParola.Clear();
-                    btnKurulumuTamamla.Enabled = true;
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(
-                    "Kurulum ön kontrolü başarısız.\n\n" +
-                    ex.Message,
-                    "FinaxMatik - Kurulum Hatası",
-                    MessageBoxButtons.OK,
-                    MessageBoxIcon.Error);
-            }
-        }
-
-        private void fSqlVeritabaniKurulum_FormClosing(
-            object sender,
-            FormClosingEventArgs e)
-        {
-            if (kurulumDevamEdiyor)
-            {
-                e.Cancel = true;
-
-                MessageBox.Show(
-                    "SQL veritabanı kurulumu devam ediyor. " +
-                    "İşlem tamamlanmadan pencere kapatılamaz.",
-                    "FinaxMatik",
-                    MessageBoxButtons.OK,
-                    MessageBoxIcon.Warning);
-            }
-        }
-
-        private void fSqlVeritabaniKurulum_Load(
-            object sender,
-            EventArgs e)
-        {
+            this.lblBaslik = new System.Windows.Forms.Label();
+            this.lblYoneticiParola = new System.Windows.Forms.Label();
+            this.lblUygulamaParola = new System.Windows.Forms.Label();
+            this.lblVeritabani = new System.Windows.Forms.Label();
+
+            this.txtYoneticiParola = new System.Windows.Forms.TextBox();
+            this.txtUygulamaParola = new System.Windows.Forms.TextBox();
+            this.txtVeritabani = new System.Windows.Forms.TextBox();
+            this.btnKurulumuTamamla = new System.Windows.Forms.Button();
+
+            this.SuspendLayout();
+
+            // 
+            // lblBaslik
+            // 
+            this.lblBaslik.AutoSize = true;
+            this.lblBaslik.Font = new System.Drawing.Font(
+                "Microsoft Sans Serif",
+                12F,
+                System.Drawing.FontStyle.Regular,
+                System.Drawing.GraphicsUnit.Point,
+                ((byte)(162)));
+            this.lblBaslik.ForeColor = System.Drawing.Color.Gray;
+            this.lblBaslik.Location = new System.Drawing.Point(28, 25);
+            this.lblBaslik.Name = "lblBaslik";
+            this.lblBaslik.Size = new System.Drawing.Size(261, 20);
+            this.lblBaslik.TabIndex = 0;
+            this.lblBaslik.Text = "FinaxMatik - Veritabanı İlk Kurulumu";
+
+            // 
+            // lblYoneticiParola
+            // 
+            this.lblYoneticiParola.AutoSize = true;
+            this.lblYoneticiParola.Location = new System.Drawing.Point(29, 68);
+            this.lblYoneticiParola.Font = new System.Drawing.Font(
+                "Microsoft Sans Serif",
+                10F,
+                System.Drawing.FontStyle.Regular,
+                System.Drawing.GraphicsUnit.Point,
+                ((byte)(162)));
+            this.lblYoneticiParola.Name = "lblYoneticiParola";
+            this.lblYoneticiParola.Size = new System.Drawing.Size(191, 17);
+            this.lblYoneticiParola.TabIndex = 1;
+            this.lblYoneticiParola.Text = "SQL Server Yönetici Parolası";
+
+            // 
+            // lblUygulamaParola
+            // 
+            this.lblUygulamaParola.AutoSize = true;
+            this.lblUygulamaParola.Location = new System.Drawing.Point(29, 126);
+            this.lblUygulamaParola.Font = new System.Drawing.Font(
+                "Microsoft Sans Serif",
+                10F,
+                System.Drawing.FontStyle.Regular,
+                System.Drawing.GraphicsUnit.Point,
+                ((byte)(162)));
+            this.lblUygulamaParola.Name = "lblUygulamaParola";
+            this.lblUygulamaParola.Size = new System.Drawing.Size(216, 17);
+            this.lblUygulamaParola.TabIndex = 2;
+            this.lblUygulamaParola.Text = "FinaxMatik SQL Bağlantı Parolası";
+
+            // 
+            // lblVeritabani
+            // 
+            this.lblVeritabani.AutoSize = true;
+            this.lblVeritabani.Location = new System.Drawing.Point(29, 186);
+            this.lblVeritabani.Font = new System.Drawing.Font(
+                "Microsoft Sans Serif",
+                10F,
+                System.Drawing.FontStyle.Regular,
+                System.Drawing.GraphicsUnit.Point,
+                ((byte)(162)));
+            this.lblVeritabani.Name = "lblVeritabani";
+            this.lblVeritabani.Size = new System.Drawing.Size(96, 17);
+            this.lblVeritabani.TabIndex = 3;
+            this.lblVeritabani.Text = "Veritabanı Adı";
+
+            // 
+            // txtYoneticiParola
+            // 
+            this.txtYoneticiParola.Location = new System.Drawing.Point(32, 91);
+            this.txtYoneticiParola.Name = "txtYoneticiParola";
+            this.txtYoneticiParola.Size = new System.Drawing.Size(243, 23);
+            this.txtYoneticiParola.TabIndex = 4;
+            this.txtYoneticiParola.Font = new System.Drawing.Font(
+                "Microsoft Sans Serif",
+                10F,
+                System.Drawing.FontStyle.Regular,
+                System.Drawing.GraphicsUnit.Point,
+                ((byte)(162)));
+
+            // 
+            // txtUygulamaParola
+            // 
+            this.txtUygulamaParola.Location = new System.Drawing.Point(32, 148);
+            this.txtUygulamaParola.Name = "txtUygulamaParola";
+            this.txtUygulamaParola.Size = new System.Drawing.Size(243, 23);
+            this.txtUygulamaParola.TabIndex = 5;
+            this.txtUygulamaParola.Font = new System.Drawing.Font(
+                "Microsoft Sans Serif",
+                10F,
+                System.Drawing.FontStyle.Regular,
+                System.Drawing.GraphicsUnit.Point,
+                ((byte)(162)));
+
+            // 
+            // txtVeritabani
+            // 
+            this.txtVeritabani.Location = new System.Drawing.Point(32, 210);
+            this.txtVeritabani.Name = "txtVeritabani";
+            this.txtVeritabani.Size = new System.Drawing.Size(243, 23);
+            this.txtVeritabani.TabIndex = 6;
+            this.txtVeritabani.Font = new System.Drawing.Font(
+                "Microsoft Sans Serif",
+                10F,
+                System.Drawing.FontStyle.Regular,
+                System.Drawing.GraphicsUnit.Point,
+                ((byte)(162)));
+            this.txtVeritabani.Text = "FinaxFirma_AnaFirma";
+
+            // 
+            // btnKurulumuTamamla
+            // 
+            this.btnKurulumuTamamla.BackColor = System.Drawing.Color.DarkGray;
+            this.btnKurulumuTamamla.Font = new System.Drawing.Font(
+                "Microsoft Sans Serif",
+                11F,
+                System.Drawing.FontStyle.Regular,
+                System.Drawing.GraphicsUnit.Point,
+                ((byte)(162)));
+            this.btnKurulumuTamamla.Location = new System.Drawing.Point(105, 270);
+            this.btnKurulumuTamamla.Name = "btnKurulumuTamamla";
+            this.btnKurulumuTamamla.Size = new System.Drawing.Size(170, 43);
+            this.btnKurulumuTamamla.TabIndex = 7;
+            this.btnKurulumuTamamla.Text = "Veritabanını Hazırla";
+            this.btnKurulumuTamamla.UseVisualStyleBackColor = false;
+            this.btnKurulumuTamamla.Click += new System.EventHandler(
+                this.btnKurulumuTamamla_Click);
+
+            // 
+            // fSqlVeritabaniKurulum
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(318, 372);
+
+            this.Controls.Add(this.btnKurulumuTamamla);
+            this.Controls.Add(this.txtVeritabani);
+            this.Controls.Add(this.txtUygulamaParola);
+            this.Controls.Add(this.txtYoneticiParola);
+            this.Controls.Add(this.lblVeritabani);
+            this.Controls.Add(this.lblUygulamaParola);
+            this.Controls.Add(this.lblYoneticiParola);
+            this.Controls.Add(this.lblBaslik);
+
+            this.Name = "fSqlVeritabaniKurulum";
+            this.Text = "Sql Veritabanı Kurulum";
+            this.StartPosition =
+                System.Windows.Forms.FormStartPosition.CenterScreen;
+
+            this.Load += new System.EventHandler(
+                this.fSqlVeritabaniKurulum_Load);
+
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }
