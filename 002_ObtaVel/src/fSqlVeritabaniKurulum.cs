@@ -189,18 +189,18 @@ namespace ObtaVel
 
                         case "VERITABANI_VAR_KULLANICI_YOK":
                         {
-                            string mevcutDurm =
+                            string veritabaniDurumu =
                                 SqlKullaniciKurulumu
                                     .VeritabaniDurumunuGetir(
                                         yoneticiParola,
                                         veritabaniAdi);
 
-                            if (mevcutDurm != "ONLINE")
+                            if (veritabaniDurumu != "ONLINE")
                             {
                                 durumAciklamasi =
                                     "Veritabanı mevcut ancak çevrimiçi " +
                                     "değil.\n\n" +
-                                    "Veritabanı durumu: " + mevcutDurm +
+                                    "Veritabanı durumu: " + veritabaniDurumu +
                                     "\n\nMevcut veritabanına müdahale " +
                                     "edilmeyecek.";
 
