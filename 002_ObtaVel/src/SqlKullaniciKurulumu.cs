@@ -1,9 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
-using System.ServiceProcess;
 using System.Text.RegularExpressions;
-using System.Windows.Forms;
 
 namespace ObtaVel
 {
