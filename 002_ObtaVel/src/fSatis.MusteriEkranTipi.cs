@@ -1,16 +1,5 @@
 using System.Windows.Forms;
 
-using System.Configuration;   // App.config AppSettings
-using System.Net.Http;
-using System.Text.Json;
-
-using System.Drawing.Imaging;
-
-using System.Data.SqlClient;
-
-
-
-
 namespace ObtaVel
 {
     public partial class fSatis : Form
