@@ -9,25 +9,25 @@ namespace ObtaVel
         {
             // Empty text, the literal "0" and text that is no number are refused; a formatted
             // "0,00" passes.
-            double ana;
-            if (tIskontorakamSon.Text != "" && tIskontorakamSon.Text != "0" && double.TryParse(tIskontorakamSon.Text, out ana))
+            double kalan;
+            if (tIskontorakamSon.Text != "" && tIskontorakamSon.Text != "0" && double.TryParse(tIskontorakamSon.Text, out kalan))
             {
-                double dd;
+                double genelToplam;
 
-                if (!double.TryParse(tgeneltoplam.Text, out dd))
+                if (!double.TryParse(tgeneltoplam.Text, out genelToplam))
                 {
                     return;
                 }
 
                 // The grand total must be at least the discounted total; an equal value is
                 // accepted.
-                if (dd >= ana)
+                if (genelToplam >= kalan)
                 {
                     // The grand total is replaced with the discounted total before the discount
                     // line is built. The total before it is the base, also when the final amount
                     // was typed without calculating.
-                    tgeneltoplam.Text = ana.ToString("N2");
-                    double eskitoplam = dd;
+                    tgeneltoplam.Text = kalan.ToString("N2");
+                    double eskitoplam = genelToplam;
                     double kalanfark;
                     double iskonto1 = double.Parse(tIskontorakamSon.Text);
 
@@ -112,8 +112,8 @@ namespace ObtaVel
             // no effect on the result.
             tIskontorakam.Text = tgeneltoplam.Text;
 
-            double ana, ana1, iskonto;
-            if (!double.TryParse(tIskontorakam.Text, out ana) || !double.TryParse(tIskontorakamSon.Text, out ana1) || !double.TryParse(tIskonto.Text, out iskonto))
+            double ana, kalan, iskonto;
+            if (!double.TryParse(tIskontorakam.Text, out ana) || !double.TryParse(tIskontorakamSon.Text, out kalan) || !double.TryParse(tIskonto.Text, out iskonto))
             {
                 MessageBox.Show("İndirim Tuttarı Belirtilmemiş", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -123,8 +123,8 @@ namespace ObtaVel
             {
                 // For example, 250 at 20% gives 250 * 80 / 100 = 200. A percentage over 100 gives
                 // a negative result and disables the apply button.
-                ana1 = (ana) * (100 - iskonto) / 100;
-                if (ana1 < 0)
+                kalan = (ana) * (100 - iskonto) / 100;
+                if (kalan < 0)
                 {
                     MessageBox.Show("DİKKAT: Kalan Tutar Sıfırdan Küçük Olamaz Olamaz!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     bIskontoUygula.Enabled = false;
@@ -137,7 +137,7 @@ namespace ObtaVel
             }
             else if (cmbIskonto.Text == "Nakit")
             {
-                ana1 = ana - iskonto;
+                kalan = ana - iskonto;
                 // A discount equal to the total is allowed and leaves 0.
                 if (ana < iskonto)
                 {
@@ -152,7 +152,7 @@ namespace ObtaVel
             }
             // This is written for both combo values even when applying is disabled. With any other
             // combo text, the previous value is written back.
-            tIskontorakamSon.Text = ana1.ToString("N2");
+            tIskontorakamSon.Text = kalan.ToString("N2");
         }
 
         private void button4_Click(object sender, EventArgs e)
@@ -193,8 +193,8 @@ namespace ObtaVel
 
                 tIskontorakam.Text = tgeneltoplam.Text;
 
-                double ana, ana1, iskonto;
-                if (!double.TryParse(tIskontorakam.Text, out ana) || !double.TryParse(tIskontorakamSon.Text, out ana1) || !double.TryParse(tIskonto.Text, out iskonto))
+                double ana, kalan, iskonto;
+                if (!double.TryParse(tIskontorakam.Text, out ana) || !double.TryParse(tIskontorakamSon.Text, out kalan) || !double.TryParse(tIskonto.Text, out iskonto))
                 {
                     MessageBox.Show("İndirim Tuttarı Belirtilmemiş", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -202,8 +202,8 @@ namespace ObtaVel
 
                 if (cmbIskonto.Text == "%")
                 {
-                    ana1 = (ana) * (100 - iskonto) / 100;
-                    if (ana1 < 0)
+                    kalan = (ana) * (100 - iskonto) / 100;
+                    if (kalan < 0)
                     {
                         MessageBox.Show("DİKKAT: Kalan Tutar Sıfırdan Küçük Olamaz Olamaz!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         bIskontoUygula.Enabled = false;
@@ -216,7 +216,7 @@ namespace ObtaVel
                 }
                 else if (cmbIskonto.Text == "Nakit")
                 {
-                    ana1 = ana - iskonto;
+                    kalan = ana - iskonto;
                     if (ana < iskonto)
                     {
                         MessageBox.Show("DİKKAT: İndirim Tutarı Ana Rakamdan Büyük Olamaz!", "UYARI", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -228,7 +228,7 @@ namespace ObtaVel
                         bIskontoUygula.Focus();
                     }
                 }
-                tIskontorakamSon.Text = ana1.ToString("N2");
+                tIskontorakamSon.Text = kalan.ToString("N2");
             }
         }
     }
