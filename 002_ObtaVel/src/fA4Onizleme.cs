@@ -166,14 +166,14 @@ namespace ObtaVel
             e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
 
             // Sayfa alanı (marjinler düşülmüş)
-            var the = e.MarginBounds;
+            var bounds = e.MarginBounds;
 
             // Oranları koru: görsel sayfaya sığdır ve ortala
             var srcSize = _img.Size; // piksel
                                      // A4 @100dpi => 827x1169, marjinler sonrası:
-                                     // (Marjin düşüldü) => the.Width x the.Height
-            double scaleX = (double)the.Width / srcSize.Width;
-            double scaleY = (double)the.Height / srcSize.Height;
+                                     // (Marjin düşüldü) => bounds.Width x bounds.Height
+            double scaleX = (double)bounds.Width / srcSize.Width;
+            double scaleY = (double)bounds.Height / srcSize.Height;
             // The smaller factor keeps the whole picture on the page, and small pictures are
             // scaled up. For example, 2000x1000 in portrait gives min(0.3935, 1.129), so it is
             // drawn at 787 x 394.
@@ -184,8 +184,8 @@ namespace ObtaVel
 
             // Integer division can leave the picture one unit off centre. For the example, y = 20
             // + 735 / 2 = 387.
-            int x = the.X + (the.Width - drawW) / 2;
-            int y = the.Y + (the.Height - drawH) / 2;
+            int x = bounds.X + (bounds.Width - drawW) / 2;
+            int y = bounds.Y + (bounds.Height - drawH) / 2;
 
             var destRect = new Rectangle(x, y, drawW, drawH);
 
