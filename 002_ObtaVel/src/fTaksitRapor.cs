@@ -74,19 +74,19 @@ namespace ObtaVel
                 var errors = new StringBuilder();
                 // Every mismatch is collected so one message lists all problems; extra columns are
                 // allowed.
-                foreach (var e2 in expected)
+                foreach (var expectedCol in expected)
                 {
-                    if (!DataTablosu.Columns.Contains(e2.ColName))
+                    if (!DataTablosu.Columns.Contains(expectedCol.ColName))
                     {
-                        errors.AppendLine($"Eksik kolon: {e2.ColName}");
+                        errors.AppendLine($"Eksik kolon: {expectedCol.ColName}");
                     }
                     else
                     {
-                        var col = DataTablosu.Columns[e2.ColName];
+                        var col = DataTablosu.Columns[expectedCol.ColName];
                         // Exact type match: an Int64 TaksitNo or a Double Tutar is rejected, not
                         // converted.
-                        if (col.DataType != e2.ColType)
-                            errors.AppendLine($"Tip uyuşmazlığı: {e2.ColName} -> {col.DataType.Name} (beklenen {e2.ColType.Name})");
+                        if (col.DataType != expectedCol.ColType)
+                            errors.AppendLine($"Tip uyuşmazlığı: {expectedCol.ColName} -> {col.DataType.Name} (beklenen {expectedCol.ColType.Name})");
                     }
                 }
 
