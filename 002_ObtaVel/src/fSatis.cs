@@ -155,7 +155,7 @@ namespace ObtaVel
             tIskontorakamSon.Text = kalan.ToString("N2");
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void bIskontoKapat_Click(object sender, EventArgs e)
         {
             // Closes the discount panel and clears its fields without touching the sale lines.
             grIskonto.Visible = false;
