@@ -212,42 +212,42 @@ public class fKasaGelirGider : Form
 				tAciklama.Text = ara.Aciklama ?? "";
 				tNakit.Text = ara.Giren.ToString();
 				string odmskli = ara.OdemeSekli;
-				var aram = _db.Muhtelif.FirstOrDefault(x => x.MuhtelifIslem == odmskli);
+				var muhtelif = _db.Muhtelif.FirstOrDefault(x => x.MuhtelifIslem == odmskli);
 				// A miscellaneous entry stores its item name as OdemeSekli, so a match restores
 				// that item. Otherwise the designer defaults "11"/"Muhtelif" are put back, and a
 				// ledger branch below may overwrite them.
-				if (aram != null) { comOdemeAlaniKod.Text = aram.Kud.ToString(); comOdemeAlani.Text = aram.MuhtelifIslem; }
+				if (muhtelif != null) { comOdemeAlaniKod.Text = muhtelif.Kud.ToString(); comOdemeAlani.Text = muhtelif.MuhtelifIslem; }
 				else { comOdemeAlaniKod.Text = "11"; comOdemeAlani.Text = "Muhtelif"; }
 				// The project row shares the register entry's IslemNo and restores both the income
 				// item and the project.
-				var arap = _db.ProjeGelirBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
-				if (arap != null) {
-					comOdemeAlaniOzelKod.Text = arap.ProjeGelirNo.ToString();
-					comOdemeOzelAlani.Text = arap.ProjeGelirAd.ToString();
-					comProjeOzelKod.Text = arap.ProjeNo.ToString();
-					comProjeOzelAlani.Text = arap.ProjeAd.ToString();
+				var projeGelirBakiye = _db.ProjeGelirBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
+				if (projeGelirBakiye != null) {
+					comOdemeAlaniOzelKod.Text = projeGelirBakiye.ProjeGelirNo.ToString();
+					comOdemeOzelAlani.Text = projeGelirBakiye.ProjeGelirAd.ToString();
+					comProjeOzelKod.Text = projeGelirBakiye.ProjeNo.ToString();
+					comProjeOzelAlani.Text = projeGelirBakiye.ProjeAd.ToString();
 				}
 				// For ledger-linked types, the counterpart code and name come from the ledger row
 				// with the same IslemNo and replace the defaults set above.
 				if (odmskli == "Kasa-Cari İşlemi")
 				{
-					var arac = _db.CariBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
-					if (arac != null) { comOdemeAlaniKod.Text = arac.CariNo.ToString(); comOdemeAlani.Text = arac.CariAd; }
+					var cariBakiye = _db.CariBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
+					if (cariBakiye != null) { comOdemeAlaniKod.Text = cariBakiye.CariNo.ToString(); comOdemeAlani.Text = cariBakiye.CariAd; }
 				}
 				else if (odmskli == "Kasa-Banka İşlemi")
 				{
-					var arab = _db.BankaBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
-					if (arab != null) { comOdemeAlaniKod.Text = arab.BankaNo.ToString(); comOdemeAlani.Text = arab.BankaAd; }
+					var bankaBakiye = _db.BankaBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
+					if (bankaBakiye != null) { comOdemeAlaniKod.Text = bankaBakiye.BankaNo.ToString(); comOdemeAlani.Text = bankaBakiye.BankaAd; }
 				}
 				else if (odmskli == "Kasa-Kart İşlemi")
 				{
-					var aray = _db.KKBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
-					if (aray != null) { comOdemeAlaniKod.Text = aray.KartKodNo.ToString(); comOdemeAlani.Text = aray.KartAd; }
+					var kKBakiye = _db.KKBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
+					if (kKBakiye != null) { comOdemeAlaniKod.Text = kKBakiye.KartKodNo.ToString(); comOdemeAlani.Text = kKBakiye.KartAd; }
 				}
 				else if (odmskli == "Kasa-Personel İşlemi")
 				{
-					var arao = _db.PersBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
-					if (arao != null) { comOdemeAlaniKod.Text = arao.PersNo.ToString(); comOdemeAlani.Text = arao.PersAd; }
+					var persBakiye = _db.PersBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
+					if (persBakiye != null) { comOdemeAlaniKod.Text = persBakiye.PersNo.ToString(); comOdemeAlani.Text = persBakiye.PersAd; }
 				}
 			}
 			else
@@ -260,35 +260,35 @@ public class fKasaGelirGider : Form
 				tAciklama.Text = ara.Aciklama ?? "";
 				tNakit.Text = ara.Cikan.ToString();
 				string odmskli = ara.OdemeSekli;
-				var aram = _db.Muhtelif.FirstOrDefault(x => x.MuhtelifIslem == odmskli);
-				if (aram != null) { comOdemeAlaniKod.Text = aram.Kud.ToString(); comOdemeAlani.Text = aram.MuhtelifIslem; }
+				var muhtelif = _db.Muhtelif.FirstOrDefault(x => x.MuhtelifIslem == odmskli);
+				if (muhtelif != null) { comOdemeAlaniKod.Text = muhtelif.Kud.ToString(); comOdemeAlani.Text = muhtelif.MuhtelifIslem; }
 				else { comOdemeAlaniKod.Text = "11"; comOdemeAlani.Text = "Muhtelif"; }
-				var arap = _db.ProjeGiderBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
-				if (arap != null) {
-					comOdemeAlaniOzelKod.Text = arap.ProjeGiderNo.ToString();
-					comOdemeOzelAlani.Text = arap.ProjeGiderAd.ToString();
-					comProjeOzelKod.Text = arap.ProjeNo.ToString();
-					comProjeOzelAlani.Text = arap.ProjeAd.ToString();
+				var projeGiderBakiye = _db.ProjeGiderBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
+				if (projeGiderBakiye != null) {
+					comOdemeAlaniOzelKod.Text = projeGiderBakiye.ProjeGiderNo.ToString();
+					comOdemeOzelAlani.Text = projeGiderBakiye.ProjeGiderAd.ToString();
+					comProjeOzelKod.Text = projeGiderBakiye.ProjeNo.ToString();
+					comProjeOzelAlani.Text = projeGiderBakiye.ProjeAd.ToString();
 				}
 				if (odmskli == "Kasa-Cari İşlemi")
 				{
-					var arac = _db.CariBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
-					if (arac != null) { comOdemeAlaniKod.Text = arac.CariNo.ToString(); comOdemeAlani.Text = arac.CariAd; }
+					var cariBakiye = _db.CariBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
+					if (cariBakiye != null) { comOdemeAlaniKod.Text = cariBakiye.CariNo.ToString(); comOdemeAlani.Text = cariBakiye.CariAd; }
 				}
 				else if (odmskli == "Kasa-Banka İşlemi")
 				{
-					var arab = _db.BankaBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
-					if (arab != null) { comOdemeAlaniKod.Text = arab.BankaNo.ToString(); comOdemeAlani.Text = arab.BankaAd; }
+					var bankaBakiye = _db.BankaBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
+					if (bankaBakiye != null) { comOdemeAlaniKod.Text = bankaBakiye.BankaNo.ToString(); comOdemeAlani.Text = bankaBakiye.BankaAd; }
 				}
 				else if (odmskli == "Kasa-Kart İşlemi")
 				{
-					var aray = _db.KKBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
-					if (aray != null) { comOdemeAlaniKod.Text = aray.KartKodNo.ToString(); comOdemeAlani.Text = aray.KartAd; }
+					var kKBakiye = _db.KKBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
+					if (kKBakiye != null) { comOdemeAlaniKod.Text = kKBakiye.KartKodNo.ToString(); comOdemeAlani.Text = kKBakiye.KartAd; }
 				}
 				else if (odmskli == "Kasa-Personel İşlemi")
 				{
-					var arao = _db.PersBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
-					if (arao != null) { comOdemeAlaniKod.Text = arao.PersNo.ToString(); comOdemeAlani.Text = arao.PersAd; }
+					var persBakiye = _db.PersBakiye.FirstOrDefault(x => x.IslemNo == islmnoTry);
+					if (persBakiye != null) { comOdemeAlaniKod.Text = persBakiye.PersNo.ToString(); comOdemeAlani.Text = persBakiye.PersAd; }
 				}
 			}
 		}
