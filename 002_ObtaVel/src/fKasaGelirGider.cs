@@ -185,8 +185,7 @@ public class fKasaGelirGider : Form
 			lGelirGider.Text = gelirgider + " İşlemi Yapılıyor...";
 			// The project label reads "Özel Gelir" for income and "Özel Gider" for every other
 			// direction.
-			string seciliOdeme = gelirgider == "Kasa Giren" ? "Özel Gelir" : "Özel Gider";
-			lStandart1.Text = seciliOdeme;
+			lStandart1.Text = gelirgider == "Kasa Giren" ? "Özel Gelir" : "Özel Gider";
 		}
 		finally
 		{
