@@ -68,7 +68,7 @@ public class fKasaGelirGider : Form
 
 	internal tStandart comOdemeOzelAlani;
 
-	private lStandart lStandart1;
+	private lStandart lOzelGelirGider;
 
 	internal tNumeric comOdemeAlaniOzelKod;
 
@@ -185,7 +185,7 @@ public class fKasaGelirGider : Form
 			lGelirGider.Text = gelirgider + " İşlemi Yapılıyor...";
 			// The project label reads "Özel Gelir" for income and "Özel Gider" for every other
 			// direction.
-			lStandart1.Text = gelirgider == "Kasa Giren" ? "Özel Gelir" : "Özel Gider";
+			lOzelGelirGider.Text = gelirgider == "Kasa Giren" ? "Özel Gelir" : "Özel Gider";
 		}
 		finally
 		{
@@ -2131,7 +2131,7 @@ public class fKasaGelirGider : Form
 		rdProjeKapat = new RadioButton();
 		comProjeOzelAlani = new tStandart();
 		comOdemeOzelAlani = new tStandart();
-		lStandart1 = new lStandart();
+		lOzelGelirGider = new lStandart();
 		bprojeInsaatGiderEkle = new bStandart();
 		bprojeEkle = new bStandart();
 		groupBox4 = new GroupBox();
@@ -2268,7 +2268,7 @@ public class fKasaGelirGider : Form
 		groupBox3.Controls.Add(rdProjeKapat);
 		groupBox3.Controls.Add(comProjeOzelAlani);
 		groupBox3.Controls.Add(comOdemeOzelAlani);
-		groupBox3.Controls.Add(lStandart1);
+		groupBox3.Controls.Add(lOzelGelirGider);
 		groupBox3.Controls.Add(bprojeInsaatGiderEkle);
 		groupBox3.Controls.Add(bprojeEkle);
 		groupBox3.Location = new System.Drawing.Point(12, 184);
@@ -2307,15 +2307,15 @@ public class fKasaGelirGider : Form
 		comOdemeOzelAlani.Size = new System.Drawing.Size(145, 26);
 		comOdemeOzelAlani.TabIndex = 70;
 		comOdemeOzelAlani.TextChanged += new System.EventHandler(comOdemeOzelAlani_TextChanged);
-		lStandart1.BackColor = System.Drawing.Color.Transparent;
-		lStandart1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f);
-		lStandart1.ForeColor = System.Drawing.Color.Gray;
-		lStandart1.Location = new System.Drawing.Point(-1, 21);
-		lStandart1.Name = "lStandart1";
-		lStandart1.Size = new System.Drawing.Size(99, 20);
-		lStandart1.TabIndex = 71;
-		lStandart1.Text = "Proje";
-		lStandart1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+		lOzelGelirGider.BackColor = System.Drawing.Color.Transparent;
+		lOzelGelirGider.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f);
+		lOzelGelirGider.ForeColor = System.Drawing.Color.Gray;
+		lOzelGelirGider.Location = new System.Drawing.Point(-1, 21);
+		lOzelGelirGider.Name = "lOzelGelirGider";
+		lOzelGelirGider.Size = new System.Drawing.Size(99, 20);
+		lOzelGelirGider.TabIndex = 71;
+		lOzelGelirGider.Text = "Proje";
+		lOzelGelirGider.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 		bprojeInsaatGiderEkle.BackColor = System.Drawing.Color.Gray;
 		bprojeInsaatGiderEkle.FlatAppearance.BorderColor = System.Drawing.Color.DimGray;
 		bprojeInsaatGiderEkle.FlatStyle = FlatStyle.Flat;
