@@ -23,7 +23,7 @@ namespace ObtaVel
             this.bGelirEkle = new bStandart();
             this.bGiderEkle = new bStandart();
             this.bRaporAl = new bStandart();
-            this.button1 = new System.Windows.Forms.Button();
+            this.bYenile = new System.Windows.Forms.Button();
             this.lKasa = new lStandart();
             this.lKasaNo = new lStandart();
             this.lKasamNo = new lStandart();
@@ -98,7 +98,7 @@ namespace ObtaVel
             this.splitContainer1.Panel1.Controls.Add(this.bGelirEkle);
             this.splitContainer1.Panel1.Controls.Add(this.bGiderEkle);
             this.splitContainer1.Panel1.Controls.Add(this.bRaporAl);
-            this.splitContainer1.Panel1.Controls.Add(this.button1);
+            this.splitContainer1.Panel1.Controls.Add(this.bYenile);
             this.splitContainer1.Panel1.Controls.Add(this.lKasa);
             this.splitContainer1.Panel1.Controls.Add(this.lKasaNo);
             this.splitContainer1.Panel1.Controls.Add(this.lKasamNo);
@@ -228,15 +228,15 @@ namespace ObtaVel
             this.bRaporAl.Text = "Rapor Al";
             this.bRaporAl.Click += new System.EventHandler(this.bRaporAl_Click);
             // 
-            // button1
+            // bYenile
             // 
-            this.button1.Location = new System.Drawing.Point(890, 60);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(130, 40);
-            this.button1.TabIndex = 12;
-            this.button1.Text = "Yenile";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.bYenile.Location = new System.Drawing.Point(890, 60);
+            this.bYenile.Name = "bYenile";
+            this.bYenile.Size = new System.Drawing.Size(130, 40);
+            this.bYenile.TabIndex = 12;
+            this.bYenile.Text = "Yenile";
+            this.bYenile.UseVisualStyleBackColor = true;
+            this.bYenile.Click += new System.EventHandler(this.bYenile_Click);
             // 
             // lKasa
             // 
@@ -635,7 +635,7 @@ namespace ObtaVel
         private bStandart bGelirEkle;
         private bStandart bGiderEkle;
         private bStandart bRaporAl;
-        internal System.Windows.Forms.Button button1;
+        internal System.Windows.Forms.Button bYenile;
         internal lStandart lKasa;
         internal lStandart lKasaNo;
         internal lStandart lKasamNo;

@@ -649,7 +649,7 @@ namespace ObtaVel
                     this.tAlacakToplam.Text = girenToplam.ToString("N2");
                     this.tBorcToplam.Text = cikanToplam.ToString("N2");
                     this.tBakiye.Text = bakiye.ToString("N2");
-                    button1.PerformClick();
+                    bYenile.PerformClick();
                     // The end date is set to today before the refresh, so the reloaded list runs
                     // up to today.
                     dtBitis.Value = DateTime.Today;

@@ -7,7 +7,7 @@ namespace ObtaVel
 {
     public partial class KasaDefteri : Form
     {
-        private void button1_Click(object sender, EventArgs e)
+        private void bYenile_Click(object sender, EventArgs e)
         {
             // This button reruns whatever bGoster does.
             bGoster.PerformClick();

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace ObtaVel
 {
     /// <summary>
-    /// Register movements. fKasaGelirGider refreshes it through button1 after a save.
+    /// Register movements. fKasaGelirGider refreshes it through bYenile after a save.
     /// </summary>
     public partial class KasalarIslem : Form
     {

@@ -893,11 +893,11 @@ public class fKasaGelirGider : Form
 				// OpenForms returns null for one that is not.
 				if (lkasadefter.Text == "2")
 				{
-					kasaDefteri.button1.PerformClick();
+					kasaDefteri.bYenile.PerformClick();
 				}
 				else
 				{
-					kasalarIslem.button1.PerformClick();
+					kasalarIslem.bYenile.PerformClick();
 				}
 				// Close() in the branches above does not return from this method, so the project
 				// row and the field reset below still run after a branch has closed the form.
@@ -1464,11 +1464,11 @@ public class fKasaGelirGider : Form
 				_ = (fCari)System.Windows.Forms.Application.OpenForms["fCari"];
 				if (lkasadefter.Text == "2")
 				{
-					kasaDefteri.button1.PerformClick();
+					kasaDefteri.bYenile.PerformClick();
 				}
 				else
 				{
-					kasalarIslem.button1.PerformClick();
+					kasalarIslem.bYenile.PerformClick();
 				}
 				if (comOdemeAlaniOzelKod.Text != "")
 				{
