@@ -32,7 +32,7 @@ namespace ObtaVel
             frm.comOdemeAlaniBakiye.Text = tGuncelBakiye.Text;
             frm.lDuzenle.Text = "Düzenleniyor";
             frm.lIslemno.Text = Convert.ToString(grid.CurrentRow.Cells["IslemNo"].Value);
-            frm.lBankaid.Text = Convert.ToString(grid.CurrentRow.Cells["Id"].Value);
+            frm.lKasaIslemId.Text = Convert.ToString(grid.CurrentRow.Cells["Id"].Value);
             frm.ShowDialog();
         }
     }

@@ -118,7 +118,7 @@ public class fKasaGelirGider : Form
 	/// Key of the register row that islemsil removes for every type except transfers. It must parse
 	/// as an integer whenever an edit is saved.
 	/// </summary>
-	internal Label lBankaid;
+	internal Label lKasaIslemId;
 
 	private RadioButton rdProjeAc;
 
@@ -1695,10 +1695,10 @@ public class fKasaGelirGider : Form
 		// user has since picked another type.
 		string odemeTuru = cmbOdemeTuru2.Text;
 		string islmno = lIslemno.Text;
-		// lBankaid must hold an integer on every path, because it is parsed before the type is
+		// lKasaIslemId must hold an integer on every path, because it is parsed before the type is
 		// checked. int.Parse throws on empty text, even for "Kasalar Arası İşlem", which never
 		// uses id.
-		int id = int.Parse(lBankaid.Text);
+		int id = int.Parse(lKasaIslemId.Text);
 		if (odemeTuru == "Kasalar Arası İşlem")
 		{
 			// The matching rows are loaded into the local cache and bound to the hidden grid. The
@@ -1757,7 +1757,7 @@ public class fKasaGelirGider : Form
 		}
 		else
 		{
-			// Outside transfers only the single register row whose key is in lBankaid is removed,
+			// Outside transfers only the single register row whose key is in lKasaIslemId is removed,
 			// not every row with the IslemNo. Its amount is undone on its register first, as the
 			// transfer branch does, since the save adds the new amount again.
 			KasaIslem kasaIslem = _db.KasaIslem.Find(id);
@@ -2147,7 +2147,7 @@ public class fKasaGelirGider : Form
 		lIslemno = new Label();
 		lDuzenle = new Label();
 		lNoluislem = new Label();
-		lBankaid = new Label();
+		lKasaIslemId = new Label();
 		comOdemeAlaniOzelKod2 = new lStandart();
 		comProjeOzelKod2 = new lStandart();
 		comOdemeOzelAlani2 = new lStandart();
@@ -2465,15 +2465,15 @@ public class fKasaGelirGider : Form
 		lNoluislem.Size = new System.Drawing.Size(89, 17);
 		lNoluislem.TabIndex = 173;
 		lNoluislem.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-		lBankaid.BackColor = System.Drawing.Color.Transparent;
-		lBankaid.Font = new System.Drawing.Font("Microsoft Sans Serif", 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 162);
-		lBankaid.ForeColor = System.Drawing.Color.LightGray;
-		lBankaid.Location = new System.Drawing.Point(35, 531);
-		lBankaid.Name = "lBankaid";
-		lBankaid.Size = new System.Drawing.Size(89, 17);
-		lBankaid.TabIndex = 174;
-		lBankaid.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-		lBankaid.Visible = false;
+		lKasaIslemId.BackColor = System.Drawing.Color.Transparent;
+		lKasaIslemId.Font = new System.Drawing.Font("Microsoft Sans Serif", 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 162);
+		lKasaIslemId.ForeColor = System.Drawing.Color.LightGray;
+		lKasaIslemId.Location = new System.Drawing.Point(35, 531);
+		lKasaIslemId.Name = "lKasaIslemId";
+		lKasaIslemId.Size = new System.Drawing.Size(89, 17);
+		lKasaIslemId.TabIndex = 174;
+		lKasaIslemId.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+		lKasaIslemId.Visible = false;
 		comOdemeAlaniOzelKod2.BackColor = System.Drawing.Color.Transparent;
 		comOdemeAlaniOzelKod2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f);
 		comOdemeAlaniOzelKod2.ForeColor = System.Drawing.Color.Gray;
@@ -2634,7 +2634,7 @@ public class fKasaGelirGider : Form
 		base.Controls.Add(comOdemeAlani2);
 		base.Controls.Add(comOdemeAlaniKod2);
 		base.Controls.Add(cmbOdemeTuru2);
-		base.Controls.Add(lBankaid);
+		base.Controls.Add(lKasaIslemId);
 		base.Controls.Add(lNoluislem);
 		base.Controls.Add(lDuzenle);
 		base.Controls.Add(lIslemno);
