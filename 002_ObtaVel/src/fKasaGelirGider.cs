@@ -202,15 +202,15 @@ public class fKasaGelirGider : Form
 			if (gelirgider == "Kasa Giren")
 			{
 				if (!int.TryParse(lIslemno.Text, out int islmnoTry)) { MessageBox.Show("Geçersiz işlem numarası."); return; }
-				var ara = _db.KasaIslem.FirstOrDefault(x => x.IslemNo == islmnoTry);
-				if (ara == null) { MessageBox.Show("Kasa işlem kaydı bulunamadı."); return; }
+				var kasaIslem = _db.KasaIslem.FirstOrDefault(x => x.IslemNo == islmnoTry);
+				if (kasaIslem == null) { MessageBox.Show("Kasa işlem kaydı bulunamadı."); return; }
 				// The saved Tarih must not be null: .Value throws InvalidOperationException on a
 				// missing date.
-				dtTarih.Value = ara.Tarih.Value;
-				cmbOdemeTuru.Text = ara.OdemeSekli ?? "";
-				tAciklama.Text = ara.Aciklama ?? "";
-				tNakit.Text = ara.Giren.ToString();
-				string odmskli = ara.OdemeSekli;
+				dtTarih.Value = kasaIslem.Tarih.Value;
+				cmbOdemeTuru.Text = kasaIslem.OdemeSekli ?? "";
+				tAciklama.Text = kasaIslem.Aciklama ?? "";
+				tNakit.Text = kasaIslem.Giren.ToString();
+				string odmskli = kasaIslem.OdemeSekli;
 				var muhtelif = _db.Muhtelif.FirstOrDefault(x => x.MuhtelifIslem == odmskli);
 				// A miscellaneous entry stores its item name as OdemeSekli, so a match restores
 				// that item. Otherwise the designer defaults "11"/"Muhtelif" are put back, and a
@@ -252,13 +252,13 @@ public class fKasaGelirGider : Form
 			else
 			{
 				if (!int.TryParse(lIslemno.Text, out int islmnoTry)) { MessageBox.Show("Geçersiz işlem numarası."); return; }
-				var ara = _db.KasaIslem.FirstOrDefault(x => x.IslemNo == islmnoTry);
-				if (ara == null) { MessageBox.Show("Kasa işlem kaydı bulunamadı."); return; }
-				dtTarih.Value = ara.Tarih.Value;
-				cmbOdemeTuru.Text = ara.OdemeSekli ?? "";
-				tAciklama.Text = ara.Aciklama ?? "";
-				tNakit.Text = ara.Cikan.ToString();
-				string odmskli = ara.OdemeSekli;
+				var kasaIslem = _db.KasaIslem.FirstOrDefault(x => x.IslemNo == islmnoTry);
+				if (kasaIslem == null) { MessageBox.Show("Kasa işlem kaydı bulunamadı."); return; }
+				dtTarih.Value = kasaIslem.Tarih.Value;
+				cmbOdemeTuru.Text = kasaIslem.OdemeSekli ?? "";
+				tAciklama.Text = kasaIslem.Aciklama ?? "";
+				tNakit.Text = kasaIslem.Cikan.ToString();
+				string odmskli = kasaIslem.OdemeSekli;
 				var muhtelif = _db.Muhtelif.FirstOrDefault(x => x.MuhtelifIslem == odmskli);
 				if (muhtelif != null) { comOdemeAlaniKod.Text = muhtelif.Kud.ToString(); comOdemeAlani.Text = muhtelif.MuhtelifIslem; }
 				else { comOdemeAlaniKod.Text = "11"; comOdemeAlani.Text = "Muhtelif"; }
