@@ -174,7 +174,7 @@ namespace ObtaVel
         }
 
         // Satırı sil
-        private void button9_Click(object sender, EventArgs e)
+        private void bSatirSil_Click(object sender, EventArgs e)
         {
             if (gridsatislistesi1.CurrentRow == null)
                 return;

@@ -320,7 +320,7 @@ namespace ObtaVel
                 ur.bUrunEkle.Enabled = false;
                 ur.bHizmetEkle.Enabled = false;
                 ur.bpAra.Enabled = false;
-                ur.button9.Enabled = false;
+                ur.bSatirSil.Enabled = false;
 
                 ur.bAynistok.Visible = true;
 
@@ -373,14 +373,14 @@ namespace ObtaVel
                 ur.bUrunEkle.Enabled = false;
                 ur.bHizmetEkle.Enabled = false;
                 ur.bpAra.Enabled = false;
-                ur.button9.Enabled = false;
+                ur.bSatirSil.Enabled = false;
 
                 ur.bAynistok.Visible = true;
 
 
                 // Request mode ends with adding, searching and barcode entry enabled, because the
                 // request carries no materials and the user must pick them.
-                ur.button9.Enabled = true;
+                ur.bSatirSil.Enabled = true;
                 ur.bpAra.Enabled = true;
                 ur.bHizmetEkle.Enabled = true;
                 ur.bUrunEkle.Enabled = true;
