@@ -248,16 +248,16 @@ namespace ObtaVel
                 fUretim ur = Application.OpenForms["fUretim"] as fUretim ?? new fUretim();
 
                 ur.maskTarih.Text = anaYeniUrun.Tarih;
-                ur.tMiktar.Text = anaYeniUrun.Miktari.ToString();   // <-- MERKEZ FORM
-                ur.tToplam.Text = anaYeniUrun.Maliyet.ToString();   // <-- MERKEZ FORM
+                ur.tMiktar.Text = anaYeniUrun.Miktari.ToString();
+                ur.tToplam.Text = anaYeniUrun.Maliyet.ToString();
                 // Unlike tMiktar in this window, this value is rounded, so 7.9 becomes "8". Kg
                 // values get two decimals.
                 ur.tMiktar3.Text =
                     (!string.IsNullOrEmpty(anaYeniUrun.Birim) &&
                      anaYeniUrun.Birim.Equals("Kg", StringComparison.OrdinalIgnoreCase))
                     ? (anaYeniUrun.Miktari ?? 0).ToString("N2")
-                    : ((int)Math.Round(anaYeniUrun.Miktari ?? 0)).ToString();   // <-- MERKEZ FORM
-                ur.tToplam.Text = (anaYeniUrun.Maliyet ?? 0).ToString("N2");   // <-- MERKEZ FORM
+                    : ((int)Math.Round(anaYeniUrun.Miktari ?? 0)).ToString();
+                ur.tToplam.Text = (anaYeniUrun.Maliyet ?? 0).ToString("N2");
 
                 ur.lKullanici.Text = anaYeniUrun.Kullanici;
                 ur.tTarih.Text = anaYeniUrun.Tarih;
