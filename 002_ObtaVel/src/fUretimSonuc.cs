@@ -68,18 +68,16 @@ namespace ObtaVel
         /// </summary>
         public void LoadFromRecete(string receteNo)
         {
-            var hamRows = _db.Recete.AsNoTracking()
+            var receteListesi = _db.Recete.AsNoTracking()
                 .Where(r => r.ReceteNo == receteNo)
                 .ToList();
 
-            if (!hamRows.Any())
+            if (!receteListesi.Any())
             {
                 MessageBox.Show("Evrak bulunamadı.", "Uyarı",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-
-            var receteListesi = hamRows;
 
             // The Miktar column holds the row's role label, and Miktari holds the number. If no
             // row is marked "Yeni Ürün", as with a request, the first row stands in as the
