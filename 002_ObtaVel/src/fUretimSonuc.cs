@@ -24,10 +24,10 @@ namespace ObtaVel
         internal lStandart lYeniUrun;
         internal tNumeric tKullanici;
         private lStandart lStandart1;
-        private lStandart lStandart15;
-        private lStandart lStandart10;
+        private lStandart lTarihBaslik;
+        private lStandart lMaliyetBaslik;
         internal tStandart tToplam;
-        private lStandart lStandart7;
+        private lStandart lMiktarBaslik;
         internal tNumeric tMiktar;
         internal DataGridView gridListe;
         internal lStandart lBarkod;
@@ -134,11 +134,11 @@ namespace ObtaVel
             // --- Başlık güncelle ---
             if (lTalep.Text == "Üretim Talep")
             {
-                lStandart15.Text = "Tarih";
-                lStandart7.Text = "Miktar";
+                lTarihBaslik.Text = "Tarih";
+                lMiktarBaslik.Text = "Miktar";
                 lStandart1.Text = "Talep Sahibi";
                 lStandart4.Text = "Üretimi Talep Edilen Ürün";
-                lStandart10.Visible = false;
+                lMaliyetBaslik.Visible = false;
                 tToplam.Visible = false;
                 gridListe.Visible = false;
                 lStandart2.Visible = false;
@@ -493,10 +493,10 @@ namespace ObtaVel
             this.lYeniUrun = new lStandart();
             this.tKullanici = new tNumeric();
             this.lStandart1 = new lStandart();
-            this.lStandart15 = new lStandart();
-            this.lStandart10 = new lStandart();
+            this.lTarihBaslik = new lStandart();
+            this.lMaliyetBaslik = new lStandart();
             this.tToplam = new tStandart();
-            this.lStandart7 = new lStandart();
+            this.lMiktarBaslik = new lStandart();
             this.tMiktar = new tNumeric();
             this.gridListe = new DataGridView();
             ((ISupportInitialize)(this.splitContainer1)).BeginInit();
@@ -527,10 +527,10 @@ namespace ObtaVel
             this.splitContainer1.Panel1.Controls.Add(this.lYeniUrun);
             this.splitContainer1.Panel1.Controls.Add(this.tKullanici);
             this.splitContainer1.Panel1.Controls.Add(this.lStandart1);
-            this.splitContainer1.Panel1.Controls.Add(this.lStandart15);
-            this.splitContainer1.Panel1.Controls.Add(this.lStandart10);
+            this.splitContainer1.Panel1.Controls.Add(this.lTarihBaslik);
+            this.splitContainer1.Panel1.Controls.Add(this.lMaliyetBaslik);
             this.splitContainer1.Panel1.Controls.Add(this.tToplam);
-            this.splitContainer1.Panel1.Controls.Add(this.lStandart7);
+            this.splitContainer1.Panel1.Controls.Add(this.lMiktarBaslik);
             this.splitContainer1.Panel1.Controls.Add(this.tMiktar);
             this.splitContainer1.Panel2.Controls.Add(this.gridListe);
             this.splitContainer1.Size = new Size(784, 561);
@@ -750,31 +750,31 @@ namespace ObtaVel
             this.lStandart1.Text = "Üretimi Yapan";
             this.lStandart1.TextAlign = ContentAlignment.MiddleRight;
             // 
-            // lStandart15
+            // lTarihBaslik
             // 
-            this.lStandart15.Anchor = AnchorStyles.Right;
-            this.lStandart15.BackColor = Color.Transparent;
-            this.lStandart15.Font = new Font("Microsoft Sans Serif", 12F);
-            this.lStandart15.ForeColor = Color.Gray;
-            this.lStandart15.Location = new Point(7, 100);
-            this.lStandart15.Name = "lStandart15";
-            this.lStandart15.Size = new Size(115, 28);
-            this.lStandart15.TabIndex = 186;
-            this.lStandart15.Text = "Üretim Tarihi";
-            this.lStandart15.TextAlign = ContentAlignment.MiddleRight;
+            this.lTarihBaslik.Anchor = AnchorStyles.Right;
+            this.lTarihBaslik.BackColor = Color.Transparent;
+            this.lTarihBaslik.Font = new Font("Microsoft Sans Serif", 12F);
+            this.lTarihBaslik.ForeColor = Color.Gray;
+            this.lTarihBaslik.Location = new Point(7, 100);
+            this.lTarihBaslik.Name = "lTarihBaslik";
+            this.lTarihBaslik.Size = new Size(115, 28);
+            this.lTarihBaslik.TabIndex = 186;
+            this.lTarihBaslik.Text = "Üretim Tarihi";
+            this.lTarihBaslik.TextAlign = ContentAlignment.MiddleRight;
             // 
-            // lStandart10
+            // lMaliyetBaslik
             // 
-            this.lStandart10.Anchor = AnchorStyles.Right;
-            this.lStandart10.BackColor = Color.Transparent;
-            this.lStandart10.Font = new Font("Microsoft Sans Serif", 12F);
-            this.lStandart10.ForeColor = Color.Gray;
-            this.lStandart10.Location = new Point(7, 162);
-            this.lStandart10.Name = "lStandart10";
-            this.lStandart10.Size = new Size(115, 26);
-            this.lStandart10.TabIndex = 180;
-            this.lStandart10.Text = "Üretim Maliyeti";
-            this.lStandart10.TextAlign = ContentAlignment.MiddleRight;
+            this.lMaliyetBaslik.Anchor = AnchorStyles.Right;
+            this.lMaliyetBaslik.BackColor = Color.Transparent;
+            this.lMaliyetBaslik.Font = new Font("Microsoft Sans Serif", 12F);
+            this.lMaliyetBaslik.ForeColor = Color.Gray;
+            this.lMaliyetBaslik.Location = new Point(7, 162);
+            this.lMaliyetBaslik.Name = "lMaliyetBaslik";
+            this.lMaliyetBaslik.Size = new Size(115, 26);
+            this.lMaliyetBaslik.TabIndex = 180;
+            this.lMaliyetBaslik.Text = "Üretim Maliyeti";
+            this.lMaliyetBaslik.TextAlign = ContentAlignment.MiddleRight;
             // 
             // tToplam
             // 
@@ -792,18 +792,18 @@ namespace ObtaVel
             this.tToplam.Text = "0";
             this.tToplam.TextAlign = HorizontalAlignment.Right;
             // 
-            // lStandart7
+            // lMiktarBaslik
             // 
-            this.lStandart7.Anchor = AnchorStyles.Right;
-            this.lStandart7.BackColor = Color.Transparent;
-            this.lStandart7.Font = new Font("Microsoft Sans Serif", 12F);
-            this.lStandart7.ForeColor = Color.Gray;
-            this.lStandart7.Location = new Point(7, 131);
-            this.lStandart7.Name = "lStandart7";
-            this.lStandart7.Size = new Size(115, 28);
-            this.lStandart7.TabIndex = 182;
-            this.lStandart7.Text = "Üretim Miktarı";
-            this.lStandart7.TextAlign = ContentAlignment.MiddleRight;
+            this.lMiktarBaslik.Anchor = AnchorStyles.Right;
+            this.lMiktarBaslik.BackColor = Color.Transparent;
+            this.lMiktarBaslik.Font = new Font("Microsoft Sans Serif", 12F);
+            this.lMiktarBaslik.ForeColor = Color.Gray;
+            this.lMiktarBaslik.Location = new Point(7, 131);
+            this.lMiktarBaslik.Name = "lMiktarBaslik";
+            this.lMiktarBaslik.Size = new Size(115, 28);
+            this.lMiktarBaslik.TabIndex = 182;
+            this.lMiktarBaslik.Text = "Üretim Miktarı";
+            this.lMiktarBaslik.TextAlign = ContentAlignment.MiddleRight;
             // 
             // tMiktar
             // 
