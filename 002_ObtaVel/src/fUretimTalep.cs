@@ -63,7 +63,7 @@ namespace ObtaVel
                 recete.Depo = cmbDepo.Text;
                 recete.Birim = cmbBirim.Text;
                 recete.Miktari = miktari;
-                recete.Maliyet = Convert.ToDouble(0);
+                recete.Maliyet = 0;
                 // Stored as the "dd.MM.yyyy" text set on load, not as a DateTime.
                 recete.Tarih = tTarih.Text;
                 recete.Kullanici = lKullanici.Text;
@@ -155,17 +155,17 @@ namespace ObtaVel
 
             //Sadece Rakam ve Kontrol Karakterlerinin girilmesine izin ver
 
-            if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar) && e.KeyChar != Convert.ToChar(","))
+            if (!char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar) && e.KeyChar != ',')
             {
                 e.Handled = true;
             }
 
             //Virgülün birden fazla girilmesini önleyelim 
-            if (e.KeyChar == Convert.ToChar(","))
+            if (e.KeyChar == ',')
             {
                 // A comma is refused if one is already present or the caret is at the start, so
                 // the text never begins with a separator.
-                if (tBox.Text.Contains(Convert.ToString(",")) || tBox.SelectionStart == 0)
+                if (tBox.Text.Contains(",") || tBox.SelectionStart == 0)
                 {
                     e.Handled = true;
                 }
