@@ -125,9 +125,7 @@ namespace ObtaVel
         {
             // The number is fixed when the form loads, not at save time, so it reflects when the
             // form was opened.
-            var sira = EvrakNoUretici.Yeni();          // bu formun private yardımcı sınıfı
-
-            tEvrakNo.Text = sira;
+            tEvrakNo.Text = EvrakNoUretici.Yeni();          // bu formun private yardımcı sınıfı
             tTarih.Text = DateTime.Now.ToString("dd.MM.yyyy");
         }
 
