@@ -197,11 +197,11 @@ namespace ObtaVel
 
             // DepoNo must hold at least one row, since First throws on an empty table.
             var kayit = _db.DepoNo.First();
-            int numara = kayit.Deponumara.ToString().Length;
+            int haneSayisi = kayit.Deponumara.ToString().Length;
             string onek = string.Empty;
             // Left-pads to two digits: 7 gives "07", 12 stays "12", and 123 stays "123" because
             // the loop then runs zero times.
-            for (int i = 0; i < 2 - numara; i++) onek += "0";
+            for (int i = 0; i < 2 - haneSayisi; i++) onek += "0";
             string depoNo = onek + kayit.Deponumara.ToString();
             tUrunDepoNo.Text = depoNo;
             tUrunGrupAd.Focus();
