@@ -16,12 +16,12 @@ namespace ObtaVel
         private IContainer components = null;
         private bStandart bGuncelle;
         private bStandart bEkle;
-        private ListBox listUrunGrup;
-        private tStandart tUrunGrupAd;
+        private ListBox listUrunDepo;
+        private tStandart tUrunDepoAd;
         private lStandart lStandart1;
         private tStandart tUrunDepoNo;
         private lStandart lStandart2;
-        private bStandart bStandart1;
+        private bStandart bDepoOlustur;
         internal lStandart lDD;
         private bStandart bSil;
         private GroupBox groupBox1;
@@ -45,7 +45,7 @@ namespace ObtaVel
 
         private void bEkle_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(tUrunGrupAd.Text) || string.IsNullOrWhiteSpace(tUrunDepoNo.Text))
+            if (string.IsNullOrWhiteSpace(tUrunDepoAd.Text) || string.IsNullOrWhiteSpace(tUrunDepoNo.Text))
             {
                 MessageBox.Show("Depo İsmi ve Depo No Boş Olamaz!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -70,14 +70,14 @@ namespace ObtaVel
             var yeni = new DepoGrup
             {
                 UrunDepoNo = tUrunDepoNo.Text,
-                UrunDepoAd = tUrunGrupAd.Text
+                UrunDepoAd = tUrunDepoAd.Text
             };
             _db.DepoGrup.Add(yeni);
             _db.SaveChanges();
 
             DepoDoldur(yeni.Id);
             tUrunDepoNo.Text = yeni.UrunDepoNo;
-            tUrunGrupAd.Text = yeni.UrunDepoAd;
+            tUrunDepoAd.Text = yeni.UrunDepoAd;
    
             MessageBox.Show("Depo Eklenmiştir");
 
@@ -106,17 +106,17 @@ namespace ObtaVel
 
             // Returns to edit mode. The create button covers bEkle again, and update and delete
             // now act on the newly selected row.
-            bStandart1.Visible = true;
+            bDepoOlustur.Visible = true;
             bGuncelle.Enabled = true;
             bSil.Enabled = true;
         }
 
         private void DepoDoldur()
         {
-            listUrunGrup.DisplayMember = "UrunDepoAd";
-            listUrunGrup.ValueMember = "Id";
+            listUrunDepo.DisplayMember = "UrunDepoAd";
+            listUrunDepo.ValueMember = "Id";
             // AsNoTracking reads what is stored, not the rows _db holds since it first loaded them.
-            listUrunGrup.DataSource = _db.DepoGrup.AsNoTracking().OrderBy(a => a.UrunDepoAd).ToList();
+            listUrunDepo.DataSource = _db.DepoGrup.AsNoTracking().OrderBy(a => a.UrunDepoAd).ToList();
         }
         
         
@@ -127,17 +127,17 @@ namespace ObtaVel
         /// Wired to bGuncelle, this renames the selected warehouse and never changes its number.
         /// The open form is refreshed even when the question is answered No.
         /// </summary>
-        private void bSil_Click(object sender, EventArgs e)
+        private void bGuncelle_Click(object sender, EventArgs e)
         {
             // As when adding, a warehouse gets no empty name.
-            if (string.IsNullOrWhiteSpace(tUrunGrupAd.Text))
+            if (string.IsNullOrWhiteSpace(tUrunDepoAd.Text))
             {
                 MessageBox.Show("Depo İsmi Boş Olamaz!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            int grupid = Convert.ToInt32(listUrunGrup.SelectedValue);
+            int grupid = Convert.ToInt32(listUrunDepo.SelectedValue);
 
-            if (MessageBox.Show(listUrunGrup.Text + " Deposunu Güncellemek İstiyor musunuz?",
+            if (MessageBox.Show(listUrunDepo.Text + " Deposunu Güncellemek İstiyor musunuz?",
                 "Güncelleme", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // A fresh context reads the current row rather than an entity that _db may already
@@ -147,7 +147,7 @@ namespace ObtaVel
                     var grup = db.DepoGrup.Find(grupid);
                     if (grup != null)
                     {
-                        grup.UrunDepoAd = tUrunGrupAd.Text;
+                        grup.UrunDepoAd = tUrunDepoAd.Text;
                         db.SaveChanges();
                     }
                 }
@@ -175,7 +175,7 @@ namespace ObtaVel
         
         }
 
-        private void tUrunGrupAd_TextChanged(object sender, EventArgs e)
+        private void tUrunDepoAd_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -185,13 +185,13 @@ namespace ObtaVel
         /// beneath it, as the save button. The next number is suggested from the single DepoNo
         /// counter row.
         /// </summary>
-        private void bStandart1_Click(object sender, EventArgs e)
+        private void bDepoOlustur_Click(object sender, EventArgs e)
         {
-            bStandart1.Visible = false;
+            bDepoOlustur.Visible = false;
             bGuncelle.Enabled = false;
             bSil.Enabled = false;
             tUrunDepoNo.Text = "";
-            tUrunGrupAd.Text = "";
+            tUrunDepoAd.Text = "";
 
             // DepoNo must hold at least one row, since First throws on an empty table.
             var kayit = _db.DepoNo.First();
@@ -202,19 +202,19 @@ namespace ObtaVel
             for (int i = 0; i < 2 - haneSayisi; i++) onek += "0";
             string depoNo = onek + kayit.Deponumara.ToString();
             tUrunDepoNo.Text = depoNo;
-            tUrunGrupAd.Focus();
+            tUrunDepoAd.Focus();
             double.Parse(depoNo);
         }
 
-        private void listUrunGrup_SelectedIndexChanged(object sender, EventArgs e)
+        private void listUrunDepo_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Rebinding passes through an empty selection, so this guard stops the handler when no
             // row holds an Id.
-            if (listUrunGrup.SelectedIndex < 0) return;
+            if (listUrunDepo.SelectedIndex < 0) return;
 
-            tUrunGrupAd.Text = listUrunGrup.Text;
+            tUrunDepoAd.Text = listUrunDepo.Text;
 
-            int secilenId = Convert.ToInt32(listUrunGrup.SelectedValue);
+            int secilenId = Convert.ToInt32(listUrunDepo.SelectedValue);
             using (var db = AppCtx.NewDb())
             {
                 var grup = db.DepoGrup.Find(secilenId);
@@ -237,14 +237,14 @@ namespace ObtaVel
 
                 // Items cannot be cleared while DataSource is set, so the binding is dropped
                 // first.
-                listUrunGrup.DataSource = null;
-                listUrunGrup.Items.Clear();
-                listUrunGrup.DisplayMember = "UrunDepoAd";
-                listUrunGrup.ValueMember = "Id";
-                listUrunGrup.DataSource = depolar;
+                listUrunDepo.DataSource = null;
+                listUrunDepo.Items.Clear();
+                listUrunDepo.DisplayMember = "UrunDepoAd";
+                listUrunDepo.ValueMember = "Id";
+                listUrunDepo.DataSource = depolar;
 
                 if (selectId.HasValue)
-                    listUrunGrup.SelectedValue = selectId.Value;
+                    listUrunDepo.SelectedValue = selectId.Value;
             }
         }
 
@@ -252,12 +252,12 @@ namespace ObtaVel
         /// Deletes the selected warehouse unless a user is still assigned to it. The open form is
         /// also refreshed when the question is answered No.
         /// </summary>
-        private void bSil_Click_1(object sender, EventArgs e)
+        private void bSil_Click(object sender, EventArgs e)
         {
-            if (listUrunGrup.SelectedIndex < 0) return;
+            if (listUrunDepo.SelectedIndex < 0) return;
 
-            int grupid = Convert.ToInt32(listUrunGrup.SelectedValue);
-            string grupadi = listUrunGrup.Text;
+            int grupid = Convert.ToInt32(listUrunDepo.SelectedValue);
+            string grupadi = listUrunDepo.Text;
 
             if (MessageBox.Show(grupadi + " deposunu silmek istiyor musunuz?",
                 "Silme İşlemi", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -333,14 +333,14 @@ namespace ObtaVel
 
         private void InitializeComponent()
         {
-            this.listUrunGrup = new ListBox();
+            this.listUrunDepo = new ListBox();
             this.lDD = new lStandart();
-            this.bStandart1 = new bStandart();
+            this.bDepoOlustur = new bStandart();
             this.tUrunDepoNo = new tStandart();
             this.lStandart2 = new lStandart();
             this.bGuncelle = new bStandart();
             this.bEkle = new bStandart();
-            this.tUrunGrupAd = new tStandart();
+            this.tUrunDepoAd = new tStandart();
             this.lStandart1 = new lStandart();
             this.bSil = new bStandart();
             this.groupBox1 = new GroupBox();
@@ -349,16 +349,16 @@ namespace ObtaVel
             this.groupBox2.SuspendLayout();
             this.SuspendLayout();
             // 
-            // listUrunGrup
+            // listUrunDepo
             // 
-            this.listUrunGrup.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
-            this.listUrunGrup.FormattingEnabled = true;
-            this.listUrunGrup.ItemHeight = 20;
-            this.listUrunGrup.Location = new Point(18, 129);
-            this.listUrunGrup.Name = "listUrunGrup";
-            this.listUrunGrup.Size = new Size(476, 164);
-            this.listUrunGrup.TabIndex = 7;
-            this.listUrunGrup.SelectedIndexChanged += new EventHandler(this.listUrunGrup_SelectedIndexChanged);
+            this.listUrunDepo.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            this.listUrunDepo.FormattingEnabled = true;
+            this.listUrunDepo.ItemHeight = 20;
+            this.listUrunDepo.Location = new Point(18, 129);
+            this.listUrunDepo.Name = "listUrunDepo";
+            this.listUrunDepo.Size = new Size(476, 164);
+            this.listUrunDepo.TabIndex = 7;
+            this.listUrunDepo.SelectedIndexChanged += new EventHandler(this.listUrunDepo_SelectedIndexChanged);
             // 
             // lDD
             // 
@@ -373,25 +373,25 @@ namespace ObtaVel
             this.lDD.Visible = false;
             this.lDD.Click += new EventHandler(this.lDD_Click);
             // 
-            // bStandart1
+            // bDepoOlustur
             // 
-            this.bStandart1.BackColor = Color.LightSeaGreen;
-            this.bStandart1.FlatAppearance.BorderColor = Color.LightSeaGreen;
-            this.bStandart1.FlatAppearance.BorderSize = 0;
-            this.bStandart1.FlatStyle = FlatStyle.Flat;
-            this.bStandart1.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
-            this.bStandart1.ForeColor = Color.White;
-            this.bStandart1.Image = global::ObtaVel.Properties.Resources.add;
-            this.bStandart1.ImageAlign = ContentAlignment.TopCenter;
-            this.bStandart1.Location = new Point(374, 19);
-            this.bStandart1.Margin = new Padding(1);
-            this.bStandart1.Name = "bStandart1";
-            this.bStandart1.Size = new Size(120, 55);
-            this.bStandart1.TabIndex = 10;
-            this.bStandart1.Text = "Depo Oluştur";
-            this.bStandart1.TextImageRelation = TextImageRelation.ImageAboveText;
-            this.bStandart1.UseVisualStyleBackColor = false;
-            this.bStandart1.Click += new EventHandler(this.bStandart1_Click);
+            this.bDepoOlustur.BackColor = Color.LightSeaGreen;
+            this.bDepoOlustur.FlatAppearance.BorderColor = Color.LightSeaGreen;
+            this.bDepoOlustur.FlatAppearance.BorderSize = 0;
+            this.bDepoOlustur.FlatStyle = FlatStyle.Flat;
+            this.bDepoOlustur.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(162)));
+            this.bDepoOlustur.ForeColor = Color.White;
+            this.bDepoOlustur.Image = global::ObtaVel.Properties.Resources.add;
+            this.bDepoOlustur.ImageAlign = ContentAlignment.TopCenter;
+            this.bDepoOlustur.Location = new Point(374, 19);
+            this.bDepoOlustur.Margin = new Padding(1);
+            this.bDepoOlustur.Name = "bDepoOlustur";
+            this.bDepoOlustur.Size = new Size(120, 55);
+            this.bDepoOlustur.TabIndex = 10;
+            this.bDepoOlustur.Text = "Depo Oluştur";
+            this.bDepoOlustur.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.bDepoOlustur.UseVisualStyleBackColor = false;
+            this.bDepoOlustur.Click += new EventHandler(this.bDepoOlustur_Click);
             // 
             // tUrunDepoNo
             // 
@@ -434,7 +434,7 @@ namespace ObtaVel
             this.bGuncelle.Text = "Güncelle";
             this.bGuncelle.TextImageRelation = TextImageRelation.ImageAboveText;
             this.bGuncelle.UseVisualStyleBackColor = false;
-            this.bGuncelle.Click += new EventHandler(this.bSil_Click);
+            this.bGuncelle.Click += new EventHandler(this.bGuncelle_Click);
             // 
             // bEkle
             // 
@@ -456,15 +456,15 @@ namespace ObtaVel
             this.bEkle.UseVisualStyleBackColor = false;
             this.bEkle.Click += new EventHandler(this.bEkle_Click);
             // 
-            // tUrunGrupAd
+            // tUrunDepoAd
             // 
-            this.tUrunGrupAd.BackColor = Color.White;
-            this.tUrunGrupAd.Font = new Font("Microsoft Sans Serif", 12F);
-            this.tUrunGrupAd.Location = new Point(18, 97);
-            this.tUrunGrupAd.Name = "tUrunGrupAd";
-            this.tUrunGrupAd.Size = new Size(476, 26);
-            this.tUrunGrupAd.TabIndex = 6;
-            this.tUrunGrupAd.TextChanged += new EventHandler(this.tUrunGrupAd_TextChanged);
+            this.tUrunDepoAd.BackColor = Color.White;
+            this.tUrunDepoAd.Font = new Font("Microsoft Sans Serif", 12F);
+            this.tUrunDepoAd.Location = new Point(18, 97);
+            this.tUrunDepoAd.Name = "tUrunDepoAd";
+            this.tUrunDepoAd.Size = new Size(476, 26);
+            this.tUrunDepoAd.TabIndex = 6;
+            this.tUrunDepoAd.TextChanged += new EventHandler(this.tUrunDepoAd_TextChanged);
             // 
             // lStandart1
             // 
@@ -496,11 +496,11 @@ namespace ObtaVel
             this.bSil.Text = "Sil";
             this.bSil.TextImageRelation = TextImageRelation.ImageAboveText;
             this.bSil.UseVisualStyleBackColor = false;
-            this.bSil.Click += new EventHandler(this.bSil_Click_1);
+            this.bSil.Click += new EventHandler(this.bSil_Click);
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.bStandart1);
+            this.groupBox1.Controls.Add(this.bDepoOlustur);
             this.groupBox1.Controls.Add(this.bSil);
             this.groupBox1.Controls.Add(this.bEkle);
             this.groupBox1.Controls.Add(this.bGuncelle);
@@ -515,9 +515,9 @@ namespace ObtaVel
             this.groupBox2.Controls.Add(this.lStandart2);
             this.groupBox2.Controls.Add(this.lStandart1);
             this.groupBox2.Controls.Add(this.lDD);
-            this.groupBox2.Controls.Add(this.tUrunGrupAd);
+            this.groupBox2.Controls.Add(this.tUrunDepoAd);
             this.groupBox2.Controls.Add(this.tUrunDepoNo);
-            this.groupBox2.Controls.Add(this.listUrunGrup);
+            this.groupBox2.Controls.Add(this.listUrunDepo);
             this.groupBox2.Location = new Point(12, 7);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new Size(510, 310);

@@ -165,8 +165,8 @@ namespace ObtaVel.Tests
             using (var depo = new UrunDepo())
             {
                 depo.Show();
-                Tikla(depo, "bStandart1");
-                Alan<TextBox>(depo, "tUrunGrupAd").Text = "Yan Depo";
+                Tikla(depo, "bDepoOlustur");
+                Alan<TextBox>(depo, "tUrunDepoAd").Text = "Yan Depo";
                 Assert.Equal(new[] { "Depo Eklenmiştir" }, Yanitla(() => Tikla(depo, "bEkle")));
                 string depoNo = numara.ToString("00");
                 using (var db = AppCtx.NewDb())
@@ -176,17 +176,17 @@ namespace ObtaVel.Tests
                 }
 
                 // Neither fUrunGiris nor fAyarlar is open to be refreshed.
-                Alan<TextBox>(depo, "tUrunGrupAd").Text = "Arka Depo";
+                Alan<TextBox>(depo, "tUrunDepoAd").Text = "Arka Depo";
                 Yanitla(() => Tikla(depo, "bGuncelle"));
                 using (var db = AppCtx.NewDb())
                     Assert.Equal("Arka Depo", db.DepoGrup.Single(d => d.UrunDepoNo == depoNo).UrunDepoAd);
 
                 // After another warehouse is deleted, the list shows the renamed one as it is stored.
-                Tikla(depo, "bStandart1");
-                Alan<TextBox>(depo, "tUrunGrupAd").Text = "Geçici Depo";
+                Tikla(depo, "bDepoOlustur");
+                Alan<TextBox>(depo, "tUrunDepoAd").Text = "Geçici Depo";
                 Yanitla(() => Tikla(depo, "bEkle"));
                 Yanitla(() => Tikla(depo, "bSil"));
-                var liste = Alan<ListBox>(depo, "listUrunGrup");
+                var liste = Alan<ListBox>(depo, "listUrunDepo");
                 Assert.Contains("Arka Depo", liste.Items.Cast<object>().Select(liste.GetItemText));
                 Assert.DoesNotContain("Geçici Depo", liste.Items.Cast<object>().Select(liste.GetItemText));
 
@@ -210,7 +210,7 @@ namespace ObtaVel.Tests
             using (var depo = new UrunDepo())
             {
                 depo.Show();
-                var liste = Alan<ListBox>(depo, "listUrunGrup");
+                var liste = Alan<ListBox>(depo, "listUrunDepo");
                 liste.SelectedIndex = liste.FindStringExact("Kasiyer Deposu");
                 var mesajlar = Yanitla(() => Tikla(depo, "bSil"));
                 Assert.Equal("Bu depo bazı kullanıcı kayıtlarında kullanılıyor, silinemez!", mesajlar.Last());
