@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace ObtaVel
 {
     /// <summary>
-    /// Production form: the materials used go into gridsatislistesi1, the product made into the
+    /// Production form: the materials used go into gridHammadde, the product made into the
     /// grUret fields. Producing saves one Recete row "Yeni Ürün" for the product and one
     /// "Hammadde" row per material line, all under one new ReceteNo, the way fUretimSonuc reads
     /// them back: Miktari holds the quantity and Maliyet the total cost of the row.
@@ -64,7 +64,7 @@ namespace ObtaVel
         {
             if (!string.IsNullOrEmpty(urun.Barkod))
             {
-                foreach (DataGridViewRow satir in gridsatislistesi1.Rows)
+                foreach (DataGridViewRow satir in gridHammadde.Rows)
                 {
                     if (Convert.ToString(satir.Cells["Barkod2"].Value) == urun.Barkod)
                     {
@@ -76,7 +76,7 @@ namespace ObtaVel
                 }
             }
 
-            var yeni = gridsatislistesi1.Rows[gridsatislistesi1.Rows.Add()];
+            var yeni = gridHammadde.Rows[gridHammadde.Rows.Add()];
             yeni.Cells["Barkod2"].Value = urun.Barkod;
             yeni.Cells["UrunAdi2"].Value = urun.UrunAd;
             yeni.Cells["Grup2"].Value = urun.UrunGrup;
@@ -97,7 +97,7 @@ namespace ObtaVel
         private double ToplamiHesapla()
         {
             double toplam = 0;
-            foreach (DataGridViewRow satir in gridsatislistesi1.Rows)
+            foreach (DataGridViewRow satir in gridHammadde.Rows)
                 toplam += Sayi(satir.Cells["Toplam2"].Value);
             toplam = Math.Round(toplam, 2);
             tToplam.Text = toplam.ToString("N2");
@@ -161,7 +161,7 @@ namespace ObtaVel
         /// </summary>
         private void bHizmetEkle_Click(object sender, EventArgs e)
         {
-            var yeni = gridsatislistesi1.Rows[gridsatislistesi1.Rows.Add()];
+            var yeni = gridHammadde.Rows[gridHammadde.Rows.Add()];
             yeni.Cells["Barkod2"].Value = "";
             yeni.Cells["UrunAdi2"].Value = "Hizmet / İşçilik";
             yeni.Cells["Depo2"].Value = cmbDepo.Text;
@@ -169,30 +169,30 @@ namespace ObtaVel
             yeni.Cells["Miktar2"].Value = 1.0;
             yeni.Cells["Alis2"].Value = 0.0;
             SatirToplami(yeni);
-            gridsatislistesi1.CurrentCell = yeni.Cells["Alis2"];
-            gridsatislistesi1.BeginEdit(true);
+            gridHammadde.CurrentCell = yeni.Cells["Alis2"];
+            gridHammadde.BeginEdit(true);
         }
 
         // Satırı sil
         private void bSatirSil_Click(object sender, EventArgs e)
         {
-            if (gridsatislistesi1.CurrentRow == null)
+            if (gridHammadde.CurrentRow == null)
                 return;
-            gridsatislistesi1.Rows.Remove(gridsatislistesi1.CurrentRow);
+            gridHammadde.Rows.Remove(gridHammadde.CurrentRow);
             ToplamiHesapla();
         }
 
-        private void gridsatislistesi1_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        private void gridHammadde_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             // While adding is locked (a repeated production) the copied lines stay as they are.
             if (!bUrunEkle.Enabled)
                 e.Cancel = true;
         }
 
-        private void gridsatislistesi1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        private void gridHammadde_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            var satir = gridsatislistesi1.Rows[e.RowIndex];
-            string sutun = gridsatislistesi1.Columns[e.ColumnIndex].Name;
+            var satir = gridHammadde.Rows[e.RowIndex];
+            string sutun = gridHammadde.Columns[e.ColumnIndex].Name;
             if (sutun == "Miktar2" || sutun == "Alis2")
             {
                 satir.Cells[sutun].Value = Sayi(satir.Cells[sutun].Value);
@@ -201,15 +201,15 @@ namespace ObtaVel
             }
         }
 
-        private void gridsatislistesi1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void gridHammadde_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            string sutun = gridsatislistesi1.Columns[e.ColumnIndex].Name;
+            string sutun = gridHammadde.Columns[e.ColumnIndex].Name;
             if (e.Value == null || e.Value is string)
                 return;
             if (sutun == "Miktar2")
             {
                 // Kg shows three decimals, other units whole numbers, as in fUretimSonuc.
-                string birim = Convert.ToString(gridsatislistesi1.Rows[e.RowIndex].Cells["Birim2"].Value);
+                string birim = Convert.ToString(gridHammadde.Rows[e.RowIndex].Cells["Birim2"].Value);
                 e.Value = Sayi(e.Value).ToString(string.Equals(birim, "Kg", StringComparison.OrdinalIgnoreCase) ? "N3" : "N0");
                 e.FormattingApplied = true;
             }
@@ -245,14 +245,14 @@ namespace ObtaVel
 
         private void UretimiKaydet()
         {
-            gridsatislistesi1.EndEdit();
+            gridHammadde.EndEdit();
             double miktar = Sayi(tMiktar3.Text);
             if (tUrunAdi.Text.Trim() == "" || miktar <= 0)
             {
                 MessageBox.Show("Üretilen Ürün Adı ve Miktarı Boş Bırakılamaz..");
                 return;
             }
-            if (gridsatislistesi1.Rows.Count == 0)
+            if (gridHammadde.Rows.Count == 0)
             {
                 MessageBox.Show("Üretimde kullanılan ürün eklenmemiş...", "Uyarı",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -283,7 +283,7 @@ namespace ObtaVel
                     Arsiv = "Hayır"
                 });
 
-                foreach (DataGridViewRow satir in gridsatislistesi1.Rows)
+                foreach (DataGridViewRow satir in gridHammadde.Rows)
                 {
                     string depo = Convert.ToString(satir.Cells["Depo2"].Value);
                     db.Recete.Add(new Recete

@@ -23,7 +23,7 @@ namespace ObtaVel
         internal tNumeric maskTarih;
         internal lStandart lYeniUrun;
         internal tNumeric tKullanici;
-        private lStandart lStandart1;
+        private lStandart lKullaniciBaslik;
         private lStandart lTarihBaslik;
         private lStandart lMaliyetBaslik;
         internal tStandart tToplam;
@@ -31,12 +31,12 @@ namespace ObtaVel
         internal tNumeric tMiktar;
         internal DataGridView gridListe;
         internal lStandart lBarkod;
-        private lStandart lStandart2;
+        private lStandart lHammaddeBaslik;
         internal Button bUretimTekrarla;
         internal lStandart lReceteNo;
         private CheckBox chArsivGoster;
         internal lStandart lStandart3;
-        private lStandart lStandart4;
+        private lStandart lUrunBaslik;
         internal lStandart lTalep;
         internal lStandart lBirim;
         internal lStandart lGrup;
@@ -136,12 +136,12 @@ namespace ObtaVel
             {
                 lTarihBaslik.Text = "Tarih";
                 lMiktarBaslik.Text = "Miktar";
-                lStandart1.Text = "Talep Sahibi";
-                lStandart4.Text = "Üretimi Talep Edilen Ürün";
+                lKullaniciBaslik.Text = "Talep Sahibi";
+                lUrunBaslik.Text = "Üretimi Talep Edilen Ürün";
                 lMaliyetBaslik.Visible = false;
                 tToplam.Visible = false;
                 gridListe.Visible = false;
-                lStandart2.Visible = false;
+                lHammaddeBaslik.Visible = false;
                 bUretimTekrarla.Text = "Talebi Üret";
                 chArsivGoster.Text = "Üretim Tamamlandı";
             }
@@ -261,18 +261,18 @@ namespace ObtaVel
                 ur.tTarih.Text = anaYeniUrun.Tarih;
 
                 // KRİTİK - Grid'i tamamen temizle
-                ur.gridsatislistesi1.Rows.Clear();
+                ur.gridHammadde.Rows.Clear();
 
                 // DataSource'u kaldır
-                if (ur.gridsatislistesi1.DataSource != null)
+                if (ur.gridHammadde.DataSource != null)
                 {
                     // Rows.Add below works only on an unbound grid, so the DataSource is dropped
                     // before rows are added by hand.
-                    ur.gridsatislistesi1.DataSource = null;
+                    ur.gridHammadde.DataSource = null;
                 }
 
                 // Tekrar temizle (DataSource kaldırıldıktan sonra)
-                ur.gridsatislistesi1.Rows.Clear();
+                ur.gridHammadde.Rows.Clear();
 
 
                 foreach (var urn in anaHammaddeler)
@@ -289,8 +289,8 @@ namespace ObtaVel
            ? Math.Round(miktar, 2)
            : Math.Round(miktar, 0);
 
-                    int satirNo = ur.gridsatislistesi1.Rows.Add();
-                    var row = ur.gridsatislistesi1.Rows[satirNo];
+                    int satirNo = ur.gridHammadde.Rows.Add();
+                    var row = ur.gridHammadde.Rows[satirNo];
 
                     row.Cells["Barkod2"].Value = urn.Barkod;
                     row.Cells["UrunAdi2"].Value = urn.UrunAd;
@@ -303,9 +303,9 @@ namespace ObtaVel
                     row.Cells["Toplam2"].Value = Math.Round(toplam, 2);
                     // Optional columns are filled only if fUretim's grid has them. VAT is always
                     // set to 0.
-                    if (ur.gridsatislistesi1.Columns.Contains("Depo2")) row.Cells["Depo2"].Value = urn.Depo;
-                    if (ur.gridsatislistesi1.Columns.Contains("KdvOrani2")) row.Cells["KdvOrani2"].Value = 0;
-                    if (ur.gridsatislistesi1.Columns.Contains("KdvTutari2")) row.Cells["KdvTutari2"].Value = 0;
+                    if (ur.gridHammadde.Columns.Contains("Depo2")) row.Cells["Depo2"].Value = urn.Depo;
+                    if (ur.gridHammadde.Columns.Contains("KdvOrani2")) row.Cells["KdvOrani2"].Value = 0;
+                    if (ur.gridHammadde.Columns.Contains("KdvTutari2")) row.Cells["KdvTutari2"].Value = 0;
                 }
 
                 // --- Otomatik ayarlar ---
@@ -353,16 +353,16 @@ namespace ObtaVel
                 ur.tTarih.Text = maskTarih.Text;
 
                 // Grid'i temizle
-                ur.gridsatislistesi1.Rows.Clear();
+                ur.gridHammadde.Rows.Clear();
 
                 // DataSource'u kaldır
-                if (ur.gridsatislistesi1.DataSource != null)
+                if (ur.gridHammadde.DataSource != null)
                 {
-                    ur.gridsatislistesi1.DataSource = null;
+                    ur.gridHammadde.DataSource = null;
                 }
 
                 // Tekrar temizle
-                ur.gridsatislistesi1.Rows.Clear();
+                ur.gridHammadde.Rows.Clear();
 
                 ur.grUret.Visible = true;
                 ur.bUret.Enabled = true;
@@ -478,7 +478,7 @@ namespace ObtaVel
             DataGridViewCellStyle hucreStili = new DataGridViewCellStyle();
             DataGridViewCellStyle satirStili = new DataGridViewCellStyle();
             this.splitContainer1 = new SplitContainer();
-            this.lStandart4 = new lStandart();
+            this.lUrunBaslik = new lStandart();
             this.lBirim = new lStandart();
             this.lGrup = new lStandart();
             this.lDepo = new lStandart();
@@ -487,12 +487,12 @@ namespace ObtaVel
             this.chArsivGoster = new CheckBox();
             this.lReceteNo = new lStandart();
             this.bUretimTekrarla = new Button();
-            this.lStandart2 = new lStandart();
+            this.lHammaddeBaslik = new lStandart();
             this.lBarkod = new lStandart();
             this.maskTarih = new tNumeric();
             this.lYeniUrun = new lStandart();
             this.tKullanici = new tNumeric();
-            this.lStandart1 = new lStandart();
+            this.lKullaniciBaslik = new lStandart();
             this.lTarihBaslik = new lStandart();
             this.lMaliyetBaslik = new lStandart();
             this.tToplam = new tStandart();
@@ -512,7 +512,7 @@ namespace ObtaVel
             this.splitContainer1.Location = new Point(0, 0);
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Orientation = Orientation.Horizontal;
-            this.splitContainer1.Panel1.Controls.Add(this.lStandart4);
+            this.splitContainer1.Panel1.Controls.Add(this.lUrunBaslik);
             this.splitContainer1.Panel1.Controls.Add(this.lBirim);
             this.splitContainer1.Panel1.Controls.Add(this.lGrup);
             this.splitContainer1.Panel1.Controls.Add(this.lDepo);
@@ -521,12 +521,12 @@ namespace ObtaVel
             this.splitContainer1.Panel1.Controls.Add(this.chArsivGoster);
             this.splitContainer1.Panel1.Controls.Add(this.lReceteNo);
             this.splitContainer1.Panel1.Controls.Add(this.bUretimTekrarla);
-            this.splitContainer1.Panel1.Controls.Add(this.lStandart2);
+            this.splitContainer1.Panel1.Controls.Add(this.lHammaddeBaslik);
             this.splitContainer1.Panel1.Controls.Add(this.lBarkod);
             this.splitContainer1.Panel1.Controls.Add(this.maskTarih);
             this.splitContainer1.Panel1.Controls.Add(this.lYeniUrun);
             this.splitContainer1.Panel1.Controls.Add(this.tKullanici);
-            this.splitContainer1.Panel1.Controls.Add(this.lStandart1);
+            this.splitContainer1.Panel1.Controls.Add(this.lKullaniciBaslik);
             this.splitContainer1.Panel1.Controls.Add(this.lTarihBaslik);
             this.splitContainer1.Panel1.Controls.Add(this.lMaliyetBaslik);
             this.splitContainer1.Panel1.Controls.Add(this.tToplam);
@@ -537,18 +537,18 @@ namespace ObtaVel
             this.splitContainer1.SplitterDistance = 232;
             this.splitContainer1.TabIndex = 0;
             // 
-            // lStandart4
+            // lUrunBaslik
             // 
-            this.lStandart4.Anchor = AnchorStyles.Right;
-            this.lStandart4.BackColor = Color.DarkOrange;
-            this.lStandart4.Font = new Font("Microsoft Sans Serif", 11F, FontStyle.Bold);
-            this.lStandart4.ForeColor = Color.White;
-            this.lStandart4.Location = new Point(3, 9);
-            this.lStandart4.Name = "lStandart4";
-            this.lStandart4.Size = new Size(320, 26);
-            this.lStandart4.TabIndex = 199;
-            this.lStandart4.Text = "Üretimi Tamamlanan Ürün";
-            this.lStandart4.TextAlign = ContentAlignment.MiddleLeft;
+            this.lUrunBaslik.Anchor = AnchorStyles.Right;
+            this.lUrunBaslik.BackColor = Color.DarkOrange;
+            this.lUrunBaslik.Font = new Font("Microsoft Sans Serif", 11F, FontStyle.Bold);
+            this.lUrunBaslik.ForeColor = Color.White;
+            this.lUrunBaslik.Location = new Point(3, 9);
+            this.lUrunBaslik.Name = "lUrunBaslik";
+            this.lUrunBaslik.Size = new Size(320, 26);
+            this.lUrunBaslik.TabIndex = 199;
+            this.lUrunBaslik.Text = "Üretimi Tamamlanan Ürün";
+            this.lUrunBaslik.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // lBirim
             // 
@@ -665,18 +665,18 @@ namespace ObtaVel
             this.bUretimTekrarla.UseVisualStyleBackColor = false;
             this.bUretimTekrarla.Click += new EventHandler(this.bUretimTekrarla_Click);
             // 
-            // lStandart2
+            // lHammaddeBaslik
             // 
-            this.lStandart2.Anchor = AnchorStyles.Right;
-            this.lStandart2.BackColor = Color.DodgerBlue;
-            this.lStandart2.Font = new Font("Microsoft Sans Serif", 11F, FontStyle.Bold);
-            this.lStandart2.ForeColor = Color.White;
-            this.lStandart2.Location = new Point(3, 207);
-            this.lStandart2.Name = "lStandart2";
-            this.lStandart2.Size = new Size(778, 26);
-            this.lStandart2.TabIndex = 194;
-            this.lStandart2.Text = "Üretimde Kullanılan Mamül ve Ürünler";
-            this.lStandart2.TextAlign = ContentAlignment.MiddleLeft;
+            this.lHammaddeBaslik.Anchor = AnchorStyles.Right;
+            this.lHammaddeBaslik.BackColor = Color.DodgerBlue;
+            this.lHammaddeBaslik.Font = new Font("Microsoft Sans Serif", 11F, FontStyle.Bold);
+            this.lHammaddeBaslik.ForeColor = Color.White;
+            this.lHammaddeBaslik.Location = new Point(3, 207);
+            this.lHammaddeBaslik.Name = "lHammaddeBaslik";
+            this.lHammaddeBaslik.Size = new Size(778, 26);
+            this.lHammaddeBaslik.TabIndex = 194;
+            this.lHammaddeBaslik.Text = "Üretimde Kullanılan Mamül ve Ürünler";
+            this.lHammaddeBaslik.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // lBarkod
             // 
@@ -737,18 +737,18 @@ namespace ObtaVel
             this.tKullanici.TabIndex = 190;
             this.tKullanici.TextAlign = HorizontalAlignment.Right;
             // 
-            // lStandart1
+            // lKullaniciBaslik
             // 
-            this.lStandart1.Anchor = AnchorStyles.Right;
-            this.lStandart1.BackColor = Color.Transparent;
-            this.lStandart1.Font = new Font("Microsoft Sans Serif", 12F);
-            this.lStandart1.ForeColor = Color.Gray;
-            this.lStandart1.Location = new Point(7, 69);
-            this.lStandart1.Name = "lStandart1";
-            this.lStandart1.Size = new Size(115, 28);
-            this.lStandart1.TabIndex = 189;
-            this.lStandart1.Text = "Üretimi Yapan";
-            this.lStandart1.TextAlign = ContentAlignment.MiddleRight;
+            this.lKullaniciBaslik.Anchor = AnchorStyles.Right;
+            this.lKullaniciBaslik.BackColor = Color.Transparent;
+            this.lKullaniciBaslik.Font = new Font("Microsoft Sans Serif", 12F);
+            this.lKullaniciBaslik.ForeColor = Color.Gray;
+            this.lKullaniciBaslik.Location = new Point(7, 69);
+            this.lKullaniciBaslik.Name = "lKullaniciBaslik";
+            this.lKullaniciBaslik.Size = new Size(115, 28);
+            this.lKullaniciBaslik.TabIndex = 189;
+            this.lKullaniciBaslik.Text = "Üretimi Yapan";
+            this.lKullaniciBaslik.TextAlign = ContentAlignment.MiddleRight;
             // 
             // lTarihBaslik
             // 
